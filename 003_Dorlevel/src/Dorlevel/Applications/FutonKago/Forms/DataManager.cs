@@ -1,0 +1,11 @@
+using Dorlevel.FutonCalc;
+
+namespace Dorlevel.Applications.FutonKago.Forms
+{
+	public class DataManager
+	{
+		public DataManager()
+		{
+		}
+	}
+}
