@@ -140,7 +140,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 				result.EachRow[0].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
 
 			}
-			else if (values.KagoMethod == KagoMethodType.Free) {
+			else if (values.KagoMethod == KagoMethodType.Manual) {
 
 				double LWaterUpper = values.ConsidersFrontWater ? Math.Min(values.Df + values.Hd, values.H1) : 0.0d;
 
@@ -1137,7 +1137,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 				}
 
 			}
-			else if (values.KagoMethod == KagoMethodType.Free) {
+			else if (values.KagoMethod == KagoMethodType.Manual) {
 
 				for (int i = 0; i < values.N; i++) {
 

@@ -42,7 +42,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                 f_Z = MathUtils.RoundOff(2 * values.Cs / values.GammaS * Math.Tan(MathUtils.ToRadians(45 + values.Phi / 2)), 3, 1e-08);
             }
 
-            bool f_kyokusenku = values.BackLineType != BackLineType.Standard && values.KagoMethod == KagoMethodType.PolygonOnly && values.RetainingWall != RetainingWallType.Free;
+            bool f_kyokusenku = values.BackLineType != 1 && values.KagoMethod == KagoMethodType.Manual && values.RetainingWall != RetainingWallType.Free;
 
             // ----段毎での土圧計算
             for (int i = 0; i < values.N; i++)
@@ -68,7 +68,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                 {
                     f_TotalH = values.H1;
                 }
-                else if (values.KagoMethod == KagoMethodType.PolygonOnly)
+                else if (values.KagoMethod == KagoMethodType.Manual)
                 {
                     double tmp;
                     if (values.RetainingWall != RetainingWallType.Free)
@@ -100,7 +100,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         f_TotalKusabiDoatsu.XArm = MathUtils.RoundOff(values.B2 - values.H1 / 3 * values.N1, 3, 1e-08);
                     }
                 }
-                else if (values.KagoMethod == KagoMethodType.PolygonOnly)
+                else if (values.KagoMethod == KagoMethodType.Manual)
                 {
                     f_TotalKusabiDoatsu.YArm = MathUtils.RoundOff(f_TotalH / 3, 3, 1e-08);
                     f_TotalKusabiDoatsu.XArm = MathUtils.RoundOff(GeoUtils.GetIntersection(f_TopP, f_BottomP, new Vector(0, f_TotalKusabiDoatsu.YArm), new Vector(1, f_TotalKusabiDoatsu.YArm)).X, 3, 1e-08);
@@ -444,7 +444,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         f_CutBottomP = new Vector(values.B2 + values.Bc, 0);
                         f_CutTopP = new Vector(f_CutBottomP.X + (values.H1 + values.H0) * values.N3, values.H1 + values.H0);
                     }
-                    else if (values.KagoMethod == KagoMethodType.PolygonOnly)
+                    else if (values.KagoMethod == KagoMethodType.Manual)
                     {
                         if (values.RetainingWall == RetainingWallType.Free)
                         {
@@ -461,7 +461,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                                 f_CutBottomP = new Vector(values.RowN[0] * values.B + values.Bc - i * values.H * values.N1 + i * values.H * values.N3, 0);
                             }
                         }
-                        else if (values.RetainingWall == RetainingWallType.Normal)
+                        else if (values.RetainingWall == RetainingWallType.Gravity)
                         {
                             f_CutBottomP = new Vector(values.RowN[0] * values.B + values.Bc - i * values.H * values.N1 + i * values.H * values.N3, 0);
                         }

@@ -196,7 +196,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                 }
             }
 
-            else if (values.KagoMethod == KagoMethodType.Polygon)
+            else if (values.KagoMethod == KagoMethodType.Manual)
             {
                 if (values.RetainingWall != RetainingWallType.Free)
                 {
@@ -225,7 +225,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 
                         double backpos = 0;
 
-                        if (values.BackLineType == BackLineType.XCoordinate && values.RetainingWall == RetainingWallType.Leaning)
+                        if (values.BackLineType == 0 && values.RetainingWall == RetainingWallType.Leaning)
                         {
                             backpos = MathUtils.RoundOff(-1 * values.H * values.N1, 3);
                         }
@@ -265,7 +265,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                             //上記の値をバックにぶち込んでください
 
                             backWall.Add(return2);
-                            if (values.RetainingWall == RetainingWallType.Leaning && values.BackLineType == BackLineType.XCoordinate)
+                            if (values.RetainingWall == RetainingWallType.Leaning && values.BackLineType == 0)
                             {
                                 for (int j = 0; j < 3; j++)
                                 {
@@ -304,7 +304,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 
                             //今回の修正では擁壁線を移動させてないのでこの位置合わせの参照先はポリゴン終了位置になる
                             backhorpos = GeoUtils.GetIntersection(result.EachRow[i].BottomRetainingWallBackPoints, result.EachRow[i].TopRetainingWallBackPoints, new Vector(0, tmp_zw2), new Vector(1, tmp_zw2)).X;
-                            if (values.BackLineType == BackLineType.XCoordinate)
+                            if (values.BackLineType == 0)
                             {
                                 backhorpos -= values.H * values.N1;
                             }

@@ -23,7 +23,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
         {
             switch (values.KagoMethod)
             {
-                case KagoMethodType.Slant:
+                case KagoMethodType.Manual:
                     {
                         for (int i = 0; i < values.N; i++)
                         {
@@ -122,13 +122,13 @@ namespace Dorlevel.Applications.FutonKago.Calc
         {
             switch (values.KagoMethod)
             {
-                case KagoMethodType.Slant:
+                case KagoMethodType.Manual:
                     for (int i = 0; i < values.N; i++)
                     {
                         Vector topPoints = new Vector(), bottomPoints;
 
                         //控擁壁で法面が入力点に反映されている場合
-                        if (values.RetainingWall == RetainingWallType.Leaning && values.BackLineType != LineType.Straight)
+                        if (values.RetainingWall == RetainingWallType.Leaning && values.BackLineType != 1)
                         {
                             Vector lineP1, lineP2;
                             lineP1 = new Vector();
@@ -522,9 +522,9 @@ namespace Dorlevel.Applications.FutonKago.Calc
         /// <param name="result">蒲団篭護岸工の計算結果データ</param>
         private void CalcOverturning(FutonKagoApplicationData values, FutonKagoApplicationResultData result)
         {
-            int row = (values.KagoMethod == KagoMethodType.Slant) ? values.N : 1;
+            int row = (values.KagoMethod == KagoMethodType.Manual) ? values.N : 1;
 
-            if (values.KagoMethod == KagoMethodType.Slant)
+            if (values.KagoMethod == KagoMethodType.Manual)
             {
                 for (int i = 0; i < row; i++)
                 {
@@ -588,7 +588,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 
                         if (values.RetainingWall == RetainingWallType.Leaning ||
                             (values.RetainingWall == RetainingWallType.Free &&
-                            result.GetJakagoFreeType() == JakagoFreeType.Leaning))
+                            result.GetJakagoFreeType() == RetainingWallType.Leaning))
                         {
                             result.EachRow[i].Overturning.DorE = Math.Abs(result.EachRow[i].E);
                             result.EachRow[i].Overturning.ToleranceDorE =

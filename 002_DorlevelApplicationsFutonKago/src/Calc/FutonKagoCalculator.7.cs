@@ -298,7 +298,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                 cColumn[0] += 1;
             }
             //fColumnの算定はここから
-            if (_appData.QuantityUnit == QuantityUnitType.PartialArea)
+            if (_appData.QuantityUnit == QuantityUnitType.Per10m)
             {
                 Double fNum = 0;
                 switch (_appData.ReferenceBook)

@@ -15,12 +15,12 @@ namespace Dorlevel.Applications.FutonKago.Calc
 			switch (values.KagoMethod)
 			{
 				//枠谷製作図
-				case KagoMethodType.Tickness:
+				case KagoMethodType.Manual:
 					//計算に必要な入力値の導出
 					switch (values.RetainingWall)
 					{
 						//直壁
-						case RetainingWallType.Vertical:
+						case RetainingWallType.Gravity:
 							values.RowN = new int[values.N];
 							for (int i = values.N - 1; i >= 0; i--)
 							{
@@ -58,7 +58,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 						case RetainingWallType.Leaning:
 							values.B2 = values.B1;
 							break;
-						case RetainingWallType.Vertical:
+						case RetainingWallType.Gravity:
 							values.B2 = MathUtils.RoundOff(values.B1 + values.H1 * values.N1 * 2, 3);
 							break;
 					}
@@ -123,7 +123,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 			//底面ブロック
 			if (values.AddBottomBlock)
 			{
-				if (values.ReferenceBook != ReferencesBookType.Donou || values.RetainingWall == RetainingWallType.Vertical || values.RetainingWall == RetainingWallType.Free)
+				if (values.ReferenceBook != ReferencesBookType.Donou || values.RetainingWall == RetainingWallType.Gravity || values.RetainingWall == RetainingWallType.Free)
 				{
 					values.AddBottomBlock = false;
 				}
@@ -193,7 +193,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 					pt.Add(new Vector(Values.H1 * Values.N1 + Values.B1, Values.H1));
 					switch (Values.RetainingWall)
 					{
-						case RetainingWallType.Vertical:pt.Add(new Vector(Values.B2 - df * Values.N1, df));break;
+						case RetainingWallType.Gravity:pt.Add(new Vector(Values.B2 - df * Values.N1, df));break;
 						case RetainingWallType.Leaning:pt.Add(new Vector(df * Values.N1 + Values.B2, df));break;
 					}
 					result.KagoPolygons.Add(pt);
@@ -206,7 +206,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 					pt.Add(new Vector(df * Values.N1, df));
 					switch (Values.RetainingWall)
 					{
-						case RetainingWallType.Vertical: pt.Add(new Vector(Values.B2 - df * Values.N1, df)); break;
+						case RetainingWallType.Gravity: pt.Add(new Vector(Values.B2 - df * Values.N1, df)); break;
 						case RetainingWallType.Leaning: pt.Add(new Vector(df * Values.N1 + Values.B2, df)); break;
 					}
 					pt.Add(new Vector(Values.B2, 0));
@@ -214,7 +214,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 				}
 			}
 			//製作図
-			if (Values.KagoMethod == KagoMethodType.Tickness)
+			if (Values.KagoMethod == KagoMethodType.Manual)
 			{
 				result.KagoPlacementPolygons = new List<Polygon>();
 				for (int row = 0; row < Values.N; row++)
@@ -341,7 +341,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 			double limitBc = 0;
 			switch (values.KagoMethod)
 			{
-				case KagoMethodType.Tickness:
+				case KagoMethodType.Manual:
 					if (values.RetainingWall == RetainingWallType.Free)
 					{
 						double B2 = 0;

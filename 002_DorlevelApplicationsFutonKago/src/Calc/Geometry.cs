@@ -10,7 +10,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
     /// <summary>
     /// ジオメトリの計算を行うクラスです。
     /// </summary>
-    public class Geometry
+    public static class Geometry
     {
         /// <summary>
         /// 右上の点を返す。
@@ -66,7 +66,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
         /// </summary>
         /// <param name="points">点の配列</param>
         /// <returns>多角形の重心</returns>
-        public static Vector PolygonCentroid(Vector[] points)
+        public static Vector PolygonCentroid(this Vector[] points)
         {
             if (points.Length < 3)
             {
@@ -108,12 +108,13 @@ namespace Dorlevel.Applications.FutonKago.Calc
         /// ポリゴンの座標を丸める
         /// </summary>
         /// <param name="p">ポリゴン</param>
-        public static void PolygonRoundOff3(Polygon p)
+        public static Polygon PolygonRoundOff3(this Polygon p)
         {
             for (int i = 0; i < p.Count(); i++)
             {
                 p[i] = new Vector(MathUtils.RoundOff(p[i].X, 3, 1e-8), MathUtils.RoundOff(p[i].Y, 3, 1e-8));
             }
+            return p;
         }
 
         /// <summary>
@@ -667,7 +668,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 
                 if (appData.RetainingWall == RetainingWallType.Leaning)
                 {
-                    if (appData.BackLineType == BackLineType.Vertical)
+                    if (appData.BackLineType == 0)
                     {
                         relativePoint += new Vector(-appData.N1 * appData.H, 0);
                     }

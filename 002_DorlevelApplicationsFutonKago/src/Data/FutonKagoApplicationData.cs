@@ -299,7 +299,7 @@ namespace Dorlevel.Applications.FutonKago.Data
         [Category("検討モデル条件")]
         [DisplayFiledName("土圧を考慮するかどうか")]
         public bool ConsidersEarthPressure { get; set; }
-        /// <summary>背面土境界線種別</summary>
+        /// <summary>背面土境界線種別（0: 背面上端を結ぶ勾配（旧基準）、1: 背面下端を結ぶ勾配（新基準））</summary>
         public int BackLineType { get; set; }
         /// <summary>切土部土圧を考慮するかどうか</summary>
         [DisplayFiledName("切土部土圧を考慮するかどうか")]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dorlevel.Utilities;
 using System.Runtime.Serialization;
 namespace Dorlevel.Applications.FutonKago.Esty
 {

@@ -1,5 +1,4 @@
 using System;
-using Dorlevel.Utilities;
 namespace Dorlevel.Applications.FutonKago.Esty
 {
 	/// <summary>

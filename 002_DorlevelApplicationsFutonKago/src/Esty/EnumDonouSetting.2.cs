@@ -42,4 +42,11 @@ namespace Dorlevel.Applications.FutonKago.Esty
         /// </summary>
         Remove
     }
+
+    /// <summary>
+    /// 耐候性大型土のうの速算式で使うパラメータの種類（パラメータはまだない）
+    /// </summary>
+    public enum EPrmDonou
+    {
+    }
 }

@@ -61,4 +61,11 @@ namespace Dorlevel.Applications.FutonKago.Esty
         /// </summary>
         Remove
     }
+
+    /// <summary>
+    /// ラブルネットの速算式で使うパラメータの種類（パラメータはまだない）
+    /// </summary>
+    public enum EPrmRubblenet
+    {
+    }
 }

@@ -116,7 +116,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		/// <param name="decimalPlaces">小数点以下桁数</param>
 		/// <param name="unit">単位</param>
 		/// <param name="note">備考</param>
-		public void Add(string name, double value, int decimalPlaces, string unit = "", string note = "")
+		public void Add(string name, double value, int decimalPlaces = 2, string unit = "", string note = "")
 		{
 			_list.Add(new PrmRow(name,
 										value,

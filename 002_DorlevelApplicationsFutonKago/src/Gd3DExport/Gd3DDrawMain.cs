@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Msg = Dorlevel.Applications.FutonKago.DataResource.FormMessage;
-using ErrMsg = Dorlevel.Applications.FutonKago.DataResource.CheckMessage;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Drawing;

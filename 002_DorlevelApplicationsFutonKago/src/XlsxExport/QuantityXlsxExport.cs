@@ -9,6 +9,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 using System.Linq;
 using Dorlevel.Applications.FutonKago.Calc;
 using Dorlevel.Applications.FutonKago.Data;

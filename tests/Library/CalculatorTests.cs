@@ -1,0 +1,64 @@
+using System;
+using Dorlevel.Applications.FutonKago.Data;
+using Dorlevel.Applications.FutonKago.Esty;
+using Dorlevel.Geometry;
+using Xunit;
+
+namespace FutonKago.Tests
+{
+    public class CalculatorTests
+    {
+        [Fact]
+        public void RoadEarthworkGravityWallGivesTheSafetyFactorsOfTheFormulas()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Dourodokou);
+            var result = Projects.Calc(app);
+
+            Assert.True(result.HasCalculated);
+            Assert.Equal(new[] { 3, 2, 1 }, app.RowN);
+            var bottom = result.EachRow[0];
+            Assert.Equal(77.322, bottom.Total.TotalVerticalForce, 3);
+            Assert.Equal(15.981, bottom.Total.TotalHorizontalForce, 3);
+            // Sliding, by hand: Fs = (V·μ + c·B') / H = (77.322 × 0.5 + 0 × 3) / 15.981 = 2.41925… → cut to 0.001: 2.419.
+            Assert.Equal(2.419, bottom.Sliding.Fs, 3);
+            Assert.Equal(bottom.Sliding.Fs >= app.SlidingSafetyFactor, bottom.Sliding.Safe);
+            // Overturning (road earthwork): the eccentricity |e| against B / tolerance.
+            Assert.Equal(Math.Abs(bottom.E), bottom.Overturning.DorE, 3);
+            Assert.Equal(bottom.Overturning.DorE <= 3.0 / app.DOrETolerance, bottom.Overturning.SafeDorE);
+            // Bearing: q = V/B (1 + 6|e|/B), raised to 0.001.
+            double q = MathUtils.Ceiling(77.322 / 3 * (1 + 6 * Math.Abs(bottom.E) / 3), 0.001);
+            Assert.Equal(q, result.Bearing.QMax, 3);
+        }
+
+        [Fact]
+        public void TmyVirtualWallGivesTheSafetyFactorsOfTheFormulas()
+        {
+            var app = Projects.New(ReferencesBookType.TMY);
+            var result = Projects.Calc(app);
+
+            var row = result.EachRow[0];
+            Assert.Equal(KagoMethodType.Quadrangle, app.KagoMethod);
+            double v = row.Total.TotalVerticalForce, h = Math.Abs(row.Total.TotalHorizontalForce);
+            Assert.True(v > 0 && h > 0);
+            Assert.Equal(MathUtils.Floor((v * app.My3 + app.Ct * row.Sliding.B_Dash) / h, 0.001), row.Sliding.Fs, 3);
+            Assert.Equal(MathUtils.Floor(row.Total.TotalResistingMoment / Math.Abs(row.Total.TotalOverturningMoment), 0.001),
+                row.Overturning.Fs, 3);
+            Assert.Equal(row.Overturning.Fs >= app.OverturningSafetyFactor, row.Overturning.SafeFs);
+            Assert.True(result.Bearing.QMax > v / app.B2);
+        }
+
+        [Fact]
+        public void EstimateOfACalculatedProjectAddsUpItsRows()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Jakago);
+            var result = Projects.Calc(app);
+
+            var estimate = new EstyCalc().Calc(app, result);
+
+            Assert.NotNull(estimate.Table);
+            Assert.True(estimate.GetEstyMoney() > 0);
+            Assert.Equal(estimate.GetEstyMoney(), new EstyCalc().GetEstyMoney(app, result));
+            Assert.Contains("計", estimate.GetString());
+        }
+    }
+}
