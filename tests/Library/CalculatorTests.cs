@@ -60,5 +60,33 @@ namespace FutonKago.Tests
             Assert.Equal(estimate.GetEstyMoney(), new EstyCalc().GetEstyMoney(app, result));
             Assert.Contains("計", estimate.GetString());
         }
+    
+
+        [Fact]
+        public void GabionGravityWallIsJudgedByItsEccentricity()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Jakago);
+            var result = Projects.Calc(app);
+
+            var bottom = result.EachRow[0];
+            Assert.Equal("|e|", app.GetSymbolDorE());
+            Assert.Equal(Math.Abs(bottom.E), bottom.Overturning.DorE, 3);
+            Assert.Equal(bottom.B / app.DOrETolerance, bottom.Overturning.ToleranceDorE, 3);
+        }
+
+        [Fact]
+        public void GravityVirtualWallTakesTheBackWaterOnItsSlope()
+        {
+            var app = Projects.New(ReferencesBookType.Dourodokou);
+            app.RetainingWall = RetainingWallType.Gravity;
+            app.ConsidersWaterPressure = app.ConsidersWaterPressureVerticalForce = app.ConsidersFrontWater = true;
+            app.Hd = 0.3;
+
+            var result = Projects.Calc(app);
+
+            var water = result.EachRow[0].WaterPressure;
+            Assert.True(water.BackVerticalForce > 0);
+            Assert.True(water.BackXArm < app.B2);
+        }
     }
 }

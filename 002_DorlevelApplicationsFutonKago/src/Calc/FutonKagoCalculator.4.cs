@@ -141,7 +141,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                     wp.BackVerticalPolygon.Add(new Vector(values.B2, 0));
                     switch (values.RetainingWall)
                     {
-                        case RetainingWallType.Free:
+                        case RetainingWallType.Gravity:
                             wp.BackVerticalPolygon.Add(new Vector(values.B2 - zw * values.N1, zw));
                             wp.BackVerticalPolygon.Add(new Vector(values.B2, zw));
                             wp.BackVerticalForce = MathUtils.RoundOff(0.5 * theta * zw * zw * values.GammaW, 3);

@@ -586,9 +586,9 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         result.EachRow[i].Overturning.SafeFs = result.EachRow[i].Overturning.Fs >=
                             values.OverturningSafetyFactor;
 
-                        if (values.RetainingWall == RetainingWallType.Leaning ||
+                        if (values.RetainingWall == RetainingWallType.Gravity ||
                             (values.RetainingWall == RetainingWallType.Free &&
-                            result.GetJakagoFreeType() == RetainingWallType.Leaning))
+                            result.GetJakagoFreeType() == RetainingWallType.Gravity))
                         {
                             result.EachRow[i].Overturning.DorE = Math.Abs(result.EachRow[i].E);
                             result.EachRow[i].Overturning.ToleranceDorE =
