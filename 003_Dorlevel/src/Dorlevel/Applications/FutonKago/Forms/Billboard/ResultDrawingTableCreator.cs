@@ -10,7 +10,6 @@
 using System;
 using System.Drawing;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Controls;
 using Dorlevel.Applications.FutonKago.Forms.Properties;
 using Dorlevel.Geometry;
 
@@ -105,8 +104,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
             {
                 // Only these two methods show the Fo row; the comments give the enum values 3 and
                 // 4, and other values that are not listed leave the row's visibility unchanged.
-                case ReferencesBookType.ReferencesBook_NoReferenc://3
-                case ReferencesBookType.ReferencesBook_StabilityCalculation://4
+                case ReferencesBookType.Jakago://3
+                case ReferencesBookType.TMY://4
                     table.Rows[RowOverturningFs].Visible = true;
                     table[RowOverturningFs, ColValue].Text = string.Format("{0:0.000}", resultData.EachRow[0].Overturning.Fs);
                     table[RowOverturningFs, ColTolerance].Text = string.Format("{0:0.00}", applicationData.OverturningSafetyFactor);
@@ -114,10 +113,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
                     table[RowOverturningFs, ColJudge].Text = resultData.EachRow[0].Overturning.SafeFs ? "OK" : "OUT";
                     table[RowOverturningFs, ColJudge].FontBrushIndex = resultData.EachRow[0].Overturning.SafeFs ? OkFontBrushIndex : OutFontBrushIndex;
                     break;
-                case ReferencesBookType.ReferencesBook_BasicOfRivers://0
-                case ReferencesBookType.ReferencesBook_NoticeReinforcedSoilRetainingWall://1
-                case ReferencesBookType.ReferencesBook_KeihanshinWall://2
-                case ReferencesBookType.ReferencesBook_HazardousWasteDisposalFacilityGuideline://5
+                case ReferencesBookType.Dourodokou://0
+                case ReferencesBookType.Donou://1
+                case ReferencesBookType.Rubblenet://2
+                case ReferencesBookType.None://5
                     table.Rows[RowOverturningFs].Visible = false;
                     break;
             }
@@ -127,7 +126,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
             // changed together.
             string symbolDorE = applicationData.GetSymbolDorE();
 
-            if (applicationData.OverturningEvaluateMethod == ReferencesBookType.ReferencesBook_NoReferenc)
+            if (applicationData.OverturningEvaluateMethod == ReferencesBookType.Jakago)
             {
                 symbolDorE = resultData.GetJakagoSymbolDorE(applicationData.RetainingWall);
             }
@@ -137,13 +136,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
             // depends on whether a larger or smaller DorE passes.
             switch (applicationData.OverturningEvaluateMethod)
             {
-                case ReferencesBookType.ReferencesBook_BasicOfRivers:
-                case ReferencesBookType.ReferencesBook_NoReferenc:
+                case ReferencesBookType.Dourodokou:
+                case ReferencesBookType.Jakago:
                     // A straight RC wall, or a UL block wall whose free type resolves to a
                     // straight RC wall, passes on the larger side. In normal conditions it shows a
                     // strict "＞" when safe; during an earthquake it shows "≧".
-                    if (applicationData.RetainingWall == RetainingWallType.StraightRCWall ||
-                       (applicationData.RetainingWall == RetainingWallType.UlBlockWall && resultData.GetJakagoFreeType() == RetainingWallType.StraightRCWall))
+                    if (applicationData.RetainingWall == RetainingWallType.Leaning ||
+                       (applicationData.RetainingWall == RetainingWallType.Free && resultData.GetJakagoFreeType() == RetainingWallType.Leaning))
                     {
                         if (!applicationData.DuringEarthquake)
                         {
@@ -164,7 +163,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
                     break;
                 // StabilityCalculation always uses the larger-side signs, without checking the
                 // wall type.
-                case ReferencesBookType.ReferencesBook_StabilityCalculation:
+                case ReferencesBookType.TMY:
                     if (!applicationData.DuringEarthquake)
                     {
                         //常時
@@ -219,9 +218,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
             {
                 // Under these methods the bearing row compares the maximum ground pressure qmax
                 // against an allowable value, passing when qmax is not above it.
-                case ReferencesBookType.ReferencesBook_BasicOfRivers:
-                case ReferencesBookType.ReferencesBook_NoReferenc:
-                case ReferencesBookType.ReferencesBook_StabilityCalculation:
+                case ReferencesBookType.Dourodokou:
+                case ReferencesBookType.Jakago:
+                case ReferencesBookType.TMY:
                     table[RowBearingCapacity, ColSymbol].Text = "qmax";
                     table[RowBearingCapacity, ColSign].Text = resultData.Bearing.Safe ? "≦" : "＞";
                     table[RowBearingCapacity, ColValue].Text = string.Format("{0:0.000}", resultData.Bearing.QMax);
@@ -234,8 +233,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
                 // Under these methods the row shows a safety factor Fb that passes when it is at
                 // least BearingSafetyFactor. Methods that are not listed keep the previous symbol,
                 // sign, value and tolerance, and only the judgement below is updated.
-                case ReferencesBookType.ReferencesBook_NoticeReinforcedSoilRetainingWall:
-                case ReferencesBookType.ReferencesBook_KeihanshinWall:
+                case ReferencesBookType.Donou:
+                case ReferencesBookType.Rubblenet:
                     table[RowBearingCapacity, ColSymbol].Text = "Fb";
                     table[RowBearingCapacity, ColSign].Text = resultData.Bearing.Safe ? "≧" : "＜";
                     table[RowBearingCapacity, ColValue].Text = string.Format("{0:0.000}", resultData.Bearing.Fs);
@@ -407,7 +406,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
             // This repeats the symbol rule in UpadteCells so that the first drawing already shows
             // the right DorE symbol.
             table[RowOverturningDorE, ColSymbol].Text = applicationData.GetSymbolDorE();
-            if (applicationData.OverturningEvaluateMethod == ReferencesBookType.ReferencesBook_NoReferenc)
+            if (applicationData.OverturningEvaluateMethod == ReferencesBookType.Jakago)
             {
                 table[RowOverturningDorE, ColSymbol].Text = resultData.GetJakagoSymbolDorE(applicationData.RetainingWall);
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Drawers;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Drawing.Entities;
 using Dorlevel.Geometry;
@@ -73,7 +72,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             FigureGenerator fg = new FigureGenerator(_applicationData, _resultData, _fileData, _getInputFlowOrder);
             fg.ScreenScale = screenScale;
             fg.PaperScreen = paperScreen;
-            fg.SetDimensionLineTextPosition(forceInside: false);
+            fg.SetDimensionLineTextPosition(isForReport: false);
 
             EnPartialView PaperGroup = new EnPartialView();
             PaperGroup.Matrix.Scale = new Vector(paperScreen, paperScreen);
@@ -84,7 +83,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             PaperGroup.Add(layerGroundLayer);
             fg.AddGroundLayer(layerGroundLayer);
 
-            var isFirstInputFlow = _getInputFlowOrder()[InputFlowType.FirstInput] >= currentInputFlowOrder;
+            var isFirstInputFlow = _getInputFlowOrder()[InputFlowType.SelectionBook] >= currentInputFlowOrder;
             if(isFirstInputFlow)
             {
                 // 最初の入力項目で子フォームが表示されていない場合は
@@ -95,7 +94,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 }
             }
 
-            if (applicationData.InputMode == InputMode.KagoArbitrarilyLayoutMode)
+            if (applicationData.InputMode == InputMode.KagoPlacement)
             {
                 //既設ブロック
                 EnLayer layerExistBlock = new EnLayer("既設ブロック");
@@ -120,7 +119,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                     fg.AddBackSoilLayer(layerBackSoil);
                 }
 
-                if (applicationData.RetainingWall == RetainingWallType.ExistingRetainingWall)
+                if (applicationData.RetainingWall == RetainingWallType.Free)
                 {
                     //既設ブロック
                     EnLayer layerExistBlock = new EnLayer("既設ブロック");
@@ -131,7 +130,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 //かご
                 EnLayer layerKago = new EnLayer("かご配置");
                 PaperGroup.Add(layerKago);
-                if (applicationData.KagoMethod == KagoMethodType.KagoYokohaishi)
+                if (applicationData.KagoMethod == KagoMethodType.Manual)
                 {
                     fg.AddKagoLayoutLayer(layerKago);
                 }
@@ -176,13 +175,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             //かご寸法
             EnLayer layerKagoDimensionLine = new EnLayer("かご配置寸法線");
             PaperGroup.Add(layerKagoDimensionLine);
-            if (applicationData.KagoMethod == KagoMethodType.KagoYokohaishi)
+            if (applicationData.KagoMethod == KagoMethodType.Manual)
             {
                 fg.AddKagoLayoutDimensionLineLayer(layerKagoDimensionLine);
             }
             else
             {
-                fg.AddWallQuadrangleDimensionLineLayer(layerKagoDimensionLine, forceInside: false);
+                fg.AddWallQuadrangleDimensionLineLayer(layerKagoDimensionLine, isForReport: false);
             }
 
             //背面土寸法
@@ -341,7 +340,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         protected override Rectangle getDrawingScreenRectangle()
         {
             FigureGenerator fg = new FigureGenerator(_applicationData, _resultData, _fileData, _getInputFlowOrder);
-            fg.SetDimensionLineTextPosition(forceInside: false);
+            fg.SetDimensionLineTextPosition(isForReport: false);
 
             int alignment = _drawingPanelClientRectangle.Value.Height / 3;// 上と下 を 3:1 に分ける
             alignment = Math.Max(MinMarginTop, alignment);// 上の余白が を MinMarginTop 最小にする

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using Dorlevel.Geometry;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Drawing.Matrix;
 
 namespace Dorlevel.Applications.FutonKago.Forms.Drawers
@@ -190,7 +189,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             }
 
             origin = matrix.TransformPoint<Vector>(0, 0);
-            Vector point = matrix.TransformPoint<Vector>(drawWorldSize.X, drawWorldSize.Y);
+            Vector point = matrix.TransformPoint<Vector>(drawWorldSize.Width, drawWorldSize.Height);
 
             //隠れエリアの設定
             Rectangle displayArea = new Rectangle(-10, -10, width + 20, height + 20);
@@ -234,7 +233,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Vector maxSize = Vector.MinValue;
             for (int index = 0; index < Blocks.Count; index++)
             {
-                if (_workingData.ReferenceBook == Data.ReferencesBookType.Chidori)
+                if (_workingData.ReferenceBook == Data.ReferencesBookType.Jakago)
                 {
                     chidoriOffset = (double)_workingData.calcJakagoDepthOffset(index);
                     newOffset = new Vector(chidoriOffset, 0);
@@ -243,13 +242,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 {
                     switch (ChidoriPlacement)
                     {
-                        case Data.FrontStackingType.Entirely:
+                        case Data.FrontStackingType.staggeredA:
                             chidoriOffset = _blockL * 0.5;
                             break;
-                        case Data.FrontStackingType.Drop:
+                        case Data.FrontStackingType.straight:
                             chidoriOffset = 0;
                             break;
-                        case Data.FrontStackingType.Stitched:
+                        case Data.FrontStackingType.staggeredB:
                             chidoriOffset = -_blockL * 0.5;
                             newOffset = new Vector(-chidoriOffset * 0.5, 0);
                             break;
@@ -269,7 +268,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                         double leftOffset = pos.X;
                         double rightOffset = pos.X + _blockL;
-                        if (_workingData.ReferenceBook == Data.ReferencesBookType.Chidori)
+                        if (_workingData.ReferenceBook == Data.ReferencesBookType.Jakago)
                         {
                             if (leftOffset < 0)
                             {
@@ -283,7 +282,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         }
                         double length2 = rightOffset - leftOffset;
                         pos += dv * depth * _blockB / _blockH;
-                        if ((_workingData.ReferenceBook != Data.ReferencesBookType.Chidori && ChidoriPlacement != Data.FrontStackingType.Drop) && index % 2 == 1)
+                        if ((_workingData.ReferenceBook != Data.ReferencesBookType.Jakago && ChidoriPlacement != Data.FrontStackingType.straight) && index % 2 == 1)
                         {
                             pos.Offset(chidoriOffset, 0);
                         }
@@ -341,7 +340,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             {
                 var jakagoCut = JakagoCuts[index];
                 double rightCutOffset = 0;
-                if (_workingData.ReferenceBook == Data.ReferencesBookType.Chidori)
+                if (_workingData.ReferenceBook == Data.ReferencesBookType.Jakago)
                 {
                     chidoriOffset = (double)_workingData.calcJakagoDepthOffset(index);
                     newOffset = new Vector(chidoriOffset, 0);
@@ -351,13 +350,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 {
                     switch (ChidoriPlacement)
                     {
-                        case Data.FrontStackingType.Entirely:
+                        case Data.FrontStackingType.staggeredA:
                             chidoriOffset = _blockL * 0.5;
                             break;
-                        case Data.FrontStackingType.Drop:
+                        case Data.FrontStackingType.straight:
                             chidoriOffset = 0;
                             break;
-                        case Data.FrontStackingType.Stitched:
+                        case Data.FrontStackingType.staggeredB:
                             chidoriOffset = -_blockL * 0.5;
                             newOffset = new Vector(-chidoriOffset * 0.5, 0);
                             break;
@@ -388,7 +387,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                             double leftOffset = pos.X;
                             double rightOffset = pos.X + _blockL;
                             double L = _workingData.L;
-                            if (_workingData.ReferenceBook == Data.ReferencesBookType.Chidori)
+                            if (_workingData.ReferenceBook == Data.ReferencesBookType.Jakago)
                             {
                                 if (leftOffset < 0)
                                 {
@@ -432,7 +431,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                                 }
                             }
                             pos += dv * depth * _blockB / _blockH;
-                            if ((_workingData.ReferenceBook != Data.ReferencesBookType.Chidori && ChidoriPlacement != Data.FrontStackingType.Drop) && index % 2 == 1)
+                            if ((_workingData.ReferenceBook != Data.ReferencesBookType.Jakago && ChidoriPlacement != Data.FrontStackingType.straight) && index % 2 == 1)
                             {
                                 pos.Offset(chidoriOffset, 0);
                             }
@@ -442,7 +441,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         }
                     }
                 }
-                if (_workingData.ReferenceBook == Data.ReferencesBookType.Chidori)
+                if (_workingData.ReferenceBook == Data.ReferencesBookType.Jakago)
                 {
                     if (_workingData.DepthEdgeCutEnable)
                     {

@@ -1,6 +1,4 @@
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Drawing.Configurations;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Drawing.Matrix;
 using Dorlevel.Geometry;
 using System.Collections.Generic;

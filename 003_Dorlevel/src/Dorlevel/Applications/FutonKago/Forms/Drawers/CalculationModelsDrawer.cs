@@ -4,9 +4,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
     using Dorlevel.Applications.FutonKago.Data;
     using Dorlevel.Applications.FutonKago.Files;
     using Dorlevel.Drawing;
-    using Dorlevel.Applications.FutonKago.Prints;
     using Dorlevel.Drawing.Entities;
-    using Dorlevel.Drawing.Entities.Factories;
     using Dorlevel.Drawing.Renderers;
     using Dorlevel.Geometry;
 
@@ -98,7 +96,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                 var layer9 = new EnLayer("かご配置");
                 pView.Add(layer9);
-                if (this._applicationData.Value.KagoMethod == KagoMethodType.多段型蛇かご工)
+                if (this._applicationData.Value.KagoMethod == KagoMethodType.Manual)
                 {
                     drawG.AddKagoLayoutLayer(layer9);
                 }
@@ -107,7 +105,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                     drawG.AddWallQuadrangleLayer(layer9);
                 }
 
-                if (this._applicationData.Value.RetainingWall == RetainingWallType.むかしながら擁壁 && this._applicationData.Value.KagoMethod == KagoMethodType.多段型蛇かご工 &&
+                if (this._applicationData.Value.RetainingWall == RetainingWallType.Leaning && this._applicationData.Value.KagoMethod == KagoMethodType.Manual &&
                     this._applicationData.Value.BackLineType == 0)
                 {
                     var layer3 = new EnLayer("N1");

@@ -1,15 +1,11 @@
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
-using Dorlevel.Applications.FutonKago.Forms.ReportPrint;
 using Dorlevel.Applications.FutonKago.Forms.XmlExport;
-using Dorlevel.Applications.FutonKago.ReportPrint;
-using Dorlevel.Drawing.Configurations;
 using Dorlevel.Drawing.Entities;
 using Dorlevel.Drawing.Renderers;
 using Dorlevel.Geometry;
 using System.Collections.Generic;
 using System.Drawing;
-using static Dorlevel.Applications.FutonKago.ReportPrint.IndividualFigureReportDrawingDirector;
 
 namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 {
@@ -80,7 +76,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 points.Add(kagoDrawningTools.GetBottomLeftOfBlock());
                 points.Add(kagoDrawningTools.GetBottomRightOfBlock());
 
-                if (applicationData.KagoMethod == KagoMethodType.大型かご)
+                if (applicationData.KagoMethod == KagoMethodType.Manual)
                 {
                     var kagoPoints = kagoDrawningTools.GetRightSidePointsOfKago(0, applicationData.N * applicationData.B);
                     points.AddRange(kagoPoints);

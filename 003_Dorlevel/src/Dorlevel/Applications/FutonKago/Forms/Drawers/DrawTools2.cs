@@ -4,12 +4,9 @@ using System.Drawing.Imaging;
 using Dorlevel;
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Entities;
-using Dorlevel.Drawing.Format;
 using Dorlevel.Drawing.Renderers;
-using Dorlevel.Drawing.Models;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Geometry;
 
 namespace Dorlevel.Applications.FutonKago.Forms.Drawers

@@ -1,5 +1,4 @@
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Drawing.Configurations;
 using Dorlevel.Drawing.Entities;
 using Dorlevel.Drawing.Renderers;
 using Dorlevel.Geometry;

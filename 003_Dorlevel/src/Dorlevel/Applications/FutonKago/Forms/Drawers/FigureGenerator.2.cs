@@ -99,7 +99,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         {
             if (_resultData.Value.KagoPlacementPolygons != null)
             {
-                if (_applicationData.Value.ReferenceBook != ReferencesBookType.ｺﾝｸﾘ積みﾌﾞﾛｯｸ)
+                if (_applicationData.Value.ReferenceBook != ReferencesBookType.TMY)
                 {
                     foreach (var kago in _resultData.Value.KagoPlacementPolygons)
                     {
@@ -199,11 +199,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             layer.Add(b2d);
 
             if (!(applicationData.ConsidersEarthPressure)
-                || this._getInputFlowOrder()[InputFlowType.盛土] > nowInputFlowStep)
+                || this._getInputFlowOrder()[InputFlowType.BackSoil] > nowInputFlowStep)
             {
                 var righttop1 = righttop0;
                 //背面方法、総線ありの場合は総線高まで。
-                if (applicationData.RetainingWall == RetainingWallType.自由配置)
+                if (applicationData.RetainingWall == RetainingWallType.Free)
                 {
                     if (0.00000001 < Math.Abs(applicationData.BackBorderLine.Last().Y - resultData.KagoPlacementPolygons.Last()[1].Y))
                     {
@@ -221,7 +221,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 layer.Add(b1);
             }
 
-            if (isN1 && applicationData.RetainingWall != RetainingWallType.自由配置)
+            if (isN1 && applicationData.RetainingWall != RetainingWallType.Free)
             {
                 var tan = -lefttop0.Y * _applicationData.Value.N1 + lefttop0.X;
 
@@ -270,7 +270,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 
             // B1
-            if (_getInputFlowOrder()[InputFlowType.盛土] > nowInputFlowStep)
+            if (_getInputFlowOrder()[InputFlowType.BackSoil] > nowInputFlowStep)
             {
                 //currentStepより大きいなら、まだCurrentでは元が見えていないので見えない。
                 var b1Format = isForReport ? "B1={0}" : "{0}";
@@ -333,7 +333,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         /// <param name="layer"></param>
         public void AddWallQuadrangleLayer(IEnLayer layer)
         {
-            if (_applicationData.Value.KagoMethod != KagoMethodType.袋詰め積み)
+            if (_applicationData.Value.KagoMethod != KagoMethodType.Quadrangle)
             {
                 throw new ArgumentException("Invalid FutonkagoApplicationData.KagoMethod");
             }
@@ -474,7 +474,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             if (!_applicationData.Value.ConsidersEarthPressure)
             { return; }
 
-            if (_applicationData.Value.RetainingWall == RetainingWallType.自由配置)
+            if (_applicationData.Value.RetainingWall == RetainingWallType.Free)
             { // 自由配置の背面土は自由配置専用
                 AddBackSoilLayerForFreePlacement(layer);
                 return;

@@ -26,7 +26,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             double yHdfUpperCenter = _applicationData.Value.Hd + _applicationData.Value.Df;
 
             //コーススパン：n/h
-            if (_applicationData.Value.KagoMethod == KagoMethodType.CourseSpan)
+            if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 int hdfTotalN = 0;
                 int rowN = (int)(yHdfUpperCenter / _applicationData.Value.H) + 1;
@@ -153,7 +153,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             double yHdfUpperCenter = _applicationData.Value.Hd + _applicationData.Value.Df;
 
             //コース伸びスパン
-            if (_applicationData.Value.KagoMethod == KagoMethodType.CourseSpan)
+            if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 int hdfTotalN = 0;
                 int rowN = (int)(yHdfUpperCenter / _applicationData.Value.H) + 1;
@@ -423,7 +423,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         EnLine enLine = new EnLine(new Dorlevel.Geometry.Vector(_pwv1Points[1].X + result.EachRow[0].WaterPressure.BackXArm.Value,
                             result.EachRow[0].WaterPressure.BackYArm.Value),
                             new Dorlevel.Geometry.Vector(_pwv1Points[1].X + result.EachRow[0].WaterPressure.BackXArm.Value,
-                            result.EachRow[0].WaterPressure.BackYArm.Value - (25d / this.ScreenScale / this.PaperScreen) * (project.RetainingWall == RetainingWallType.Boxed ? -1 : 1)),
+                            result.EachRow[0].WaterPressure.BackYArm.Value - (25d / this.ScreenScale / this.PaperScreen) * (project.RetainingWall == RetainingWallType.Gravity ? -1 : 1)),
                             DrawTools2.GetPen("水圧矢印"));
                         layer.Add(enLine);
                     }
@@ -461,7 +461,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var kisetsuPoint = tool.GetTopLeftOfBlock();
 
             double x位置流体力 = 0;
-            if (project.RetainingWall == RetainingWallType.Boxed)
+            if (project.RetainingWall == RetainingWallType.Free)
                 x位置流体力 = tool.GetBottomLeftOfBlock().X;
             //今回考える地形基礎に沿って
             //LeftSujiboriK方式
@@ -469,9 +469,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             //RightSujiboriK方式
             //RightKanzenK方式
             double x位置流体力補正 = 0;
-            if (project.RetainingWall == RetainingWallType.RightKanzenK
-                && project.KagoMethod == KagoMethodType.CourseSpan
-                && project.BackLineType == BackLineType.Surface)
+            if (project.RetainingWall == RetainingWallType.Leaning
+                && project.KagoMethod == KagoMethodType.Manual
+                && project.BackLineType == 0)
                 x位置流体力補正 = -kisetsuPoint.Y * _applicationData.Value.N1 + kisetsuPoint.X;
             //流体力線一段隣の前面水位
             double gWaterLevelPelation = 0d;//排水側（前面）の地下水位
@@ -484,7 +484,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 
             //コーススパン
-            if (_applicationData.Value.KagoMethod == KagoMethodType.CourseSpan)
+            if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 int hdfTotalN = 0;
                 int rowN = (int)(yHdfUpperCenter / _applicationData.Value.H) + 1;

@@ -22,18 +22,18 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
 
             // 既設擁壁の場合、壁面のｘ座標
             double wally = 0;
-            if (applicationData.RetainingWall == RetainingWallType.ExistingBlock) {
+            if (applicationData.RetainingWall == RetainingWallType.Free) {
                 wally = tools.GetBottomLeftOfBlock().X;
             }
 
             // 裏込水平間隙のｘ座標
             double hordx = 0;
             if (!forReport && 
-                applicationData.RetainingWall == RetainingWallType.ProtectionWall &&
+                applicationData.RetainingWall == RetainingWallType.Leaning &&
                 // 内蓋
-                applicationData.KagoMethod == KagoMethodType.ToroKago &&
+                applicationData.KagoMethod == KagoMethodType.Manual &&
                 // 値有
-                applicationData.BackLineType == BackLineType.HordDistance) {
+                applicationData.BackLineType == 0) {
 
                 hordx = -topLeft.Y * _applicationData.Value.N1 + topLeft.X;
             }
@@ -54,7 +54,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
             // 着目部の上段に積まれる蛇籠の前面幅の合計
             double totleN = 0;
             // 着目部は内蓋型
-            if (_applicationData.Value.KagoMethod == KagoMethodType.ToroKago) {
+            if (_applicationData.Value.KagoMethod == KagoMethodType.Manual) {
                 // 天端点までの蛇籠の最大等数を計算します。
                 totleN = 0;
                 int n = (int)(topOfFace / _applicationData.Value.H) + 1;
@@ -168,18 +168,18 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
             FutonKagoApplicationResultData resultData = _resultData.Value;
             Vector lc = new Vector(0, 0);
 
-            if (applicationData.ReferenceBook != ReferencesBookType.None) {
+            if (applicationData.ReferenceBook != ReferencesBookType.Dourodokou) {
                 int n = 0;
                 for (int i = 0; i < rowIndex; ++i) {
                     n += applicationData.RowN[i];
                 }
                 lc = resultData.KagoPlacementPolygons[n].Points[0];
-                if (applicationData.RetainingWall == RetainingWallType.ProtectionWall) {
-                    if (applicationData.BackLineType == BackLineType.HordDistance) {
+                if (applicationData.RetainingWall == RetainingWallType.Leaning) {
+                    if (applicationData.BackLineType == 0) {
                         lc += new Vector(-applicationData.N1 * applicationData.H, 0);
                     }
                 }
-                else if (applicationData.RetainingWall == RetainingWallType.ExistingBlock) {
+                else if (applicationData.RetainingWall == RetainingWallType.Free) {
                     lc += new Vector(applicationData.ExistingBlockWidth, 0);
                 }
             }
@@ -216,15 +216,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
             KagoDrawingTools tools = new KagoDrawingTools(applicationData, resultData);
             Vector lc = new Vector(0, 0);
 
-            if (_applicationData.Value.ReferenceBook != ReferencesBookType.None) {
+            if (_applicationData.Value.ReferenceBook != ReferencesBookType.Dourodokou) {
                 int n = 0;
                 for (int i = 0; i < rowIndex; ++i) {
                     n += applicationData.RowN[i];
                 }
                 lc = resultData.KagoPlacementPolygons[n].Points[0];
-                if (applicationData.RetainingWall == RetainingWallType.ProtectionWall) {
+                if (applicationData.RetainingWall == RetainingWallType.Leaning) {
                     lc += new Vector(-applicationData.N1 * applicationData.H, 0);
-                } else if (applicationData.RetainingWall == RetainingWallType.ExistingBlock) {
+                } else if (applicationData.RetainingWall == RetainingWallType.Free) {
                     lc += new Vector(applicationData.ExistingBlockWidth, 0);
                 }
             }
@@ -247,7 +247,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
                 layer.Add(enPolygon);
             }
 
-            if (applicationData.RetainingWall == RetainingWallType.ExistingBlock) {
+            if (applicationData.RetainingWall == RetainingWallType.Free) {
                 Data.Polyline buildingEarth = _applicationData.Value.BackBorderLine;
                 if ((buildingEarth != null)) {
                     EnPolygon buildEarthPolygon = new EnPolygon(buildingEarth.Points, DrawTools2.GetPen("背面境界線ペン"), DrawTools2.GetBrush("透明ブラシ"));
@@ -288,7 +288,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
         public void AddEarthPressure(IEnLayer layer) {
             FutonKagoApplicationData applicationData = _applicationData.Value;
             FutonKagoApplicationResultData resultData = _resultData.Value;
-            if (applicationData.RetainingWall != RetainingWallType.ExistingBlock) {
+            if (applicationData.RetainingWall != RetainingWallType.Free) {
                 EnPolygon polygon;
                 polygon = new EnPolygon(getBlockAreaPoints(),
                     DrawTools2.GetPen("仮想擁壁"),

@@ -3,9 +3,7 @@ using System.Linq;
 using System.Drawing;
 using Dorlevel.Drawing.Entities;
 using Dorlevel.Geometry;
-using Dorlevel.Applications.FutonKago.KabeData;
 using Dorlevel.Applications.FutonKago.Calc;
-using Dorlevel.Applications.FutonKago.Calc.Seismics;
 using Dorlevel.Drawing;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
@@ -28,7 +26,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 
             //既存基礎天端線
-            if (appData.RetainingWall == RetainingWallType.既存基礎 && 0.0 < appData.ExistingBlockWidth)
+            if (appData.RetainingWall == RetainingWallType.Free && 0.0 < appData.ExistingBlockWidth)
             {
                 var line = new EnLine(kagoDrawingTools.GetTrialWedgePoint() - new Vector(appData.ExistingBlockWidth, 0), appData.BackBorderLine.Last(), DrawTools2.GetPen("土圧作用位置線ペン"));
                 layer.Add(line);
@@ -68,7 +66,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             }
 
             var originPoint = this.getBlockAreaPoints()[0];
-            if (appData.RetainingWall == RetainingWallType.既存基礎)
+            if (appData.RetainingWall == RetainingWallType.Free)
             {
                 //壁の高さが０の場合があるためつま先を基準にする
                 originPoint = kagoDrawingTools.GetBottomLeftOfBlock();
@@ -78,7 +76,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             {
 
                 var adjustVector = _earthPressurePoints[1];
-                if(appData.RetainingWall == RetainingWallType.既存基礎)
+                if(appData.RetainingWall == RetainingWallType.Free)
                 {
                     adjustVector = appData.BackBorderLine.Last() + new Vector(appData.ExistingBlockWidth, 0);
                 }
@@ -225,7 +223,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                 //Q1
                 q1xPoint1 = originPoint + this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().BqP1 + new Vector(0.0, qVisible ? (29.0 / this.ScreenScale / PaperScreen) : 0.0);
-		        if(this._applicationData.Value.RetainingWall == RetainingWallType.既存基礎)
+		        if(this._applicationData.Value.RetainingWall == RetainingWallType.Free)
                 {
                     q1xPoint1 += new Vector(this._applicationData.Value.ExistingBlockWidth, 0.0);
                 }
@@ -254,7 +252,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 if (q1xPoint1.IsEmpty)
                 {
                     points1 = originPoint + this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().BqP1 + new Vector(0.0, qVisible ? (29.0 / this.ScreenScale / PaperScreen) : 0.0);
-		            if(this._applicationData.Value.RetainingWall == RetainingWallType.既存基礎)
+		            if(this._applicationData.Value.RetainingWall == RetainingWallType.Free)
                     {
                         points1 += new Vector(this._applicationData.Value.ExistingBlockWidth, 0.0);
                     }
@@ -314,7 +312,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             KagoDrawingTools kagoDrawingTools = new KagoDrawingTools(appData, result);
 
             var originPoint = this.getBlockAreaPoints()[0];
-            if (appData.RetainingWall == RetainingWallType.既存基礎)
+            if (appData.RetainingWall == RetainingWallType.Free)
             {
                 //壁の高さが０の場合があるためつま先を基準にする
                 originPoint = kagoDrawingTools.GetBottomLeftOfBlock();
@@ -344,7 +342,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             var topLeft = kagoDrawingTools.GetTopLeftOfBlock();
             var topRight = kagoDrawingTools.GetTopRightOfBlock();
-            if (appData.RetainingWall != RetainingWallType.既存基礎)
+            if (appData.RetainingWall != RetainingWallType.Free)
             {
                 var x1 = (-topLeft.Y * _applicationData.Value.N1) + topLeft.X;
                 Vector p1 = new Vector(x1, 0);

@@ -21,7 +21,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             FutonKagoApplicationResultData result = this._resultData.Value;
 
             KagoDrawingTools tools = new KagoDrawingTools(app, result);
-            if (app.RetainingWall == RetainingWallType.擁壁付き && 0 < app.ExistingBlockWidth)
+            if (app.RetainingWall == RetainingWallType.Free && 0 < app.ExistingBlockWidth)
             {
                 EnLine zigZagLine = new EnLine(tools.GetTrialWedgePoint() - new Vector(app.ExistingBlockWidth, 0), app.BackBorderLine.Last(), DrawTools2.GetPen("土圧作用位置線ペン"));
                 layer.Add(zigZagLine);
@@ -52,7 +52,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             {
                 Vector rightTopVec = _earthPressurePoints[1];
 
-                if (app.RetainingWall == RetainingWallType.擁壁付き)
+                if (app.RetainingWall == RetainingWallType.Free)
                 {
                     rightTopVec = app.BackBorderLine.Last() + new Vector(app.ExistingBlockWidth, 0);
                 }
@@ -119,7 +119,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             //横の土圧位置寸法線
             Vector p = getBlockAreaPoints()[0];
-            if (app.RetainingWall == RetainingWallType.擁壁付き)
+            if (app.RetainingWall == RetainingWallType.Free)
             {
                 p = tools.GetBottomLeftOfBlock();
             }
@@ -179,7 +179,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             {
                 string bqTesxt = string.Format(((app.ConsidersEarthPressureCutting) ? "Bq1={0}" : "Bq={0}"), result.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000);
                 bqLeftPoint = p + this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().BqP1 + new Vector(0, (qVisible) ? 29 / ScreenScale / PaperScreen : 0);
-                if (this._applicationData.Value.RetainingWall == RetainingWallType.擁壁付き)
+                if (this._applicationData.Value.RetainingWall == RetainingWallType.Free)
                 {
                     bqLeftPoint += new Vector(this._applicationData.Value.ExistingBlockWidth, 0);
                 }
@@ -201,7 +201,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 Vector leftPoint = Vector.Empty;
                 Vector rightPoint = Vector.Empty;
 
-                double xmom = this._applicationData.Value.RetainingWall != RetainingWallType.擁壁付き ? Math.Max(tools.GetTopRightOfBlock().X - (this._backSoilUpperPoints[3].X + this._applicationData.Value.L1), 0) : Math.Max(tools.GetTopRightOfBlock().X + this._applicationData.Value.ExistingBlockWidth - (this._backSoilUpperPoints[3].X + this._applicationData.Value.L1), 0);
+                double xmom = this._applicationData.Value.RetainingWall != RetainingWallType.Free ? Math.Max(tools.GetTopRightOfBlock().X - (this._backSoilUpperPoints[3].X + this._applicationData.Value.L1), 0) : Math.Max(tools.GetTopRightOfBlock().X + this._applicationData.Value.ExistingBlockWidth - (this._backSoilUpperPoints[3].X + this._applicationData.Value.L1), 0);
 
                 if (bqLeftPoint.IsEmpty)
                 {
@@ -279,7 +279,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             //つま先の位置
             double offset = 0;
-            if (app.RetainingWall == RetainingWallType.擁壁付き)
+            if (app.RetainingWall == RetainingWallType.Free)
             {
                 offset = tools.GetBottomLeftOfBlock().X;
             }
@@ -287,7 +287,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             //背面エネルギー等価面
             Vector topLeft = tools.GetTopLeftOfBlock();
             double back0X = 0;
-            if (app.RetainingWall == RetainingWallType.土留め && app.KagoMethod == KagoMethodType.オイラー && app.BackLineType == BackIO.LINE)
+            if (app.RetainingWall == RetainingWallType.Leaning && app.KagoMethod == KagoMethodType.Manual && app.BackLineType == 0)
             {
                 back0X = -topLeft.Y * this._applicationData.Value.N1 + topLeft.X;
             }
@@ -297,7 +297,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             double d1 = this._applicationData.Value.Hd + this._applicationData.Value.Df;
             //掘削深さの行を得る
-            if (this._applicationData.Value.KagoMethod == KagoMethodType.オイラー)
+            if (this._applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 var i = 0;
                 var row = (int)(d1 / this._applicationData.Value.H) + 1;

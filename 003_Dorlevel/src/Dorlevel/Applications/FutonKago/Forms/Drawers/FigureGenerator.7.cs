@@ -1,6 +1,4 @@
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Common.Drawing.Entities;
-using Dorlevel.Common.Geometry;
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Entities;
 using Dorlevel.Geometry;
@@ -24,7 +22,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             // 鎧の左下座標（鎧の左下が右壁の場合はポケット部左下座標）
             var leftX = 0.0;
 
-			if (a.RetainingWall == RetainingWallType.RightWall)
+			if (a.RetainingWall == RetainingWallType.Free)
 			{
 				leftX = drawingTools.GetBottomLeftOfBlock().X;
 			}
@@ -33,7 +31,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var p1 = leftX - WaterLeftWidth / ScreenScale / PaperScreen;
 			var h = _applicationData.Value.Hd + _applicationData.Value.Df;
 
-			if (_applicationData.Value.KagoMethod == KagoMethodType.N)
+			if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
 			{
 				var minN = 0;
 				var maxN = (int)(h / _applicationData.Value.H) + 1;
@@ -204,7 +202,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 			var backLineXOffset = 0.0;
 
-			if (a.RetainingWall == RetainingWallType.LeftWall && a.KagoMethod == KagoMethodType.N && a.BackLineType == 0)
+			if (a.RetainingWall == RetainingWallType.Leaning && a.KagoMethod == KagoMethodType.Manual && a.BackLineType == 0)
 			{
 				backLineXOffset = -topLeftOfBlock.Y * _applicationData.Value.N1 + topLeftOfBlock.X;
 			}
@@ -291,13 +289,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 						new Vector(
 							_pwv1Points[1].X + b.EachRow[0].WaterPressure.BackXArm.Value,
 							b.EachRow[0].WaterPressure.BackYArm.Value -
-							25.0 / ScreenScale / PaperScreen * (a.RetainingWall == RetainingWallType.None ? -1 : 1)) +
+							25.0 / ScreenScale / PaperScreen * (a.RetainingWall == RetainingWallType.Gravity ? -1 : 1)) +
 						bottomLeftOfBlock,
 						DrawTools2.GetFont("pvフォント"),
 						DrawTools2.GetBrush("pvブラシ"))
 					{
 						Alignment = StringAlignment.Center,
-						LineAlignment = a.RetainingWall == RetainingWallType.None ? StringAlignment.Near : StringAlignment.Far
+						LineAlignment = a.RetainingWall == RetainingWallType.Gravity ? StringAlignment.Near : StringAlignment.Far
 					};
 
 					layer.Add(l);
@@ -310,13 +308,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 						new Vector(
 							_pwv1Points[1].X + b.EachRow[0].WaterPressure.BackXArm.Value,
 							b.EachRow[0].WaterPressure.BackYArm.Value -
-							25.0 / ScreenScale / PaperScreen * (a.RetainingWall == RetainingWallType.None ? -1 : 1)) + bottomLeftOfBlock,
+							25.0 / ScreenScale / PaperScreen * (a.RetainingWall == RetainingWallType.Gravity ? -1 : 1)) + bottomLeftOfBlock,
 						DrawTools2.GetPen("作用位置線ペン"));
 
 					layer.Add(ln);
 
 					var p1 = new Vector(_pwv1Points[0].X, 0) + bottomLeftOfBlock;
-					var p2 = new Vector(_pwv1Points[1].X + b.EachRow[0].WaterPressure.BackXArm.Value, b.EachRow[0].WaterPressure.BackYArm.Value) - new Vector(0, a.RetainingWall == RetainingWallType.None ? 0 : 35.0 / ScreenScale / PaperScreen) + bottomLeftOfBlock;
+					var p2 = new Vector(_pwv1Points[1].X + b.EachRow[0].WaterPressure.BackXArm.Value, b.EachRow[0].WaterPressure.BackYArm.Value) - new Vector(0, a.RetainingWall == RetainingWallType.Gravity ? 0 : 35.0 / ScreenScale / PaperScreen) + bottomLeftOfBlock;
 					var label = $"x2={b.EachRow[0].WaterPressure.BackXArm * 1000}";
 
 					var h = makeHDimension(p1, p2, -70.0 / ScreenScale / PaperScreen, string.Format(label));

@@ -93,8 +93,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 if (isH2Exist || (!_applicationData.Value.ConsidersWaterShield && (dfVisible || isHdExist)))
                 {
                     var start = new Vector(_pwv1Points[0].X, 0) + groundLeft2;
-                    var end3 = new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value) - new Vector(0, _applicationData.Value.RetainingWall == RetainingWallType.擁壁なし ? 0 : 35 / ScreenScale / PaperScreen) + groundLeft2;
-                    var pwvText = new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value - (25 / ScreenScale / PaperScreen) * (_applicationData.Value.RetainingWall == RetainingWallType.擁壁なし ? -1 : 1)) + groundLeft2;
+                    var end3 = new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value) - new Vector(0, _applicationData.Value.RetainingWall == RetainingWallType.Gravity ? 0 : 35 / ScreenScale / PaperScreen) + groundLeft2;
+                    var pwvText = new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value - (25 / ScreenScale / PaperScreen) * (_applicationData.Value.RetainingWall == RetainingWallType.Gravity ? -1 : 1)) + groundLeft2;
 
                     var dimension = makeHDimension(start, end3, -60 / ScreenScale / PaperScreen, $"x2={(waterResult.BackXArm.HasValue ? (double?)(waterResult.BackXArm.Value *1000) : null)}");
                     dimension.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
@@ -104,12 +104,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                     var group = new EnFixedFontSizeText("Pwv2", pwvText, DrawTools2.GetFont("pvフォント"), DrawTools2.GetBrush("pvブラシ"));
                     group.Alignment = StringAlignment.Center;
-                    group.LineAlignment = _applicationData.Value.RetainingWall == RetainingWallType.擁壁なし ? StringAlignment.Near : StringAlignment.Far;
+                    group.LineAlignment = _applicationData.Value.RetainingWall == RetainingWallType.Gravity ? StringAlignment.Near : StringAlignment.Far;
 
 
                     layer.Add(group);
 
-                    var allow = new EnLine(new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value) + groundLeft2, new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value - (25 / ScreenScale / PaperScreen) * (_applicationData.Value.RetainingWall == RetainingWallType.擁壁なし ? -1 : 1)) + groundLeft2, DrawTools2.GetPen("作用位置線ペン"));
+                    var allow = new EnLine(new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value) + groundLeft2, new Vector(_pwv1Points[1].X + (waterResult.BackXArm.Value), waterResult.BackYArm.Value - (25 / ScreenScale / PaperScreen) * (_applicationData.Value.RetainingWall == RetainingWallType.Gravity ? -1 : 1)) + groundLeft2, DrawTools2.GetPen("作用位置線ペン"));
                     layer.Add(allow);
                 }
             }

@@ -3,7 +3,6 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
     using Dorlevel.Applications.FutonKago.Data;
     using Dorlevel.Applications.FutonKago.Files;
     using Dorlevel.Drawing;
-    using Dorlevel.Applications.FutonKago.Prints;
     using Dorlevel.Drawing.Entities;
     using Dorlevel.Geometry;
     using System.Drawing;
@@ -41,7 +40,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var btmLeft = dts.GetTopLeftOfBlock();
             var ls = 0d;
 
-            if ((appData.RetainingWall == RetainingWallType.むかしながら擁壁 && appData.KagoMethod == KagoMethodType.多段型蛇かご工) &&
+            if ((appData.RetainingWall == RetainingWallType.Leaning && appData.KagoMethod == KagoMethodType.Manual) &&
                  appData.BackLineType == 0)
             {
                 ls = -btmLeft.Y * this._applicationData.Value.N1 + btmLeft.X;       //pw_youheiの位置計算
@@ -145,7 +144,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         var p1 = new Vector(this._pwv1Points[0].X, 0);
                         var dimP =
                             new Vector(this._pwv1Points[1].X + pw.BackXArm.Value, pw.BackYArm.Value) -
-                            new Vector(0, appData.RetainingWall == RetainingWallType.ジャロジ式かご工 ? 0 : (35 / this.ScreenScale / this.PaperScreen));
+                            new Vector(0, appData.RetainingWall == RetainingWallType.Gravity ? 0 : (35 / this.ScreenScale / this.PaperScreen));
                         var hDim = makeHDimension(p1, dimP, -60 / this.ScreenScale / this.PaperScreen,
                             string.Format("x2={0}", pw.BackXArm * 1000));
                         hDim.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / this.ScreenScale;
@@ -155,11 +154,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                     {
                         const string TEXT = @"Pwv2";
                         var ptext = new EnFixedFontSizeText(TEXT,
-                            new Vector(this._pwv1Points[1].X + pw.BackXArm.Value, pw.BackYArm.Value - 25 / this.ScreenScale / this.PaperScreen * (appData.RetainingWall == RetainingWallType.ジャロジ式かご工 ? -1 : 1)),
+                            new Vector(this._pwv1Points[1].X + pw.BackXArm.Value, pw.BackYArm.Value - 25 / this.ScreenScale / this.PaperScreen * (appData.RetainingWall == RetainingWallType.Gravity ? -1 : 1)),
                             DrawTools2.GetFont("pvフォント"), DrawTools2.GetBrush("pvブラシ"))
                         {
                             Alignment = StringAlignment.Center,
-                            LineAlignment = appData.RetainingWall == RetainingWallType.ジャロジ式かご工 ? StringAlignment.Near : StringAlignment.Far
+                            LineAlignment = appData.RetainingWall == RetainingWallType.Gravity ? StringAlignment.Near : StringAlignment.Far
                         };
 
                         layer.Add(ptext);
@@ -170,7 +169,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                         var arrow = new EnLine(
                             new Vector(this._pwv1Points[1].X + pw.BackXArm.Value, pw.BackYArm.Value),
-                            new Vector(this._pwv1Points[1].X + pw.BackXArm.Value, pw.BackYArm.Value - 25 / this.ScreenScale / this.PaperScreen * (appData.RetainingWall == RetainingWallType.ジャロジ式かご工 ? -1 : 1)),
+                            new Vector(this._pwv1Points[1].X + pw.BackXArm.Value, pw.BackYArm.Value - 25 / this.ScreenScale / this.PaperScreen * (appData.RetainingWall == RetainingWallType.Gravity ? -1 : 1)),
                             DrawTools2.GetPen("作用位置線ペン"));
 
                         layer.Add(arrow);

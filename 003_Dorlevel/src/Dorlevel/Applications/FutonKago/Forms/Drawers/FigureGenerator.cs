@@ -6,7 +6,6 @@ using Dorlevel.Drawing.Entities;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Geometry;
 using Dorlevel.Applications.FutonKago.Calc;
-using Dorlevel.Drawing.Figures;
 
 namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 {
@@ -78,7 +77,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             SharedObject<FutonKagoApplicationResultData> resultData,
             SharedObject<ApplicationFileData> fileData,
             Func<Dictionary<InputFlowType, int>> getInputFlowOrder,
-            bool isForReport)
+            bool isForReport = false)
         {
             _applicationData = new SharedObject<FutonKagoApplicationData>(applicationData);
             _resultData = new SharedObject<FutonKagoApplicationResultData>(resultData);
@@ -188,7 +187,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             h0Visible = _applicationData.Value.H0 > 1e-8;
 
             // 法尻前面寸法線が空いていれば法尻部の寸法線を下に配置する
-            if (_applicationData.Value.RetainingWall != RetainingWallType.FreeBlocks)
+            if (_applicationData.Value.RetainingWall != RetainingWallType.Free)
             {
                 isB1DimensionTextUpper = _applicationData.Value.Bt < -1e-8;
             }
@@ -337,7 +336,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var resultData = _resultData.Value;
             var d = new KagoDrawingTools(applicationData, resultData);
             
-            if (applicationData.RetainingWall == RetainingWallType.FreeBlocks)
+            if (applicationData.RetainingWall == RetainingWallType.Free)
             {
                 return getBackSoilUpperPointsForFreeBlocks();
             }
@@ -347,7 +346,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             // Bcは置いている側の右下点から。のり切られている側であっても。
             // のり切られた側のエッジは配置結果に表現されないので直接計算する
-            if (applicationData.KagoMethod == KagoMethodType.Placement)
+            if (applicationData.KagoMethod == KagoMethodType.Manual)
             {
                 p[1] = resultData.KagoPlacementPolygons.Last<Polygon>().Points[2];
             }
@@ -407,7 +406,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             _backSoilPoints = getBackSoilUpperPoints(); // 上面の情報は必ず利用します。
 
-            if (applicationData.KagoMethod == KagoMethodType.Kiridashi)
+            if (applicationData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 return _backSoilPoints;
             }
@@ -447,7 +446,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             _blockAreaPoints = new List<Vector>();
 
-            if (applicationData.RetainingWall == RetainingWallType.Cantilever)
+            if (applicationData.RetainingWall == RetainingWallType.Gravity)
             {
                 _blockAreaPoints.Add(new Vector(0, 0));
                 _blockAreaPoints.Add(d.GetTopLeftOfBlock());
@@ -499,9 +498,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             var x = 0.0;
 
-            if (applicationData.RetainingWall == RetainingWallType.Gravity &&
-                applicationData.KagoMethod == KagoMethodType.Placement &&
-                applicationData.BackLineType == BackLineDirection.Highest)
+            if (applicationData.RetainingWall == RetainingWallType.Leaning &&
+                applicationData.KagoMethod == KagoMethodType.Manual &&
+                applicationData.BackLineType == 0)
             {
                 x = -topLeft.Y * _applicationData.Value.N1 + topLeft.X;
             }
@@ -532,7 +531,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var backBorderTop = d.GetTopRightOfBlock();
             var backBorderBottom = d.GetBottomRightOfBlock();
             
-            if (applicationData.KagoMethod == KagoMethodType.Placement)
+            if (applicationData.KagoMethod == KagoMethodType.Manual)
             {
                 backBorderBottom = resultData.KagoPlacementPolygons[applicationData.RowN[0] - 1].Points[2];
             }
@@ -541,9 +540,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             var p6 = d.GetBottomRightOfBlock();
 
-            if (applicationData.KagoMethod == KagoMethodType.Placement
-                && applicationData.RetainingWall == RetainingWallType.Gravity
-                && applicationData.BackLineType == BackLineDirection.Highest)
+            if (applicationData.KagoMethod == KagoMethodType.Manual
+                && applicationData.RetainingWall == RetainingWallType.Leaning
+                && applicationData.BackLineType == 0)
             {
                 p6 = new Vector(backBorderTop.Y / -backBorderA + backBorderTop.X, 0);
             }

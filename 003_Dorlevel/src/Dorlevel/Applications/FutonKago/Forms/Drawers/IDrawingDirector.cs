@@ -3,9 +3,6 @@ using System.Drawing;
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Renderers;
 using Dorlevel.Geometry;
-using Dorlevel.Geometry.Factory;
-using Dorlevel.Geometry.Transforms;
-using Dorlevel.Resources;
 
 namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 {

@@ -20,17 +20,17 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         public Vector GetTrialWedgePoint()
         {
             Vector buff = new Vector(0.0, 0.0);
-            if(_appData.ReferenceBook != ReferencesBookType.None)
+            if(_appData.ReferenceBook != ReferencesBookType.Dourodokou)
             {
                 buff = _resultData.KagoPlacementPolygons[0].Points[0];
-                if(this._appData.RetainingWall == RetainingWallType.New)
+                if(this._appData.RetainingWall == RetainingWallType.Leaning)
                 {
-                    if (this._appData.BackLineType == BackLineType.Vertical)
+                    if (this._appData.BackLineType == 0)
                     {
                         buff += new Vector(-_appData.N1 * _appData.H, 0.0);
                     }
                 }
-                else if(this._appData.RetainingWall == RetainingWallType.Existing)
+                else if(this._appData.RetainingWall == RetainingWallType.Free)
                 {
                     buff += new Vector(_appData.ExistingBlockWidth, 0.0);
                 }
@@ -41,11 +41,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public Vector GetBottomLeftOfArea()
         {
-            if(this._appData.RetainingWall == RetainingWallType.None)
+            if(this._appData.RetainingWall == RetainingWallType.Gravity)
             {
                 return new Vector(0.0, 0.0);
             }
-            if(this._appData.KagoMethod == KagoMethodType.Auto)
+            if(this._appData.KagoMethod == KagoMethodType.Manual)
             {
                 Vector xz = GetTopLeftOfBlock();
                 Vector bl = ((List<Vector>)_resultData.KagoPlacementPolygons[0])[1];
@@ -53,7 +53,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 double dy = bl.Y;
                 double x0 = (0 - dy) / dx;
 
-                if(this._appData.BackLineType == BackLineType.Vertical)
+                if(this._appData.BackLineType == 0)
                 {
                     bl = new Vector(x0, 0.0);
                 }
@@ -73,14 +73,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         public Vector GetTopLeftOfArea()
         {
             Vector xz = GetTopLeftOfBlock();
-            if(this._appData.KagoMethod == KagoMethodType.Auto)
+            if(this._appData.KagoMethod == KagoMethodType.Manual)
             {
                 Vector bl = ((List<Vector>)_resultData.KagoPlacementPolygons[0])[1];
                 double dx = (bl.Y - xz.Y) / (bl.X - xz.X);
                 double dy = bl.Y;
                 double x0 = (0 - dy) / dx;
 
-                if(this._appData.BackLineType != BackLineType.Vertical)
+                if(this._appData.BackLineType != 0)
                 {
                     xz -= new Vector(x0, 0.0);
                 }
@@ -90,7 +90,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public Vector GetTopRightOfArea()
         {
-            if(this._appData.KagoMethod == KagoMethodType.Auto && this._appData.BackLineType != BackLineType.Vertical)
+            if(this._appData.KagoMethod == KagoMethodType.Manual && this._appData.BackLineType != 0)
             {
                 return this._resultData.EachRow[0].TopRetainingWallBackPoints;
             }
@@ -99,9 +99,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public Vector GetBottomRightOfArea()
         {
-            if(this._appData.RetainingWall == RetainingWallType.None)
+            if(this._appData.RetainingWall == RetainingWallType.Gravity)
             {
-                if(this._appData.KagoMethod == KagoMethodType.Auto)
+                if(this._appData.KagoMethod == KagoMethodType.Manual)
                 {
                     return ((List<Vector>)this._resultData.KagoPlacementPolygons[this._appData.RowN[0] - 1])[3];
                 }
@@ -112,14 +112,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             }
 
             Vector xz = GetTopRightOfBlock();
-            if(this._appData.KagoMethod == KagoMethodType.Auto)
+            if(this._appData.KagoMethod == KagoMethodType.Manual)
             {
                 Vector br = ((List<Vector>)_resultData.KagoPlacementPolygons[this._appData.RowN[0] - 1])[2];
                 double dx = (br.Y - xz.Y) / (br.X - xz.X);
                 double dy = xz.Y;
                 double x0 = (0 - dy) / dx;
 
-                if(this._appData.BackLineType == BackLineType.Vertical)
+                if(this._appData.BackLineType == 0)
                 {
                     br = new Vector(xz.X + x0, 0.0);
                 }
@@ -137,7 +137,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public double GetLeftSideX(double y)
         {
-            if(_appData.KagoMethod == KagoMethodType.Manual)
+            if(_appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 return y * _appData.N1;
             }
@@ -157,7 +157,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public Vector GetBottomLeftOfBlock()
         {
-            if(this._appData.KagoMethod == KagoMethodType.Manual)
+            if(this._appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 return new Vector(0.0, 0.0);
             }
@@ -165,9 +165,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public Vector GetBottomRightOfBlock()
         {
-            if(this._appData.KagoMethod == KagoMethodType.Auto)
+            if(this._appData.KagoMethod == KagoMethodType.Manual)
             {
-                if(this._appData.RetainingWall == RetainingWallType.Existing)
+                if(this._appData.RetainingWall == RetainingWallType.Free)
                 {
                     if(this._appData.RowN.Length == 0)
                     {
@@ -182,7 +182,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             }
             else
             {
-                if(this._appData.RetainingWall == RetainingWallType.None)
+                if(this._appData.RetainingWall == RetainingWallType.Gravity)
                 {
                     return new Vector(_appData.H1 * _appData.N1 * 2.0 + _appData.B1, 0.0);
                 }
@@ -195,7 +195,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public Vector GetTopRightOfBlock()
         {
-            if(this._appData.KagoMethod == KagoMethodType.Auto)
+            if(this._appData.KagoMethod == KagoMethodType.Manual)
             {
                 return ((List<Vector>)this._resultData.KagoPlacementPolygons.Last())[2];
             }
@@ -204,7 +204,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public Vector GetTopLeftOfBlock()
         {
-            if(this._appData.KagoMethod == KagoMethodType.Auto)
+            if(this._appData.KagoMethod == KagoMethodType.Manual)
             {
                 int N = 0;
                 for(int i = 0; i < this._appData.RowN.Length - 1; i++)
@@ -217,7 +217,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public double GetTopWidthOfBlock()
         {
-            if(_appData.KagoMethod == KagoMethodType.Manual)
+            if(_appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 return this._appData.B1;
             }
@@ -225,7 +225,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public double GetBottomWidthOfBlock()
         {
-            if(_appData.KagoMethod == KagoMethodType.Manual)
+            if(_appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 return this._appData.B2;
             }
@@ -233,9 +233,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public double GetRightSideX(double y)
         {
-            if(_appData.KagoMethod == KagoMethodType.Manual)
+            if(_appData.KagoMethod == KagoMethodType.Quadrangle)
             {
-                if(_appData.RetainingWall == RetainingWallType.New)
+                if(_appData.RetainingWall == RetainingWallType.Leaning)
                 {
                     return _appData.B1 + y * _appData.N1;
                 }
@@ -248,7 +248,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public double GetBlockHeight()
         {
-            if(_appData.KagoMethod == KagoMethodType.Manual)
+            if(_appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 return _appData.H1;
             }
@@ -256,9 +256,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         }
         public double GetRightSideX()
         {
-            if(this._appData.KagoMethod == KagoMethodType.Manual)
+            if(this._appData.KagoMethod == KagoMethodType.Quadrangle)
             {
-                if(this._appData.RetainingWall == RetainingWallType.New)
+                if(this._appData.RetainingWall == RetainingWallType.Leaning)
                 {
                     return this._appData.B1 + this._appData.H1 * this._appData.N1;
                 }
@@ -277,7 +277,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public double GetWaterShieldX(double y)
         {
-            if(this._appData.KagoMethod == KagoMethodType.Manual)
+            if(this._appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 throw new ArgumentException("この関数はかご配置モードがマニュアルモードの時のみ有効です。");
             }
@@ -295,7 +295,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
         public List<Vector> GetWaterShildPoints(double lowerY, double upperY)
         {
-            if (this._appData.KagoMethod == KagoMethodType.Manual)
+            if (this._appData.KagoMethod == KagoMethodType.Quadrangle)
             {
                 throw new ArgumentException("この関数はかご配置モードがマニュアルモードの時のみ有効です。");
             }

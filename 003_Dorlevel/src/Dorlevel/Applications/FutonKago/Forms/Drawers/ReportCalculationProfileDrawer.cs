@@ -1,6 +1,5 @@
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Entities;
-using Dorlevel.Drawing.Format;
 using Dorlevel.Drawing.Renderers;
 using System;
 using System.Drawing;
@@ -109,7 +108,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 			// 既設擁壁状態の図のときのみ
 			EnLayer existingBlocksLayer;
-			if (_applicationData.Value.RetainingWall == RetainingWallType.ExistingBlocks)
+			if (_applicationData.Value.RetainingWall == RetainingWallType.Free)
 			{
 				existingBlocksLayer = new EnLayer("既設ブロック");
 				pv.Add(existingBlocksLayer);
@@ -120,7 +119,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 			// かご配置（配置方法別）
 			EnLayer kagoCommonLayer = new EnLayer("かご配置");
 			pv.Add(kagoCommonLayer);
-			if (_applicationData.Value.KagoMethod == KagoMethodType.CalculateTheBestMethodPattern)
+			if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
 			{
 				generator.AddKagoLayoutLayer(kagoCommonLayer);
 			}
@@ -149,7 +148,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 			//Dimesion
 			EnLayer dimensionLayer = new EnLayer("寸法線");
 			pv.Add(dimensionLayer);
-			if (_applicationData.Value.KagoMethod == KagoMethodType.CalculateTheBestMethodPattern)
+			if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
 			{
 				generator.AddKagoLayoutDimensionLineLayer(dimensionLayer, true, true);
 			}

@@ -72,16 +72,16 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         {
             Dictionary<InputFlowType, int> order = new Dictionary<InputFlowType, int>();
 
-            order[InputFlowType.RankFrontKagoLayout] = 0;
-            order[InputFlowType.RankBackKagoLayout] = 0;
-            order[InputFlowType.RankWallQuadranglePoints] = 1;
-            order[InputFlowType.GroundArrayInFrontAndBack] = 2;
-            order[InputFlowType.GroundArrayInBack] = 3;
-            order[InputFlowType.BackKagoMiss] = 4;
-            order[InputFlowType.BackGroundMiss] = 5;
-            order[InputFlowType.BackKagoCutting] = 6;
-            order[InputFlowType.BackGroundCutting] = 7;
-            order[InputFlowType.Seismic] = 8;
+            order[InputFlowType.None] = 0;
+            order[InputFlowType.Start] = 0;
+            order[InputFlowType.SelectionBook] = 1;
+            order[InputFlowType.Structure] = 2;
+            order[InputFlowType.CalculationModel] = 3;
+            order[InputFlowType.BackSoil] = 4;
+            order[InputFlowType.Water] = 5;
+            order[InputFlowType.Fluid] = 6;
+            order[InputFlowType.CalculationConditions] = 7;
+            order[InputFlowType.CalculationResults] = 8;
 
             return order;
         }
@@ -153,11 +153,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var layoutLayer = new EnLayer("かご配置");
             partialView.Add(layoutLayer);
 
-            if (_applicationData.Value.KagoMethod == KagoMethodType.カゴ変更)
+            if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 figureGenerator.AddKagoLayoutLayer(layoutLayer);
 
-                if (_applicationData.Value.RetainingWall == RetainingWallType.補強型枠組擁壁工)
+                if (_applicationData.Value.RetainingWall == RetainingWallType.Free)
                 {
                     var existingBlocksLayer = new EnLayer("既設ブロック");
                     partialView.Add(existingBlocksLayer);
@@ -186,7 +186,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             }
 
             // かご配置の寸法線を描画します
-            if (_applicationData.Value.KagoMethod == KagoMethodType.カゴ変更)
+            if (_applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 figureGenerator.AddKagoLayoutDimensionLineLayer(dimensionLayer, true);
             }

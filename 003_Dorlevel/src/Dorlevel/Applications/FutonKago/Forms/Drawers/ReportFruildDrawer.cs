@@ -2,7 +2,6 @@ using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Entities;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Geometry;
 using System;
 using System.Drawing;
@@ -162,12 +161,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             // かご（配置方法に応じて図形を生成）
             EnLayer freeKagoL = new EnLayer(@"かご配置");
             p.Add(freeKagoL);
-            if (this._applicationData.Value.KagoMethod == KagoMethodType.FreeArrangement)
+            if (this._applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 g.AddKagoLayoutLayer(freeKagoL);
 
                 // 既設
-                if (this._applicationData.Value.RetainingWall == RetainingWallType.Existing)
+                if (this._applicationData.Value.RetainingWall == RetainingWallType.Free)
                 {
                     EnLayer existingL = new EnLayer(@"既設ブロック");
                     p.Add(existingL);

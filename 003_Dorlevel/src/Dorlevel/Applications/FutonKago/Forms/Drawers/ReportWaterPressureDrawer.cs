@@ -7,7 +7,6 @@ using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Entities;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Geometry;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
 using System.Drawing.Drawing2D;
@@ -181,7 +180,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             // かご
             EnLayer kagoL = new EnLayer(@"かご配置");
             p.Add(kagoL);
-            if (this._applicationData.Value.KagoMethod == KagoMethodType.FreeArrangement)
+            if (this._applicationData.Value.KagoMethod == KagoMethodType.Manual)
             {
                 g.AddKagoLayoutLayer(kagoL);
             }

@@ -2,7 +2,6 @@ using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
 using Dorlevel.CommonXml;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Geometry;
 using System;
 using System.Collections.Generic;
@@ -185,7 +184,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 			}
 
 			//地層線5 既設ブロック境界線を描くため、三角形の個数を取得する
-			if (_appData.RetainingWall == RetainingWallType.ケース2 && _appData.ExistingBlockWidth > 0)
+			if (_appData.RetainingWall == RetainingWallType.Free && _appData.ExistingBlockWidth > 0)
 			{
 				//実際に三角形を取得するは、XMLに入力する時
 				int triFirst = GetTriangleFirst();
@@ -302,7 +301,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 			}
 
 			//ケース２ならば既設ブロックがある
-			if (_appData.RetainingWall == RetainingWallType.ケース2 && _appData.ExistingBlockWidth > 0)
+			if (_appData.RetainingWall == RetainingWallType.Free && _appData.ExistingBlockWidth > 0)
 			{
 				//既設構造物  細く切り取る長方形
 				points = GetExistingBlocks();
@@ -585,7 +584,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 				//水平カットのＺＸ標高座標
 				double cutZX = 0;
 				//POINT1-7-2-1
-				if (_appData.RetainingWall == RetainingWallType.ケース2)
+				if (_appData.RetainingWall == RetainingWallType.Free)
 				{
 					cutZX = System.Math.Min(_figureGenerator.GetBackSoilUpperPoints().First().Y, _appData.N * _appData.H);
 				}
@@ -605,7 +604,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 				//根入れをＤｆを導入
 				var Df = _appData.Df;
 
-				if (_appData.KagoMethod == KagoMethodType.一段一掘)
+				if (_appData.KagoMethod == KagoMethodType.Manual)
 				{
 					//直立壁形成のため右下点と変化点を求める。
 					var p = _kagoDrawingTools.GetRightSidePointsOfKago(0, Df);
@@ -640,7 +639,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 
 			List<Vector> lst = new List<Vector>();
 
-			if (_appData.KagoMethod == KagoMethodType.一段一掘)
+			if (_appData.KagoMethod == KagoMethodType.Manual)
 			{
 				//POINT1-8-1
 				//直立壁形成のため左下点と変化点を求める。
@@ -682,7 +681,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 		//既設ブロック左ラインを取得
 		List<Vector> GetExistingBlockLeftLine()
 		{
-			if (_appData.RetainingWall != RetainingWallType.ケース2)
+			if (_appData.RetainingWall != RetainingWallType.Free)
 			{
 				return null;
 			}
@@ -752,7 +751,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 			//土圧考慮カット有りかどうか
 			if (!_appData.ConsidersEarthPressureCutting)
 			{
-				if (_appData.RetainingWall == RetainingWallType.ケース2 && _appData.ExistingBlockWidth > 0)
+				if (_appData.RetainingWall == RetainingWallType.Free && _appData.ExistingBlockWidth > 0)
 				{
 					//既設ブロック幅よりは大きいので、既設ブロック右境界線
 					nlst.AddRange(GetExistingBlockRightLine());
@@ -850,7 +849,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 
 
 			//既設ブロックのケース時
-			if (_appData.RetainingWall == RetainingWallType.ケース2)
+			if (_appData.RetainingWall == RetainingWallType.Free)
 			{
 				brPoint += new Vector(_appData.ExistingBlockWidth, 0);
 			}
@@ -897,7 +896,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 
 			double topY = (_appData.H1 + _appData.H0) * 2;
 			Vector brPoint = _kagoDrawingTools.GetBottomRightOfBlock();
-			if (_appData.RetainingWall == RetainingWallType.ケース2)
+			if (_appData.RetainingWall == RetainingWallType.Free)
 			{
 				brPoint += new Vector(_appData.ExistingBlockWidth, 0);
 			}
@@ -931,14 +930,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 
 			//地表から成る土圧領域を順次探す
 				List<Vector> backLeftLine;
-				if (_appData.RetainingWall == RetainingWallType.ケース2 && _appData.ExistingBlockWidth > 0)
+				if (_appData.RetainingWall == RetainingWallType.Free && _appData.ExistingBlockWidth > 0)
 				{
 					backLeftLine = GetExistingBlockRightLine();
 				}
 				else
 				{
 					double y = 0;
-					if (_appData.RetainingWall == RetainingWallType.ケース2 && _appData.ExistingBlockWidth ==0)
+					if (_appData.RetainingWall == RetainingWallType.Free && _appData.ExistingBlockWidth ==0)
 					{
 						y = _appData.BackBorderLine.Last().Y;
 					}
@@ -1047,7 +1046,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 			lst.Add(lb);
 
 			//VB6：POINTS1-2-2
-			if (_appData.KagoMethod == KagoMethodType.一段一掘)
+			if (_appData.KagoMethod == KagoMethodType.Manual)
 			{
 				var p = _kagoDrawingTools.GetLeftSidePointsOfKago(0, Df);
 
@@ -1109,7 +1108,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 			lst.Add(rb);
 
 			//VB6：POINTS1-3-1-2-１
-			if (_appData.KagoMethod == KagoMethodType.一段一掘)
+			if (_appData.KagoMethod == KagoMethodType.Manual)
 			{
 				var p = _kagoDrawingTools.GetRightSidePointsOfKago(0, Df);
 				p.Reverse();
@@ -1141,7 +1140,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 		{
 
 			//ケース１は返す
-			if (_appData.RetainingWall != RetainingWallType.ケース2)
+			if (_appData.RetainingWall != RetainingWallType.Free)
 			{
 				return null;
 			}
@@ -1182,7 +1181,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 		int GetTriangleFirst()
 		{
 			//ケース１は返す
-			if(_appData.RetainingWall != RetainingWallType.ケース2)
+			if(_appData.RetainingWall != RetainingWallType.Free)
 			{
 				return 0;
 			}
@@ -1473,7 +1472,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 
 			List<Vector> lst = new List<Vector>();
 			//POINTS1-10-2
-			if (_appData.KagoMethod == KagoMethodType.一段一掘)
+			if (_appData.KagoMethod == KagoMethodType.Manual)
 			{
 				//直立壁の外周線で直立壁左側のポイント
 				lst.AddRange( _kagoDrawingTools.GetLeftSidePointsOfKago(thinkDf?_appData.Df:0,_appData.N * _appData.H));
@@ -1499,7 +1498,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 		{
 
 			List<Vector> lst = new List<Vector>();
-			if (_appData.KagoMethod == KagoMethodType.一段一掘)
+			if (_appData.KagoMethod == KagoMethodType.Manual)
 			{
 				//直立壁の外周線で直立壁右側のポイント
 				//Df有無 と上部cut関係
@@ -1519,7 +1518,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 		//既設ブロックとの隙間処理に使う側面ポイントを取得する
 		List<Vector> GetKagoSurfaceRight(double lowerY)
 		{
-			if (_appData.KagoMethod == KagoMethodType.一段一掘)
+			if (_appData.KagoMethod == KagoMethodType.Manual)
 			{
 				//直立壁の外周線で直立壁側のポイント
 				var lst = new List<Vector>();
