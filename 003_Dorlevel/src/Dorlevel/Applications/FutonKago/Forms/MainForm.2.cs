@@ -150,7 +150,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
 
         private void flowButton2_Click(object sender, EventArgs e)
         {
-            if (_childFormManager.OpenedFlowType == InputFlowType.KagoLayout)
+            if (_childFormManager.OpenedFlowType == InputFlowType.Structure)
             {
                 return;
             }
@@ -182,37 +182,37 @@ namespace Dorlevel.Applications.FutonKago.Forms
                     _formToFlowButtonRepationship.Add(typeof(KagoLayoutForm), kpFlowButton2);
                 }
             }
-            showChildForm(InputFlowType.KagoLayout);
+            showChildForm(InputFlowType.Structure);
         }
 
         private void flowButton3_Click(object sender, EventArgs e)
         {
-            showChildForm(InputFlowType.Tessen);
+            showChildForm(InputFlowType.CalculationModel);
         }
 
         private void flowButton4_Click(object sender, EventArgs e)
         {
-            showChildForm(InputFlowType.TessenLayout);
+            showChildForm(InputFlowType.BackSoil);
         }
 
         private void flowButton5_Click(object sender, EventArgs e)
         {
-            showChildForm(InputFlowType.Quantity);
+            showChildForm(InputFlowType.Water);
         }
 
         private void flowButton6_Click(object sender, EventArgs e)
         {
-            showChildForm(InputFlowType.Cost);
+            showChildForm(InputFlowType.Fluid);
         }
 
         private void flowButton7_Click(object sender, EventArgs e)
         {
-            showChildForm(InputFlowType.Report);
+            showChildForm(InputFlowType.CalculationConditions);
         }
 
         private void flowButton8_Click(object sender, EventArgs e)
         {
-            showChildForm(InputFlowType.Photo);
+            showChildForm(InputFlowType.CalculationResults);
         }
 
         private void VersionButton_Click(object sender, EventArgs e)
@@ -587,9 +587,9 @@ namespace Dorlevel.Applications.FutonKago.Forms
             _resultData.Value = file.ResultData;
             _tempolaryResultData.Value = file.ResultData;
             _applicationFileData.Value = file.FileData;
-            _applicationFileData.Value.CurrentInputFlowStep = InputFlowType.Book;
+            _applicationFileData.Value.CurrentInputFlowStep = InputFlowType.Start;
             _childFormManager.ResetCurrentChildForm();
-            _childFormManager.ShowChildForm(InputFlowType.Book, drawingPanel, null, null, null);
+            _childFormManager.ShowChildForm(InputFlowType.Start, drawingPanel, null, null, null);
             kpFlowButton1.Focus();
             this.SetFlowButtons();
             // 新規上でボタンの表示切り替え

@@ -30,8 +30,6 @@ using Dorlevel.Applications.FutonKago.Forms.ResultTables;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Dorlevel.Applications.FutonKago.Forms.ChildForms.TankaSettingForms;
-using Dorlevel.Applications.FutonKago.Prints;
-using Dorlevel.Applications.FutonKago.Prints.PrintConditionForms;
 using System.IO;
 using FutonKago.Esty;
 using KagoSimpleSolution;
@@ -42,7 +40,6 @@ using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 using Dorlevel.FutonCalc;
 using FutonKago.Prints;
-using Dorlevel.Applications.FutonKago.Prints.PrintForms;
 using Dorlevel.Applications.FutonKago.Esty.UnitV2;
 
 namespace Dorlevel.Applications.FutonKago.Forms
@@ -430,7 +427,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
             this._applicationFileData = new SharedObject<ApplicationFileData>(new ApplicationFileData());
             // The starting step here matches the SelectingBook form that the manager opens a few
             // lines below.
-            _applicationFileData.Value.CurrentInputFlowStep = InputFlowType.SelectingBook;
+            _applicationFileData.Value.CurrentInputFlowStep = InputFlowType.Start;
             
             // 描画レンダラ初期化
             this._renderer = new EntityRenderer(this.drawingPanel);
@@ -461,7 +458,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
             // 計算結果表示フラグを更新
             this._childFormManager.SetHaveToRecalculate(this.resultTableUnvislbleRadioButton.Visible);
             // 初期状態での背景画像表示
-            this._childFormManager.ShowChildForm(InputFlowType.SelectingBook, drawingPanel, null, null, null);
+            this._childFormManager.ShowChildForm(InputFlowType.Start, drawingPanel, null, null, null);
             /// マウスホイールイベント
             this.drawingPanel.MouseWheel += this.DrawingPanel_MouseWheel;
             // メニューのクリックイベントハンドラ

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
@@ -15,6 +16,12 @@ namespace Dorlevel.Applications.FutonKago.Forms
 
         /// <summary>バージョン（アセンブリのバージョン）</summary>
         public static string Version => Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
+
+        /// <summary>読み取り専用（無効）の入力欄の背景色</summary>
+        public static Color ReadOnlyBackColor => Color.FromArgb(235, 235, 235);
+
+        /// <summary>表の見出しセルの背景色</summary>
+        public static Color Spread_HederColor => SystemColors.Control;
 
         /// <summary>計算結果の表（リアルタイム計算）を表示するかどうか</summary>
         public static bool RealTimeCalculateVisible { get; set; }

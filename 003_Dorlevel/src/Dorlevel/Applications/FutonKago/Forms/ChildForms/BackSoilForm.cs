@@ -69,14 +69,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             deltaMethodToControlList = new Dictionary<DeltaType, RadioButton>
             {
                 {DeltaType.Phi ,deltaPhiRadioButton},
-                {DeltaType.TwoThirdPhi ,delta2thirdsPhiRadioButton},
+                {DeltaType.TwoThirdsOrHalfPhi ,delta2thirdsPhiRadioButton},
                 {DeltaType.Manual ,deltaManualRadioButton},
             };
 
             deltaDashMethodToControlList = new Dictionary<DeltaType, RadioButton>
             {
                 {DeltaType.Phi ,deltaDashPhiRdoBtn},
-                {DeltaType.TwoThirdPhi ,deltaDash2thirdsPhiRdoBtn},
+                {DeltaType.TwoThirdsOrHalfPhi ,deltaDash2thirdsPhiRdoBtn},
                 {DeltaType.Manual ,deltaDashManualRdoBtn},
             };
         }
@@ -181,7 +181,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             autoAlphaRadioButton.Checked = !_tempolaryAppData.SpecifyAlpha; //2021/01/08追加
 
             doatsuRowBox.Enabled = _tempolaryAppData.SpecifyDoatsuRow;
-            rowDoatsuPanel.Enabled = _tempolaryAppData.KagoMethod == KagoMethodType.背面強度照査;
+            rowDoatsuPanel.Enabled = _tempolaryAppData.KagoMethod == KagoMethodType.Manual;
             doatsuRowBox.Maximum = Math.Max(2, _tempolaryAppData.N);
             doatsuRowBox.Value = Math.Max(2, _tempolaryAppData.DoatsuRow);
             setKusabiTrialRange();
@@ -234,7 +234,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             }
             else if (delta2thirdsPhiRadioButton.Checked)
             {
-                _tempolaryAppData.DeltaMethod = DeltaType.TwoThirdPhi;
+                _tempolaryAppData.DeltaMethod = DeltaType.TwoThirdsOrHalfPhi;
             }
             else if (deltaManualRadioButton.Checked)
             {
@@ -247,7 +247,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             }
             else if (deltaDash2thirdsPhiRdoBtn.Checked)
             {
-                _tempolaryAppData.DeltaDashMethod = DeltaType.TwoThirdPhi;
+                _tempolaryAppData.DeltaDashMethod = DeltaType.TwoThirdsOrHalfPhi;
             }
             else if (deltaDashManualRdoBtn.Checked)
             {
@@ -963,8 +963,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             switch (_tempolaryAppData.KagoMethod)
             {
-                case KagoMethodType.受働土圧照査:
-                    if (_tempolaryAppData.RetainingWall == RetainingWallType.Interval)
+                case KagoMethodType.Quadrangle:
+                    if (_tempolaryAppData.RetainingWall == RetainingWallType.Leaning)
                     {
                         if (_tempolaryAppData.N1 > (double)(double)n3Box.Value)
                         {
@@ -992,10 +992,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                     }
                     break;
 
-                case KagoMethodType.背面強度照査:
+                case KagoMethodType.Manual:
                     switch (_tempolaryAppData.RetainingWall)
                     {
-                        case RetainingWallType.Interval:
+                        case RetainingWallType.Leaning:
                             double wbc1 = 0;
                             int i = _tempolaryAppData.RowN[0] - 1;
                             int i2 = _tempolaryAppData.RowN[0] - 1;

@@ -5,10 +5,6 @@ using System.Drawing.Drawing2D;
 using Dorlevel;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Calc;
-using Dorlevel.Applications.FutonKago.Parts;
-using Dorlevel.Applications.FutonKago.Io;
-using Dorlevel.Applications.FutonKago.Exceptions;
-using Dorlevel.Applications.FutonKago.Calc.Exceptions;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Applications.FutonKago.Forms.ReferenceForms;
@@ -42,8 +38,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 			normalSoilRadio.Checked = !_tempolaryAppData.ConsiderEarthquakeDoatsu;
 			earthquakeSoilRadio.Checked = _tempolaryAppData.ConsiderEarthquakeDoatsu;
 
-			bool canUseBackLine = _tempolaryAppData.RetainingWall == RetainingWallType.LeftStickPile;
-			bool isTsuchinou = _tempolaryAppData.KagoMethod == KagoMethodType.Tsuchinou;
+			bool canUseBackLine = _tempolaryAppData.RetainingWall == RetainingWallType.Leaning;
+			bool isTsuchinou = _tempolaryAppData.KagoMethod == KagoMethodType.Manual;
 			backLineGroup.Enabled = canUseBackLine && isTsuchinou;
 			backLineType0Radio.Checked = _tempolaryAppData.BackLineType == 0;
 			backLineType1Radio.Checked = _tempolaryAppData.BackLineType != 0;
@@ -55,7 +51,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 			fluidCheck.Checked = _tempolaryAppData.ConsidersFruid;
 
 			// 背面土の考慮は重力式以外ならグレーアウト
-			backSoilCheck.Enabled = _tempolaryAppData.RetainingWall == RetainingWallType.GravityCaisson;
+			backSoilCheck.Enabled = _tempolaryAppData.RetainingWall == RetainingWallType.Gravity;
 
 			// 背面土のラベルはチェッククリックできないので、うまく見えないところにはチェックがあることを
 			// 一応ラベルに出しておく
@@ -65,8 +61,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 			// 遮水シートの入力可能性
 			sheetCheck.Enabled =
 				_tempolaryAppData.ConsidersFrontWater &&
-				_tempolaryAppData.KagoMethod == KagoMethodType.Tsuchinou &&
-				_tempolaryAppData.ReferenceBook != ReferencesBookType.TateketugosokoDataBook;
+				_tempolaryAppData.KagoMethod == KagoMethodType.Manual &&
+				_tempolaryAppData.ReferenceBook != ReferencesBookType.TMY;
 
 			waterPressureCheck.Enabled = _tempolaryAppData.ConsidersFrontWater;
 			verticalForceCheck.Enabled = _tempolaryAppData.ConsidersWaterPressure;
@@ -86,10 +82,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 			// モデルを書くときの都合上の数値入力
 
 			// 設定（土のう）
-			if (dataCopy.KagoMethod == KagoMethodType.Tsuchinou) {
+			if (dataCopy.KagoMethod == KagoMethodType.Manual) {
 				// 杭とか重力とかは杭打ち3方向の指示に変更
-				if (dataCopy.RetainingWall == RetainingWallType.CantileverStructure) {
-					dataCopy.RetainingWall = RetainingWallType.LeftStickPile;
+				if (dataCopy.RetainingWall == RetainingWallType.Free) {
+					dataCopy.RetainingWall = RetainingWallType.Leaning;
 
 					// 壁高さのみ指定するしかない
 					dataCopy.SpecifyDoatsuRow = false;
@@ -99,7 +95,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 				}
 
 
-				if (dataCopy.RetainingWall == RetainingWallType.GravityCaisson) {
+				if (dataCopy.RetainingWall == RetainingWallType.Gravity) {
 					dataCopy.H = 1000;
 					dataCopy.B = 1000;
 					dataCopy.TopN = 2;
@@ -107,7 +103,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 					dataCopy.RowN = new int[] { 4, 3, 2 };
 				} else {
 					// 基準書モード　鋼材の倒伏計算モデルなのでちがう数値
-					if (dataCopy.ReferenceBook == ReferencesBookType.TateketugosokoDataBook) {
+					if (dataCopy.ReferenceBook == ReferencesBookType.TMY) {
 						dataCopy.H = 800;
 						dataCopy.BG = 800;
 						dataCopy.B = 3000;
@@ -128,7 +124,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 			}
 			// 設定（鋼材）
 			else {
-				dataCopy.B1 = dataCopy.RetainingWall == RetainingWallType.GravityCaisson ? 1000 : 1500;
+				dataCopy.B1 = dataCopy.RetainingWall == RetainingWallType.Gravity ? 1000 : 1500;
 				dataCopy.H1 = 3000;
 
 				dataCopy.N1 = 0.5;
@@ -235,15 +231,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 			// 遮水シートは水位がない場合はグレーアウトさせる
 			sheetCheck.Enabled =
 				_tempolaryAppData.ConsidersFrontWater &&
-				_tempolaryAppData.KagoMethod == KagoMethodType.Tsuchinou &&
-				_tempolaryAppData.ReferenceBook != ReferencesBookType.TateketugosokoDataBook;
+				_tempolaryAppData.KagoMethod == KagoMethodType.Manual &&
+				_tempolaryAppData.ReferenceBook != ReferencesBookType.TMY;
 
 			waterPressureCheck.Enabled = waterCheck.Checked;
 			fluidCheck.Enabled = waterCheck.Checked;
 
 			if (waterCheck.Checked) {
 				// 水位あるのにせん断任せないのは・・・どうかな（電力の基準書だけあるか）
-				if (_tempolaryAppData.ReferenceBook == ReferencesBookType.ElectricPowerBook) {
+				if (_tempolaryAppData.ReferenceBook == ReferencesBookType.Jakago) {
 					_tempolaryAppData.CalculatesTractive = true;
 				}
 			} else {

@@ -115,7 +115,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             // In Ryousu quantity mode, or when tab 0 is already shown, the click only keeps this
             // button checked and leaves the tab index unchanged. Otherwise the other button is
             // unchecked before switching.
-            if (this._workingData.QuantityUnit == QuantityUnitType.Ryousu || this.tabControl1.SelectedIndex == 0)
+            if (this._workingData.QuantityUnit == QuantityUnitType.Per10m || this.tabControl1.SelectedIndex == 0)
             {
                 this.materialTabButton.Checked = true;
                 return;

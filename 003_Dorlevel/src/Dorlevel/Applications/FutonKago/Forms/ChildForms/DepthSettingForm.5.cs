@@ -41,10 +41,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             this.lGroupBox.Text =
                 "ブロック延長 " + _l;
             setExtentionLabel();
-            quantityFullRadioButton.Enabled = (_applicationData.ReferenceBook != ReferencesBookType.BuildingCover);
+            quantityFullRadioButton.Enabled = (_applicationData.ReferenceBook != ReferencesBookType.Dourodokou);
             switch (_workingData.QuantityUnit)
             {
-                case QuantityUnitType.m3Per10m:
+                case QuantityUnitType.Per10m:
                     quantityPer10mRadio.Checked = true;
                     materialTabButton.Checked = true;
 
@@ -55,7 +55,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                     break;
             }
             DispExtentionCheck.Checked = this._workingData.DisplayExtention;
-            if (_applicationData.ReferenceBook == ReferencesBookType.Kilo)
+            if (_applicationData.ReferenceBook == ReferencesBookType.Rubblenet)
             {
                 this.volumeBox.StateDisabled.Back.Color1 = ProductInfo.ReadOnlyBackColor;
                 this.volumeBox.StateDisabled.Content.Color1 = Color.Black;
@@ -65,35 +65,35 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 this.volumeBox.StateDisabled.Back.Color1 = Color.Empty;
                 this.volumeBox.StateDisabled.Content.Color1 = Color.Empty;
             }
-            bool shockAbsorVisible = _applicationData.ReferenceBook == ReferencesBookType.ShockAbsorptionWall || _applicationData.ReferenceBook == ReferencesBookType.TMY;
+            bool shockAbsorVisible = _applicationData.ReferenceBook == ReferencesBookType.Jakago || _applicationData.ReferenceBook == ReferencesBookType.TMY;
             this.autoLRadioButton.Enabled = !(shockAbsorVisible);
             this.manualLRadioButton.Checked = (shockAbsorVisible);
             switch (_workingData.FrontStacking)
             {
-                case FrontStackingType.StaggeredA:
+                case FrontStackingType.staggeredA:
                     this.staggeredAButton.Checked = true;
                     break;
-                case FrontStackingType.StaggeredB:
+                case FrontStackingType.staggeredB:
                     this.staggeredBButton.Checked = true;
                     break;
-                case FrontStackingType.Straight:
+                case FrontStackingType.straight:
                     this.straightButton.Checked = true;
                     break;
                 default:
                     break;
             }
 
-            frontStackingGroupBox.Enabled = _applicationData.KagoMethod == KagoMethodType.TanyoSingleDepth ? true : false;
+            frontStackingGroupBox.Enabled = _applicationData.KagoMethod == KagoMethodType.Manual ? true : false;
             var cellB2_D2 = materialTableSpread_Sheet1.Cells[1, 0, 1, 4];
 
-            cellB2_D2.Locked = _applicationData.KagoMethod == KagoMethodType.TanyoSingleDepth ? true : false;
+            cellB2_D2.Locked = _applicationData.KagoMethod == KagoMethodType.Manual ? true : false;
             cellB2_D2.BackColor = cellB2_D2.Locked ? Color.FromArgb(255, 255, 210) : Color.White;
 
             FormUtil.SetValueSkipEvent(this.lBox, _workingData.L, lBox_ValueChanged);
             volumeBox.Value = (decimal)_workingData.m3PerKago;
             sheetBox.Value = (decimal)_workingData.SheetExtendedLength;
 
-            bool blockVisible = _applicationData.ReferenceBook == ReferencesBookType.Kilo;
+            bool blockVisible = _applicationData.ReferenceBook == ReferencesBookType.Rubblenet;
             this.bagMaterialVolumeGroupBox.Enabled = blockVisible;
             this.volumeBox.Enabled = blockVisible;
             this.volumeSymbolLabel.Enabled = blockVisible;
@@ -105,14 +105,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             manualLRadioButton.Enabled = true;
             switch (_workingData.ReferenceBook)
             {
-                case ReferencesBookType.SlabRetainingWall:
-                case ReferencesBookType.Kilo:
-                case ReferencesBookType.ShockAbsorptionWall:
+                case ReferencesBookType.Donou:
+                case ReferencesBookType.Rubblenet:
+                case ReferencesBookType.Jakago:
                     this.lGroupBox.Enabled = true;
                     this.lBox.StateDisabled.Back.Color1 = ProductInfo.ReadOnlyBackColor;
                     this.lBox.StateDisabled.Content.Color1 = Color.Black;
                     break;
-                case ReferencesBookType.BuildingCover:
+                case ReferencesBookType.Dourodokou:
                     this.lGroupBox.Enabled = false;
                     this.lBox.StateDisabled.Back.Color1 = Color.Empty;
                     this.lBox.StateDisabled.Content.Color1 = Color.Empty;
@@ -135,12 +135,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             MaterialTable materialTable = depthCalculator.GetCadMaterialTable(_workingData, _applicationResultData);
 
-            var kagoMainRow = materialTable.GetRow(MaterialTableType.BagMain);
-            var kagoContentRow = materialTable.GetRow(MaterialTableType.BagContent);
-            var sheetRow = materialTable.GetRow(MaterialTableType.Sheet);
-            var tmyContentRow = materialTable.GetRow(MaterialTableType.TMYContent);
-            var tmyMeshRow = materialTable.GetRow(MaterialTableType.TMYMesh);
-            var tmyNonwovenRow = materialTable.GetRow(MaterialTableType.TMYNonwoven);
+            var kagoMainRow = materialTable.GetRow(MaterialTableType.構造物);
+            var kagoContentRow = materialTable.GetRow(MaterialTableType.中詰材);
+            var sheetRow = materialTable.GetRow(MaterialTableType.遮水シート);
+            var tmyContentRow = materialTable.GetRow(MaterialTableType.TMY詰め石);
+            var tmyMeshRow = materialTable.GetRow(MaterialTableType.TMY網部盛土);
+            var tmyNonwovenRow = materialTable.GetRow(MaterialTableType.TMY不織布);
 
             pd.Rows[1].Visible = (kagoMainRow != null);
             pd.Rows[2].Visible = (kagoContentRow != null);
@@ -182,13 +182,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             {
                 pd.Cells[6, 1].Value = tmyNonwovenRow.Standard;
             }
-            bool blockExtensionVisble = _workingData.ReferenceBook == ReferencesBookType.SlabRetainingWall &&
-                                          _workingData.RetainingWall == RetainingWallType.Extention;
+            bool blockExtensionVisble = _workingData.ReferenceBook == ReferencesBookType.Donou &&
+                                          _workingData.RetainingWall == RetainingWallType.Leaning;
             this.addedBlockPict.Enabled = blockExtensionVisble;
             this.addedBlockCheck.Enabled = blockExtensionVisble;
 
             addedBlockCheck.Checked = _workingData.AddBottomBlock;
-            donouLabel.Enabled = _workingData.ReferenceBook == ReferencesBookType.SlabRetainingWall;
+            donouLabel.Enabled = _workingData.ReferenceBook == ReferencesBookType.Donou;
 
             if (_workingData.ReferenceBook != ReferencesBookType.TMY)
             {
@@ -225,15 +225,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         private void reload()
         {
             var kiro = new FutonKagoCalculator().GetCadMaterialTable(_workingData, _appResultData);
-            var kagoMainRow = kiro.GetRow(MaterialTableType.BagMain);
-            var kagoContentRow = kiro.GetRow(MaterialTableType.BagContent);
-            var sheetRow = kiro.GetRow(MaterialTableType.Sheet);
-            var tmyContentRow = kiro.GetRow(MaterialTableType.TMYContent);
-            var tmyMeshRow = kiro.GetRow(MaterialTableType.TMYMesh);
-            var tmyNonwovenRow = kiro.GetRow(MaterialTableType.TMYNonwoven);
+            var kagoMainRow = kiro.GetRow(MaterialTableType.構造物);
+            var kagoContentRow = kiro.GetRow(MaterialTableType.中詰材);
+            var sheetRow = kiro.GetRow(MaterialTableType.遮水シート);
+            var tmyContentRow = kiro.GetRow(MaterialTableType.TMY詰め石);
+            var tmyMeshRow = kiro.GetRow(MaterialTableType.TMY網部盛土);
+            var tmyNonwovenRow = kiro.GetRow(MaterialTableType.TMY不織布);
             materialTableSpread_Sheet1.Cells[1, 1].Value = kagoMainRow.Standard;
 
-            if (_workingData.KagoMethod == KagoMethodType.TanyoSingleDepth)
+            if (_workingData.KagoMethod == KagoMethodType.Manual)
             {
                 materialTableSpread_Sheet1.Cells[1, 4].Value = kagoMainRow.Number;
             }
@@ -278,7 +278,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             _appData.m3PerKago = (double)volumeBox.Value;
 
             // SpreadVieworからの入力
-            if (_appData.ReferenceBook == ReferencesBookType.BuildingCover)
+            if (_appData.ReferenceBook == ReferencesBookType.Dourodokou)
             {
                 _appData.kagoTypeName = materialTableSpread_Sheet1.Cells[1, 0].Text;
                 _appData.kagoStandardName = materialTableSpread_Sheet1.Cells[1, 1].Text;
@@ -305,7 +305,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             _workingData.L = (double)lBox.Value;
 
            
-            if (_workingData.ReferenceBook != ReferencesBookType.ShockAbsorptionWall)
+            if (_workingData.ReferenceBook != ReferencesBookType.Jakago)
             {
                 var Lmax = MathUtils.Floor(500.0 / _workingData.DepthN, 0.001);
                 
@@ -379,7 +379,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             if (e.Column == 2)
             {
                 var form = new GammaCReferenceForm();
-                form.SetData(this._appData.ReferenceBook, Data.enumSubstitutionFlag.Content);
+                form.SetData(this._appData.ReferenceBook, Data.enumSubstitutionFlag.nakazume);
                 form.ShowDialog(this);
 
                 //テキストボックスの入力を無理やりGammaCの入力に反映
@@ -409,7 +409,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             if (staggeredAButton.Checked)
             {
                 
-                _workingData.FrontStacking = FrontStackingType.StaggeredA;
+                _workingData.FrontStacking = FrontStackingType.staggeredA;
                 //ここでDepth数を再計算(前積み)
 
                 _workingData.RecalcDepthN();
@@ -417,14 +417,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             }
             else if (staggeredBButton.Checked)
             {
-                _workingData.FrontStacking = FrontStackingType.StaggeredB;
+                _workingData.FrontStacking = FrontStackingType.staggeredB;
                 _workingData.RecalcDepthN();
                 
 
             }
             else if (straightButton.Checked)
             {
-                _workingData.FrontStacking = FrontStackingType.Straight;
+                _workingData.FrontStacking = FrontStackingType.straight;
                 _workingData.RecalcDepthN();
             }
             HasChanged = true;
@@ -520,7 +520,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             if (quantityPer10mRadio.Checked)
             {
-                _workingData.QuantityUnit = QuantityUnitType.m3Per10m;
+                _workingData.QuantityUnit = QuantityUnitType.Per10m;
             }
             else if (quantityFullRadioButton.Checked)
             {
@@ -554,7 +554,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
         private void setExtentionLabel()
         {
-            if (_workingData.QuantityUnit == QuantityUnitType.m3Per10m)
+            if (_workingData.QuantityUnit == QuantityUnitType.Per10m)
             {
                 this.fullsetExtentionLabel.Visible = false;
                 extentionLabel.Visible = true;

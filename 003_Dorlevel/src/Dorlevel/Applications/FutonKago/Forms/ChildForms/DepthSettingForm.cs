@@ -14,12 +14,10 @@ using Dorlevel.Applications.FutonKago.Data.Geometry;
 using Dorlevel.Applications.FutonKago.Data.Mapping;
 using Dorlevel.Applications.FutonKago.Forms.BaseForms;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
-using Dorlevel.Applications.FutonKago.Prints;
 using Dorlevel.ComponentModel.BindingList;
 using Dorlevel.Data.Controls;
 using Dorlevel.Data.Exceptions;
 using Dorlevel.Drawing;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Drawing.Matrix;
 using Dorlevel.Geometry;
 using Dorlevel.IO.Excel;
@@ -340,13 +338,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             this._workingData = (FutonKagoApplicationData)Dorlevel.DeepCopyUtils.DeepCopy(_applicationData);
             this._appResultData = _applicationResultData;
 
-            if (this._appData.QuantityUnit == QuantityUnitType.Block)
+            if (this._appData.QuantityUnit == QuantityUnitType.Per10m)
             {
                 this.tabControl1.SelectedIndex = 0;
             }
             setData_tab1(_applicationData, _applicationResultData);
 
-            if (_appData.ReferenceBook != ReferencesBookType.ClassificationB)
+            if (_appData.ReferenceBook != ReferencesBookType.Dourodokou)
             {
                 this.setTab2();
             }
@@ -389,7 +387,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
              *切捨てた値が、Maxまたは、Minの値を超えるときは、再調整をする必要がある
             */
             //--奥行長さ
-            if (_workingData.ReferenceBook == ReferencesBookType.ClassificationD)
+            if (_workingData.ReferenceBook == ReferencesBookType.Jakago)
             {
                 this.depthLengthBox.Minimum = 0.1M;
                 //--奥行本数
@@ -422,11 +420,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             //ブロックサイズ
             MaterialTable table = new FutonKagoCalculator().GetCadMaterialTable(_workingData, _appResultData);
-            this.lblBlockSize.Text = table.GetRow(MaterialTableType.Block).Standard;
+            this.lblBlockSize.Text = table.GetRow(MaterialTableType.構造物).Standard;
 
             this.plateExistArea = (Rectangle)Dorlevel.DeepCopyUtils.DeepCopy(plateExistAreaOrg);
             //物液用
-            if (this._workingData.ReferenceBook == ReferencesBookType.ClassificationD)
+            if (this._workingData.ReferenceBook == ReferencesBookType.Jakago)
             {
                 this.rowNSpread_Sheet1.Columns.Get(COL_ROWN_LENGTH, COL_ROWN_CUT_R).Visible = true;
                 this.rowNSpread.Width = this.originalRowNSpreadWidth;
@@ -500,7 +498,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             FormUtil.SetValueSkipEvent(this.depthLengthBox, this._workingData.DepthLength, this.DepthLengthBox_ValueChanged);
 
             //---奥行本数
-            if (_workingData.ReferenceBook == ReferencesBookType.ClassificationD)
+            if (_workingData.ReferenceBook == ReferencesBookType.Jakago)
             {
                 decimal defaultDecimal = Ceiling((decimal)_workingData.DepthLength / (decimal)(_workingData.L), this.depthNBox.DecimalPlaces);
                 FormUtil.SetValueSkipEvent(this.depthNBox, defaultDecimal, this.depthNBox_ValueChanged);
@@ -510,7 +508,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 FormUtil.SetValueSkipEvent(this.depthNBox, this._workingData.DepthN, this.depthNBox_ValueChanged);
             }
 
-            if (this._workingData.ReferenceBook == ReferencesBookType.ClassificationD)
+            if (this._workingData.ReferenceBook == ReferencesBookType.Jakago)
             {
                 //---段前配置
                 switch (this._workingData.FrontLayout)
@@ -533,7 +531,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 this.cutEveryRadioButton.Enabled = this._workingData.DepthEdgeCutEnable;
                 switch (this._workingData.DepthEdgeSetting)
                 {
-                    case DepthEdgeSettingType.ToAll:
+                    case DepthEdgeSettingType.All:
                         FormUtil.SetCheckedSkipEvent(this.cutAllRadioButton, true, cutAllRadioButton_CheckedChanged);
                         break;
                     default:
@@ -559,7 +557,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             Cells cells = this.rowNSpread_Sheet1.Cells;
             decimal blockL = (decimal)(this._workingData.DepthLength);
-            bool isMaterial = _workingData.ReferenceBook == ReferencesBookType.ClassificationD;
+            bool isMaterial = _workingData.ReferenceBook == ReferencesBookType.Jakago;
             //表示する本数（本）の書式
             string sumFormat = isMaterial ? "{0:F1}" : "{0:0}";
             //ジャカゴの長さ
@@ -581,13 +579,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 {
                     switch (_workingData.DepthEdgeSetting)
                     {
-                        case DepthEdgeSettingType.ToAll:
+                        case DepthEdgeSettingType.All:
                             lockLeft = true;
                             lockLeftBackColor = ProductInfo.ReadOnlyBackColor;
                             forceUnlockRight = false;
                             forceUnlockRightBackColor = Color.Empty;
                             break;
-                        case DepthEdgeSettingType.ToEvery:
+                        case DepthEdgeSettingType.Every:
                         default:
                             lockLeft = false;
                             lockLeftBackColor = Color.Empty;
@@ -691,7 +689,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                         if (lockLeft)
                         {
                             //端切の設定が「すべて」に設定されている場合は、「左切り」と「右切り」はシステムで自動で設定値が入ってくるデータになります。
-                            if (_workingData.DepthEdgeSetting == DepthEdgeSettingType.ToEvery)
+                            if (_workingData.DepthEdgeSetting == DepthEdgeSettingType.Every)
                             {
                                 cells[rowNSpreadRow, this.COL_ROWN_CUT_L].BackColor = Color.FromArgb(150, 150, 150);
                                 cells[rowNSpreadRow, this.COL_ROWN_CUT_R].BackColor = Color.FromArgb(150, 150, 150);
@@ -762,7 +760,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 if (isMaterial)
                 {
                     cells[remorwRowN, this.COL_ROWN_LENGTH].BackColor = this.colorRowNSpreadLocked;
-                    if (_workingData.DepthEdgeSetting == DepthEdgeSettingType.ToEvery)
+                    if (_workingData.DepthEdgeSetting == DepthEdgeSettingType.Every)
                     {
                         cells[remorwRowN, this.COL_ROWN_CUT_L].BackColor = Color.FromArgb(150, 150, 150);
                         cells[remorwRowN, this.COL_ROWN_CUT_R].BackColor = Color.FromArgb(150, 150, 150);

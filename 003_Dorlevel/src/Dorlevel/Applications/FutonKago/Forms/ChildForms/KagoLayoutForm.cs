@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
-using Dorlevel.Applications.FutonKago.Prints;
-using Dorlevel.Drawing.Figures;
 using Dorlevel.Geometry;
-using Dorlevel.Windows.Forms.Calculations;
-using Dorlevel.Windows.Forms.Components;
 using Point = System.Drawing.Point;
 using Dorlevel.Applications.FutonKago.Properties;
 using Dorlevel.Applications.FutonKago.Calc;
@@ -156,11 +152,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             switch (_tempolaryAppData.KagoMethod)
             {
                 // 積みブロック
-                case KagoMethodType.KagoBlock:
+                case KagoMethodType.Manual:
                     existingBlocksGroupBox.Visible = _tempolaryAppData.RetainingWall == RetainingWallType.Free;
                     existingBlockWidthBox.Value = (decimal)_tempolaryAppData.ExistingBlockWidth * 1000m;
                     freePlacementCautionButton.Visible = _tempolaryAppData.RetainingWall == RetainingWallType.Free;
-                    linearWallButton.Visible = _tempolaryAppData.ReferenceBook == ReferencesBookType.JCG;
+                    linearWallButton.Visible = _tempolaryAppData.ReferenceBook == ReferencesBookType.Jakago;
                     borderLineGroupBox.Visible = _tempolaryAppData.RetainingWall == RetainingWallType.Free;
                     kagoShapeGroupBox.Visible = _tempolaryAppData.RetainingWall != RetainingWallType.Free;
                     unitHeightBox.Value = (decimal)_tempolaryAppData.H * 1000m;
@@ -176,7 +172,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                     break;
 
                 // L型擁壁
-                case KagoMethodType.LTypeRetaining:
+                case KagoMethodType.Quadrangle:
                     existingBlocksGroupBox.Visible = false;
                     linearWallButton.Visible = false;
                     quadrangleN1Box.Value = (decimal)_tempolaryAppData.N1;
@@ -348,7 +344,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 _calculator.SetPoints(_tempolaryAppData, _tempolaryResultData);
             }
             _tempolaryAppData.LimitValue();
-            _tempolaryAppData.Bt = Math.Max(_tempolaryAppData.Bt, _calculator.LimitBt(_tempolaryAppData, _tempolaryResultData) / 1000.0d);
+            _tempolaryAppData.Bt = Math.Max(_tempolaryAppData.Bt, (double)_calculator.LimitBt(_tempolaryAppData, _tempolaryResultData) / 1000.0d);
             if (HaveToRecalculate)
             {
                 onRequestCalculate();
@@ -365,7 +361,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// </summary>
         private void modeChange()
         {
-            if (_tempolaryAppData.KagoMethod == KagoMethodType.KagoBlock)
+            if (_tempolaryAppData.KagoMethod == KagoMethodType.Manual)
             {
                 unitSizeGroupBox.Visible = true;
                 quadrangleStyleGroupBox.Visible = false;
@@ -414,7 +410,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         private void jakagoModeChange()
         {
             labelJakago.Visible = false;
-            if (_tempolaryAppData.ReferenceBook != ReferencesBookType.JCG) return;
+            if (_tempolaryAppData.ReferenceBook != ReferencesBookType.Jakago) return;
             if (_tempolaryAppData.RetainingWall != RetainingWallType.Free) return;
             if (_tempolaryAppData.N < 2) return;
 
@@ -439,7 +435,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             int limitX = 16;
             int limitY = 35;
             int margin = 8;
-            if (_tempolaryAppData.KagoMethod == KagoMethodType.KagoBlock)
+            if (_tempolaryAppData.KagoMethod == KagoMethodType.Manual)
             {
                 this.Width = kagoShapeGroupBox.Location.X + kagoShapeGroupBox.Width + limitX;
 
@@ -620,7 +616,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             kagoShapeGroupBox.Visible = retainingWall != RetainingWallType.Free;
 
             // 入力モードを指定する
-            _tempolaryAppData.InputMode = retainingWall == RetainingWallType.Free ? InputMode.MethodB : InputMode.MethodA;
+            _tempolaryAppData.InputMode = retainingWall == RetainingWallType.Free ? InputMode.KagoPlacement : InputMode.Default;
 
             existingBlocksGroupBox.Visible = retainingWall == RetainingWallType.Free;
             freePlacementCautionButton.Visible = retainingWall == RetainingWallType.Free;
@@ -628,7 +624,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             switch (retainingWall)
             {
                 case RetainingWallType.Gravity:
-                    if (_tempolaryAppData.KagoMethod == KagoMethodType.KagoBlock)
+                    if (_tempolaryAppData.KagoMethod == KagoMethodType.Manual)
                     {
                         _tempolaryAppData.RetainingWall = RetainingWallType.Gravity;
                         modeChange();

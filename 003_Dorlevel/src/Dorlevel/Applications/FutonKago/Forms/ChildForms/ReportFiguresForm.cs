@@ -18,7 +18,6 @@ using Dorlevel.Applications.FutonKago.Forms.Drawers;
 using Dorlevel.Drawing;
 using Dorlevel.Geometry;
 using Dorlevel.ComponentModel;
-using Dorlevel.Drawing.Figures;
 using System.Drawing.Printing;
 
 namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
@@ -62,7 +61,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         var appData = _applicationData.Value;
         // Returning early leaves all five buttons disabled, as the designer created them. No
         // figure can then be chosen unless the file's input flow step is Tasks.
-        if (_fileData.Value.CurrentInputFlowStep != InputFlowType.Tasks)
+        if (_fileData.Value.CurrentInputFlowStep != InputFlowType.CalculationResults)
         {
           return;
         }

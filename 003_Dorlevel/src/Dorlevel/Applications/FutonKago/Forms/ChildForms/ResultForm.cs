@@ -148,7 +148,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                     save();
                 }
 
-                this.outCADDevButton.Enabled = (_tempolaryAppData.QuantityUnit == QuantityUnitType.Metre);
+                this.outCADDevButton.Enabled = (_tempolaryAppData.QuantityUnit == QuantityUnitType.FullSet);
             }
         }
 

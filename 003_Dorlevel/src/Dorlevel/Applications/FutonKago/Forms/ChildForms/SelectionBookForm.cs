@@ -1,7 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using FarPoint.Win.Spread;
 using Dorlevel.Applications.FutonKago.Calc;
-using Dorlevel.Applications.FutonKago.Control;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Applications.FutonKago.Forms.ReferenceForms;
@@ -18,6 +17,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             this.InitializeComponent();
             this._cancelEvent = true;
+            fillBookSheet();
             KryptonNumericUpDownBoxExtender.AddMouseWheelEvent(this.khBox, 0.1m);
             this.fpSpread1_Sheet1.Columns[8].Visible = false;
             this.fpSpread1_Sheet1.FrozenColumnCount = 7;
@@ -36,13 +36,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             _cancelEvent = true;
             originData = (FutonKagoApplicationData)_tempolaryAppData.DeepCopy();
-            if (_tempolaryAppData.ReferenceBook == ReferencesBookType.Unselected)
+            if (_tempolaryAppData.ReferenceBook == ReferencesBookType.None)
             {
-                _tempolaryAppData.ReferenceBook = ReferencesBookType.KB401M;
+                _tempolaryAppData.ReferenceBook = ReferencesBookType.Dourodokou;
             }
 
             selectingBook = _tempolaryAppData.ReferenceBook;
-            earthquakeEnable(selectingBook != ReferencesBookType.KB301M);
+            earthquakeEnable(selectingBook != ReferencesBookType.Donou);
             khBox.Value = (decimal)_tempolaryAppData.Kh;
             normalRadioButton.Checked = !_tempolaryAppData.DuringEarthquake;
             earthquakeRadioButton.Checked = _tempolaryAppData.DuringEarthquake;
@@ -57,7 +57,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         private void setFormInWorkApplicationData()
         {
             KagoMethodType methodType = _tempolaryAppData.KagoMethod;
-            if (selectingBook != ReferencesBookType.Unselected)
+            if (selectingBook != ReferencesBookType.None)
             {
                 _tempolaryAppData.SlidingEvaluateMethod = selectingBook;
                 _tempolaryAppData.OverturningEvaluateMethod = selectingBook;
@@ -66,29 +66,29 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 _tempolaryAppData.TractiveEvaluateMethod = selectingBook;
             }
 
-            if (selectingBook == ReferencesBookType.KB401M && _tempolaryAppData.RetainingWall == RetainingWallType.Leaning)
+            if (selectingBook == ReferencesBookType.Dourodokou && _tempolaryAppData.RetainingWall == RetainingWallType.Free)
             {
-                _tempolaryAppData.RetainingWall = RetainingWallType.TopSlope;
+                _tempolaryAppData.RetainingWall = RetainingWallType.Leaning;
             }
-            if (selectingBook == ReferencesBookType.SD_1975 && (_tempolaryAppData.RetainingWall == RetainingWallType.Gravity || _tempolaryAppData.RetainingWall == RetainingWallType.Leaning))
+            if (selectingBook == ReferencesBookType.TMY && (_tempolaryAppData.RetainingWall == RetainingWallType.Gravity || _tempolaryAppData.RetainingWall == RetainingWallType.Free))
             {
-                _tempolaryAppData.RetainingWall = RetainingWallType.TopSlope;
+                _tempolaryAppData.RetainingWall = RetainingWallType.Leaning;
             }
 
             switch (selectingBook)
             {
-                case ReferencesBookType.KB401M:
+                case ReferencesBookType.Dourodokou:
                     _tempolaryAppData.DividesKago       = false;
-                    _tempolaryAppData.KagoMethod        = KagoMethodType.RadialMethod;
+                    _tempolaryAppData.KagoMethod        = KagoMethodType.Quadrangle;
                     _tempolaryAppData.SlidingSafetyFactor = earthquakeRadioButton.Checked ? 1.2 : 1.5;
 
                     _tempolaryAppData.CalculatesCompressive = false;
                     _tempolaryAppData.CalculatesTractive    = false;
-                    _tempolaryAppData.QuantityUnit = QuantityUnitType.ByCage;
+                    _tempolaryAppData.QuantityUnit = QuantityUnitType.Per10m;
                     break;
-                case ReferencesBookType.JHS_1998_DRS460_B11_24:
+                case ReferencesBookType.Rubblenet:
                     _tempolaryAppData.DividesKago       = false;
-                    _tempolaryAppData.KagoMethod        = KagoMethodType.Method1;
+                    _tempolaryAppData.KagoMethod        = KagoMethodType.Manual;
                     _tempolaryAppData.SlidingSafetyFactor = 1.2;
 
                     _tempolaryAppData.BearingSafetyFactor = 2;
@@ -96,27 +96,27 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                     _tempolaryAppData.CalculatesCompressive = true;
                     _tempolaryAppData.CalculatesTractive = false;
                     break;
-                case ReferencesBookType.KB301M:
+                case ReferencesBookType.Donou:
                     _tempolaryAppData.DividesKago = true;
-                    _tempolaryAppData.KagoMethod = KagoMethodType.Method1;
+                    _tempolaryAppData.KagoMethod = KagoMethodType.Manual;
                     _tempolaryAppData.SlidingSafetyFactor = 1.2;
                     _tempolaryAppData.BearingSafetyFactor = 2;
                     _tempolaryAppData.CompressiveSafetyFactor = 1.2;
                     _tempolaryAppData.CalculatesCompressive = true;
                     _tempolaryAppData.CalculatesTractive = false;
                     break;
-                case ReferencesBookType.HDJSD_2020:
+                case ReferencesBookType.Jakago:
                     _tempolaryAppData.DividesKago = false;
-                    _tempolaryAppData.KagoMethod = KagoMethodType.Method1;
+                    _tempolaryAppData.KagoMethod = KagoMethodType.Manual;
                     _tempolaryAppData.SlidingSafetyFactor = earthquakeRadioButton.Checked ? 1.2 : 1.5;
 
                     _tempolaryAppData.OverturningSafetyFactor = earthquakeRadioButton.Checked ? 1.2 : 1.5;
                     _tempolaryAppData.CalculatesCompressive = false;
                     _tempolaryAppData.CalculatesTractive    = _tempolaryAppData.ConsidersFrontWater;
                     break;
-                case ReferencesBookType.SD_1975:
+                case ReferencesBookType.TMY:
                     _tempolaryAppData.DividesKago       = false;
-                    _tempolaryAppData.KagoMethod        = KagoMethodType.Method1;
+                    _tempolaryAppData.KagoMethod        = KagoMethodType.Manual;
                     _tempolaryAppData.SlidingSafetyFactor = earthquakeRadioButton.Checked ? 1.2 : 1.5;
                     _tempolaryAppData.OverturningSafetyFactor = earthquakeRadioButton.Checked ? 1.2 : 1.5;
                     _tempolaryAppData.CalculatesCompressive = false;
@@ -128,31 +128,31 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             _tempolaryAppData.SetDefaultDOrETolerance();
 
             //簡易計算
-            if (_applicationFileData.CurrentInputFlowStep == InputFlowType.Detail)
+            if (_applicationFileData.CurrentInputFlowStep == InputFlowType.SelectionBook)
             {
                 switch (_tempolaryAppData.ReferenceBook)
                 {
-                    case ReferencesBookType.KB301M:
+                    case ReferencesBookType.Donou:
                         _tempolaryAppData.Po = 200;
                         _tempolaryAppData.Tm = 160;
                         _tempolaryAppData.R = 55;
                         _tempolaryAppData.PhiC = 30;
-                        _tempolaryAppData.DeltaMethod = DeltaType.Delta4;
+                        _tempolaryAppData.DeltaMethod = DeltaType.Phi;
                         break;
-                    case ReferencesBookType.JHS_1998_DRS460_B11_24:
+                    case ReferencesBookType.Rubblenet:
                         _tempolaryAppData.Po = 720;
-                        _tempolaryAppData.DeltaMethod = DeltaType.Delta4;
+                        _tempolaryAppData.DeltaMethod = DeltaType.Phi;
                         break;
-                    case ReferencesBookType.KB401M:
-                    case ReferencesBookType.HDJSD_2020:
-                    case ReferencesBookType.SD_1975:
-                        _tempolaryAppData.DeltaMethod = DeltaType.Delta0;
+                    case ReferencesBookType.Dourodokou:
+                    case ReferencesBookType.Jakago:
+                    case ReferencesBookType.TMY:
+                        _tempolaryAppData.DeltaMethod = DeltaType.TwoThirdsOrHalfPhi;
                         break;
                 }
             }
 
             //工法が変わった場合（又は簡易計算時）
-            if (_applicationFileData.CurrentInputFlowStep == InputFlowType.Detail || methodType != _tempolaryAppData.KagoMethod)
+            if (_applicationFileData.CurrentInputFlowStep == InputFlowType.SelectionBook || methodType != _tempolaryAppData.KagoMethod)
             {
                 //根入れ比初期値
                 _tempolaryAppData.N1              = 0.5;
@@ -160,29 +160,29 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 //寸法の初期値
                 switch (_tempolaryAppData.ReferenceBook)
                 {
-                    case ReferencesBookType.KB401M:
+                    case ReferencesBookType.Dourodokou:
                         _tempolaryAppData.H1              = 4.0;
                         _tempolaryAppData.B1              = 2;
                         _tempolaryAppData.GammaC          = 18.0;
                         _tempolaryAppData.ConsidersWaterShield = false;
                         _tempolaryAppData.ConsidersBackWater = false;
                         break;
-                    case ReferencesBookType.KB301M:
+                    case ReferencesBookType.Donou:
                         _tempolaryAppData.H               = 1.0;
                         _tempolaryAppData.B               = 1.0;
                         _tempolaryAppData.GammaC          = 15;
                         break;
-                    case ReferencesBookType.JHS_1998_DRS460_B11_24:
+                    case ReferencesBookType.Rubblenet:
                         _tempolaryAppData.H               = 0.4;
                         _tempolaryAppData.B               = 2;
                         _tempolaryAppData.GammaC          = 14;
                         break;
-                    case ReferencesBookType.HDJSD_2020:
+                    case ReferencesBookType.Jakago:
                         _tempolaryAppData.H = 0.5;
                         _tempolaryAppData.B = 1.2;
                         _tempolaryAppData.GammaC = 18;
                         break;
-                    case ReferencesBookType.SD_1975:
+                    case ReferencesBookType.TMY:
                         _tempolaryAppData.H = 0.84;
                         _tempolaryAppData.BG = 0.8;
                         _tempolaryAppData.B = 3;
@@ -193,7 +193,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 }
 
                 //筋違Methodの設定
-                if (_tempolaryAppData.KagoMethod == KagoMethodType.Method1)
+                if (_tempolaryAppData.KagoMethod == KagoMethodType.Manual)
                 {
                     _tempolaryAppData.N = 3;
                     if (_tempolaryAppData.RetainingWall == RetainingWallType.Gravity)
@@ -208,7 +208,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             }
 
             //寸法関係
-            if ((originData.ReferenceBook != ReferencesBookType.SD_1975) && _tempolaryAppData.ReferenceBook == ReferencesBookType.SD_1975)
+            if ((originData.ReferenceBook != ReferencesBookType.TMY) && _tempolaryAppData.ReferenceBook == ReferencesBookType.TMY)
             {
                 _tempolaryAppData.H = 0.84;
                 _tempolaryAppData.BG = 0.8;
@@ -219,28 +219,28 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 _tempolaryAppData.ConsidersWaterShield = false;
                 _tempolaryAppData.ConsidersBackWater = false;
                 _tempolaryAppData.ConsidersEarthPressure = true;
-                _tempolaryAppData.FrontStacking = FrontStackingType.OnePackageOnePart;
-                _tempolaryAppData.RetainingWall = RetainingWallType.TopSlope;
+                _tempolaryAppData.FrontStacking = FrontStackingType.straight;
+                _tempolaryAppData.RetainingWall = RetainingWallType.Leaning;
                 for (int i = 0; i < _tempolaryAppData.N; i++) _tempolaryAppData.RowN[i] = 1;
                 _tempolaryAppData.BG = Math.Min(_tempolaryAppData.BG, _tempolaryAppData.B);
             }
 
             _tempolaryAppData.ReferenceBook = selectingBook;
-            if (_tempolaryAppData.ReferenceBook != ReferencesBookType.KB401M)
+            if (_tempolaryAppData.ReferenceBook != ReferencesBookType.Dourodokou)
             {
                 switch (_tempolaryAppData.ReferenceBook)
                 {
-                    case ReferencesBookType.KB301M:
+                    case ReferencesBookType.Donou:
                         _tempolaryAppData.AutoCalculateL = true;
                         break;
-                    case ReferencesBookType.HDJSD_2020:
+                    case ReferencesBookType.Jakago:
                         _tempolaryAppData.AutoCalculateL = false;
                         _tempolaryAppData.L = 2.0;
                         break;
-                    case ReferencesBookType.JHS_1998_DRS460_B11_24:
+                    case ReferencesBookType.Rubblenet:
                         _tempolaryAppData.AutoCalculateL = true;
                         break;
-                    case ReferencesBookType.SD_1975:
+                    case ReferencesBookType.TMY:
                         _tempolaryAppData.AutoCalculateL = false;
                         _tempolaryAppData.L = 2.0;
                         break;
@@ -248,7 +248,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 _tempolaryAppData.AutoCalculateBagMaterialVolume = true;
             }
 
-            if ((originData.ReferenceBook != ReferencesBookType.KB401M) && _tempolaryAppData.ReferenceBook == ReferencesBookType.KB401M)
+            if ((originData.ReferenceBook != ReferencesBookType.Dourodokou) && _tempolaryAppData.ReferenceBook == ReferencesBookType.Dourodokou)
             {
                 _tempolaryAppData.kagoTypeName = "";
                 _tempolaryAppData.kagoStandardName = "";
@@ -257,10 +257,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             }
 
             //初期値
-            if (_tempolaryAppData.N >= 11 && selectingBook == ReferencesBookType.KB301M)
+            if (_tempolaryAppData.N >= 11 && selectingBook == ReferencesBookType.Donou)
             {
                 _tempolaryAppData.N = 10;
-                if (_tempolaryAppData.RetainingWall == RetainingWallType.TopSlope)
+                if (_tempolaryAppData.RetainingWall == RetainingWallType.Leaning)
                 {
                     int[] n = new int[10];
                     for (int i = 0; i < 10; i++)
@@ -301,27 +301,27 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             switch (selectingBook)
             {
-                case ReferencesBookType.KB401M:
+                case ReferencesBookType.Dourodokou:
                     fpSpread1_Sheet1.SetOutlineBorder(new FarPoint.Win.Spread.Model.CellRange(0, COL_DOURO, ind, 2), redLineBorder);
                     fpSpread1_Sheet1.Cells[0, COL_DOURO, ind - 1, COL_DOURO + 1].BackColor = lightYellow;
                     break;
-                case ReferencesBookType.KB301M:
+                case ReferencesBookType.Donou:
                     fpSpread1_Sheet1.SetOutlineBorder(new FarPoint.Win.Spread.Model.CellRange(0, COL_DONOU, ind, 1), redLineBorder);
                     fpSpread1_Sheet1.Cells[0, COL_DONOU, ind - 1, COL_DONOU].BackColor = (earthquakeRadioButton.Checked ? System.Drawing.Color.Gray : lightYellow);
                     break;
-                case ReferencesBookType.JHS_1998_DRS460_B11_24:
+                case ReferencesBookType.Rubblenet:
                     fpSpread1_Sheet1.SetOutlineBorder(new FarPoint.Win.Spread.Model.CellRange(0, COL_RUBBLE, ind, 1), redLineBorder);
                     fpSpread1_Sheet1.Cells[0, COL_RUBBLE, ind - 1, COL_RUBBLE].BackColor = lightYellow;
                     break;
-                case ReferencesBookType.HDJSD_2020:
+                case ReferencesBookType.Jakago:
                     fpSpread1_Sheet1.SetOutlineBorder(new FarPoint.Win.Spread.Model.CellRange(0, COL_JAKAGO, ind, 2), redLineBorder);
                     fpSpread1_Sheet1.Cells[0, COL_JAKAGO, ind - 1, COL_JAKAGO + 1].BackColor = lightYellow;
                     break;
-                case ReferencesBookType.SD_1975:
+                case ReferencesBookType.TMY:
                     fpSpread1_Sheet1.SetOutlineBorder(new FarPoint.Win.Spread.Model.CellRange(0, COL_TMY, ind, 1), redLineBorder);
                     fpSpread1_Sheet1.Cells[0, COL_TMY, ind - 1, COL_TMY].BackColor = lightYellow;
                     break;
-                case ReferencesBookType.Unselected:
+                case ReferencesBookType.None:
                     fpSpread1_Sheet1.SetOutlineBorder(new FarPoint.Win.Spread.Model.CellRange(0, 8, ind, 1), redLineBorder);
                     fpSpread1_Sheet1.Cells[0, 8, ind - 1, 8].BackColor = lightYellow;
                     break;
@@ -356,7 +356,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             get
             {
-                if (_tempolaryAppData.ReferenceBook == ReferencesBookType.Unselected)
+                if (_tempolaryAppData.ReferenceBook == ReferencesBookType.None)
                 {
                     return false;
                 }
@@ -371,7 +371,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// <returns></returns>
         private bool canChangeBook(ReferencesBookType bookType)
         {
-            if (_ignoreConfirmChangeBook || _applicationFileData.CurrentInputFlowStep == InputFlowType.Detail)
+            if (_ignoreConfirmChangeBook || _applicationFileData.CurrentInputFlowStep == InputFlowType.SelectionBook)
             {
                 return true;
             }
@@ -391,16 +391,16 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             if (_cancelEvent) { return; }
 
-            var colorindex = new Dictionary<int, ReferencesBookType>() { { 0, ReferencesBookType.Unselected }, { 1, ReferencesBookType.KB401M }, { 2, ReferencesBookType.KB401M }, { 3, ReferencesBookType.KB301M }, { 4, ReferencesBookType.JHS_1998_DRS460_B11_24 }, { 5, ReferencesBookType.HDJSD_2020 }, { 6, ReferencesBookType.HDJSD_2020 }, { 7, ReferencesBookType.SD_1975 }, { 8, ReferencesBookType.Unselected } };
-            if (colorindex[e.Column] == ReferencesBookType.Unselected) return;
-            if ((colorindex[e.Column] == ReferencesBookType.KB301M && this.earthquakeRadioButton.Checked)) { return; }
+            var colorindex = new Dictionary<int, ReferencesBookType>() { { 0, ReferencesBookType.None }, { 1, ReferencesBookType.Dourodokou }, { 2, ReferencesBookType.Dourodokou }, { 3, ReferencesBookType.Donou }, { 4, ReferencesBookType.Rubblenet }, { 5, ReferencesBookType.Jakago }, { 6, ReferencesBookType.Jakago }, { 7, ReferencesBookType.TMY }, { 8, ReferencesBookType.None } };
+            if (colorindex[e.Column] == ReferencesBookType.None) return;
+            if ((colorindex[e.Column] == ReferencesBookType.Donou && this.earthquakeRadioButton.Checked)) { return; }
 
             var tmpBook = colorindex[e.Column];
             if (!canChangeBook(tmpBook))
             {
                 return;
             }
-            earthquakeEnable(colorindex[e.Column] != ReferencesBookType.KB301M);
+            earthquakeEnable(colorindex[e.Column] != ReferencesBookType.Donou);
             this.selectingBook = tmpBook;
             _tempolaryAppData.ReferenceBook = tmpBook;
             if (originData.ReferenceBook != tmpBook)

@@ -52,21 +52,21 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 		{
 			InitializeComponent();
 
-			if (bookType == ReferencesBookType.ReformVillaClay)
+			if (bookType == ReferencesBookType.Donou)
 			{
-				this._eTankaType = ETankaType.ReformVillaClay;
+				this._eTankaType = ETankaType.Donou;
 			}
-			else if (bookType == ReferencesBookType.ReformStoneWork)
+			else if (bookType == ReferencesBookType.Rubblenet)
 			{
-				this._eTankaType = ETankaType.ReformStoneWork;
+				this._eTankaType = ETankaType.Rubblenet;
 			}
-			else if (bookType == ReferencesBookType.ReformRail)
+			else if (bookType == ReferencesBookType.Jakago)
 			{
-				this._eTankaType = ETankaType.ReformRail;
+				this._eTankaType = ETankaType.Jakago;
 			}
-			else if (bookType == ReferencesBookType.ReformRailConcrete)
+			else if (bookType == ReferencesBookType.TMY)
 			{
-				this._eTankaType = ETankaType.ReformRailConcrete;
+				this._eTankaType = ETankaType.TMY;
 			}
 
 			// Must run after the mapping above so the label and later filter use the same type.
@@ -80,7 +80,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 		{
 			// Passing false lets the dialog open where the user last browsed instead of the fixed
 			// default directory.
-			var filePath = openFileDlg(TankaSettingFile.GetFixedFilter(ETankaType.Common), fileLoadButton.Text, false);
+			var filePath = openFileDlg(TankaSettingFile.GetFixedFilter(ETankaType.All), fileLoadButton.Text, false);
 
 			// An empty path means the dialog was cancelled; FilePath and Result stay unchanged,
 			// yet the form still closes with OK.
@@ -92,7 +92,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 		private void fileSaveButton_Click(object sender, EventArgs e)
 		{
-			var filePath = saveFileDlg(TankaSettingFile.GetFixedFilter(ETankaType.Common), fileSaveButton.Text, false);
+			var filePath = saveFileDlg(TankaSettingFile.GetFixedFilter(ETankaType.All), fileSaveButton.Text, false);
 
 			if (filePath.Length == 0) return;
 
@@ -102,7 +102,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 		private void fixedLoadButton1_Click(object sender, EventArgs e)
 		{
-			var filePath = openFileDlg(TankaSettingFile.GetFixedFilter(ETankaType.Common1), fixedLoadButton1.Text);
+			var filePath = openFileDlg(TankaSettingFile.GetFixedFilter(ETankaType.Tanka), fixedLoadButton1.Text);
 
 			if (filePath.Length == 0) return;
 

@@ -185,7 +185,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			sheet.ColumnHeader.Cells[ 1, COL_DDAY ].Text	= "施工量\nD\n(袋/日)";
 			sheet.ColumnHeader.Cells[ 1, COL_DTEN ].Text	= "10袋当りの\n作業日数\n(日/10袋)";
 			// JAKAGO counts work per 10 m rather than per 10 bags, so its group title differs.
-			if( _referencesBook != ReferencesBookType.JAKAGO )
+			if( _referencesBook != ReferencesBookType.Jakago )
 			{
 				sheet.ColumnHeader.Cells[ 0, COL_DSWA ].Text	= "10袋当りの作業数量";
 			}
@@ -203,7 +203,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			// COL_BDRV cell that has no cell type of its own: 0.125 shows as 0.125 for JAKAGO and
 			// to one place, 0.1, for the other books.
 			NumberCellType numberType = (NumberCellType)sheet.Columns[ COL_BDRV ].CellType;
-			if( _referencesBook != ReferencesBookType.JAKAGO )
+			if( _referencesBook != ReferencesBookType.Jakago )
 			{
 				sheet.ColumnHeader.Cells[ 1, COL_DBHO ].Text	= "バックホウ\n運転\n(日)";
 				sheet.ColumnHeader.Cells[ 0, COL_BDRV ].Text	= "バックホウ運転 1日当り";
@@ -219,7 +219,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			sheet.ColumnHeader.Cells[ 1, COL_BFUL ].Text	= "燃料\n(リットル)";
 			// DONOU labels the machine column as rental; the other books use the machine cost
 			// label.
-			if( _referencesBook == ReferencesBookType.DONOU )
+			if( _referencesBook == ReferencesBookType.Donou )
 			{
 				sheet.ColumnHeader.Cells[ 1, COL_BLOS ].Text	= "機械\n賃料";				
 			}
@@ -231,9 +231,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 			// Columns COL_SSWA to COL_DTEN show for every book except JAKAGO, COL_DBHO shows only
 			// for JAKAGO, and COL_TUME never shows.
-			sheet.Columns[ COL_SSWA, COL_DTEN ].Visible		= ( _referencesBook != ReferencesBookType.JAKAGO );
+			sheet.Columns[ COL_SSWA, COL_DTEN ].Visible		= ( _referencesBook != ReferencesBookType.Jakago );
 			sheet.Columns[ COL_TUME ].Visible				= false;
-			sheet.Columns[ COL_DBHO ].Visible				= ( _referencesBook == ReferencesBookType.JAKAGO );
+			sheet.Columns[ COL_DBHO ].Visible				= ( _referencesBook == ReferencesBookType.Jakago );
 		}
 
 		/// <summary>
@@ -247,7 +247,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			SheetView sheet;
 			TankaTable table;
 			{
-				table								= setting.GetTable( ETankaCategory.Worker, _referencesBook );
+				table								= setting.GetTable( ETankaCategory.WorkerCosts, _referencesBook );
 				sheet								= SprdWorker.ActiveSheet;
 
 				int iRow = 0;
@@ -289,24 +289,24 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 				// of the four branches, table is still the worker table and blue stays 0.
 				int blue = 0;
 
-				if( _referencesBook == ReferencesBookType.DONOU )
+				if( _referencesBook == ReferencesBookType.Donou )
 				{
-					table		= setting.GetTable( ETankaCategory.TankaDonou, _referencesBook  );
+					table		= setting.GetTable( ETankaCategory.Donou, _referencesBook  );
 					blue		= 4;
 				}
-				else if( _referencesBook == ReferencesBookType.RUBBLENET )
+				else if( _referencesBook == ReferencesBookType.Rubblenet )
 				{
-					table		= setting.GetTable( ETankaCategory.TankaRubblenet, _referencesBook );
+					table		= setting.GetTable( ETankaCategory.Rubblenet, _referencesBook );
 					blue		= 8;
 				}
-				else if( _referencesBook == ReferencesBookType.JAKAGO )
+				else if( _referencesBook == ReferencesBookType.Jakago )
 				{
-					table		= setting.GetTable( ETankaCategory.TankaJakago, _referencesBook );
+					table		= setting.GetTable( ETankaCategory.Jakago, _referencesBook );
 					blue		= 16;
 				}
 				else if( _referencesBook == ReferencesBookType.TMY )
 				{
-					table		= setting.GetTable( ETankaCategory.TankaTMY, _referencesBook );
+					table		= setting.GetTable( ETankaCategory.TMY, _referencesBook );
 					blue		= 32;
 				}
 				sheet	= SprdTanka.ActiveSheet;
@@ -335,15 +335,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 			{
 				PrmTable prmTable				= null;
-				if( _referencesBook == ReferencesBookType.DONOU )
+				if( _referencesBook == ReferencesBookType.Donou )
 				{
 					prmTable					= setting.Donou.PrmTable;
 				}
-				else if( _referencesBook == ReferencesBookType.RUBBLENET )
+				else if( _referencesBook == ReferencesBookType.Rubblenet )
 				{
 					prmTable					= setting.Rubblenet.PrmTable;
 				}
-				else if( _referencesBook == ReferencesBookType.JAKAGO )
+				else if( _referencesBook == ReferencesBookType.Jakago )
 				{
 					prmTable					= setting.Jakago.PrmTable;
 				}
@@ -406,7 +406,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			SheetView			sheet		= SprdBuga.ActiveSheet;
 			int					rowCnt		= 0;
 
-			if( _referencesBook == ReferencesBookType.DONOU )
+			if( _referencesBook == ReferencesBookType.Donou )
 			{
 				SprdBuga.Visible = true;
 				tabControlTMYBuga.Visible = false;
@@ -433,7 +433,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 					// Wiring rows take no ordinary worker count in either the staff group or the
 					// days group.
-					if( row.DonouProcess == EstyDonouProcess.DonouWiring )
+					if( row.DonouProcess == EstyDonouProcess.Remove )
 					{
 						sheet.Cells[ i, COL_SWKG ].Text		= "";	//空欄
 						sheet.Cells[ i, COL_SWKG ].Locked	= true;	//入力不可
@@ -444,9 +444,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 					// Battery-making and wiring rows under ConditionShinsyo have no backhoe
 					// figures, so the four backhoe cells are blanked and locked.
-					if( row.DonouProcess == EstyDonouProcess.DonouBatteryMake || row.DonouProcess == EstyDonouProcess.DonouWiring )
+					if( row.DonouProcess == EstyDonouProcess.Setting || row.DonouProcess == EstyDonouProcess.Remove )
 					{
-						if( row.DonouCondition == EstyDonouCondition.ConditionShinsyo )
+						if( row.DonouCondition == EstyDonouCondition.Above6m )
 						{
 							sheet.Cells[ i, COL_BDRV, i, COL_BZAP ].Text	= "";	//空欄
 							sheet.Cells[ i, COL_BDRV, i, COL_BZAP ].Locked	= true;	//入力不可
@@ -455,7 +455,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 				}
 				rowCnt								= buga.Count;
 			}
-			else if( _referencesBook == ReferencesBookType.RUBBLENET )
+			else if( _referencesBook == ReferencesBookType.Rubblenet )
 			{
 				SprdBuga.Visible = true;
 				tabControlTMYBuga.Visible = false;
@@ -477,7 +477,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 					SetBugaSpreadRow( i, row );
 
 					// Battery and wire rows have no backhoe figures in this book.
-					if( row.RubblenetProcess == EstyRubblenetProcess.RubblenetBattery || row.RubblenetProcess == EstyRubblenetProcess.RubblenetWire )
+					if( row.RubblenetProcess == EstyRubblenetProcess.Setting || row.RubblenetProcess == EstyRubblenetProcess.Remove )
 					{
 						sheet.Cells[ i, COL_BDRV, i, COL_BZAP ].Text	= "";	//空欄
 						sheet.Cells[ i, COL_BDRV, i, COL_BZAP ].Locked	= true;	//入力不可
@@ -485,7 +485,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 				}
 				rowCnt								= buga.Count;
 			}
-			else if( _referencesBook == ReferencesBookType.JAKAGO )
+			else if( _referencesBook == ReferencesBookType.Jakago )
 			{
 				SprdBuga.Visible = true;
 				tabControlTMYBuga.Visible = false;
@@ -593,7 +593,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			TankaSetting setting = _tempolaryAppData.TankaSetting;
 			TankaTable table;
 			{
-				table								= setting.GetTable( ETankaCategory.Worker, _referencesBook );
+				table								= setting.GetTable( ETankaCategory.WorkerCosts, _referencesBook );
 
 				for( int i = 0; i < table.Count; i++ )
 				{
@@ -609,21 +609,21 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			}
 
 			{
-				if( _referencesBook == ReferencesBookType.DONOU )
+				if( _referencesBook == ReferencesBookType.Donou )
 				{
-					table							= setting.GetTable( ETankaCategory.TankaDonou, _referencesBook  );
+					table							= setting.GetTable( ETankaCategory.Donou, _referencesBook  );
 				}
-				else if( _referencesBook == ReferencesBookType.RUBBLENET )
+				else if( _referencesBook == ReferencesBookType.Rubblenet )
 				{
-					table							= setting.GetTable( ETankaCategory.TankaRubblenet, _referencesBook );
+					table							= setting.GetTable( ETankaCategory.Rubblenet, _referencesBook );
 				}
-				else if( _referencesBook == ReferencesBookType.JAKAGO )
+				else if( _referencesBook == ReferencesBookType.Jakago )
 				{
-					table							= setting.GetTable( ETankaCategory.TankaJakago, _referencesBook );
+					table							= setting.GetTable( ETankaCategory.Jakago, _referencesBook );
 				}
 				else if( _referencesBook == ReferencesBookType.TMY )
 				{
-					table							= setting.GetTable( ETankaCategory.TankaTMY, _referencesBook );
+					table							= setting.GetTable( ETankaCategory.TMY, _referencesBook );
 				}
 				for( int i = 0; i < table.Count; i++ )
 				{
@@ -634,15 +634,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 			{
 				PrmTable prmTable				= null;
-				if( _referencesBook == ReferencesBookType.DONOU )
+				if( _referencesBook == ReferencesBookType.Donou )
 				{
 					prmTable					= setting.Donou.PrmTable;
 				}
-				else if( _referencesBook == ReferencesBookType.RUBBLENET )
+				else if( _referencesBook == ReferencesBookType.Rubblenet )
 				{
 					prmTable					= setting.Rubblenet.PrmTable;
 				}
-				else if( _referencesBook == ReferencesBookType.JAKAGO )
+				else if( _referencesBook == ReferencesBookType.Jakago )
 				{
 					prmTable					= setting.Jakago.PrmTable;
 				}
@@ -669,7 +669,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 		void GetBugaSpread()
 		{
 			TankaSetting tanka					= _tempolaryAppData.TankaSetting;
-			if( _referencesBook == ReferencesBookType.DONOU ) 
+			if( _referencesBook == ReferencesBookType.Donou ) 
 			{
 				BugaDonou buga					= tanka.Donou;
 				for( int i = 0; i < buga.Count; i++ )
@@ -678,7 +678,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 					GetBugaSpreadRow( i, row ); 
 				}
 			}
-			else if( _referencesBook == ReferencesBookType.RUBBLENET )
+			else if( _referencesBook == ReferencesBookType.Rubblenet )
 			{
 				BugaRubblenet buga				= tanka.Rubblenet;
 				for( int i = 0; i < buga.Count; i++ )
@@ -687,7 +687,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 					GetBugaSpreadRow( i, row ); 
 				}
 			}
-			else if( _referencesBook == ReferencesBookType.JAKAGO )
+			else if( _referencesBook == ReferencesBookType.Jakago )
 			{
 				BugaJakago buga					= tanka.Jakago;
 				for( int i = 0; i < buga.Count; i++ )
@@ -792,7 +792,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 					{
 						// This branch does not read the grids first, so edits made since the last
 						// read-back are lost when SetDlgItem refills the grids.
-						case TankaFileForm.SelResult.DefFileLoad:		//既定フォルダの既定ファイルを選択
+						case TankaFileForm.SelResult.FileLoad:		//既定フォルダの既定ファイルを選択
 							if ( TankaSettingFile.Load( tankaFileForm.FilePath,ref tanka ))
 							{
 								_tempolaryAppData.TankaSetting = tanka;
@@ -801,7 +801,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 							break;
 						case TankaFileForm.SelResult.FileSave:			//ファイルを選択して保存
 							GetDlgItem();
-							TankaSettingFile.Save( tankaFileForm.FilePath, ETankaType.Setting, tanka, "" );
+							TankaSettingFile.Save( tankaFileForm.FilePath, ETankaType.All, tanka, "" );
 							break;
 						case TankaFileForm.SelResult.FileLoadCommon:	//ファイルを選択して読み込む
 						case TankaFileForm.SelResult.FileLoadSelect:	//ファイルを選択して読み込む

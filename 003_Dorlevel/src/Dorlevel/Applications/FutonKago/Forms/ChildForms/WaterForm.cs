@@ -69,17 +69,17 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             switch (_tempolaryAppData.BuoyancyMethod)
             {
-                case BuoyancyType.None_:
+                case BuoyancyType.None:
                     buoyancyZeroRadio.Checked = true;
                     gammaCWBox.Value = (decimal)(_tempolaryAppData.GammaC);
                     gammaSWBox.Value = (decimal)(_tempolaryAppData.GammaS);
                     break;
-                case BuoyancyType.Weight9_:
+                case BuoyancyType.Minus9:
                     buoyancy9Radio.Checked = true;
                     gammaCWBox.Value = (decimal)_tempolaryAppData.GammaC - 9;
                     gammaSWBox.Value = (decimal)_tempolaryAppData.GammaS - 9;
                     break;
-                case BuoyancyType.Manual_:
+                case BuoyancyType.Manual:
                     buoyancyManualRadio.Checked = true;
                     gammaCWBox.Value = (decimal)(_tempolaryAppData.GammaCW);
                     gammaSWBox.Value = (decimal)(_tempolaryAppData.GammaSW);
@@ -96,7 +96,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             buoyancyZeroRadio.Enabled = _tempolaryAppData.ConsidersFrontWater;
             buoyancy9Radio.Enabled = _tempolaryAppData.ConsidersFrontWater;
             buoyancyManualRadio.Enabled = _tempolaryAppData.ConsidersFrontWater;
-            SetCtrlBuoyancyManual(_tempolaryAppData.ConsidersFrontWater && _tempolaryAppData.BuoyancyMethod == BuoyancyType.Manual_);
+            SetCtrlBuoyancyManual(_tempolaryAppData.ConsidersFrontWater && _tempolaryAppData.BuoyancyMethod == BuoyancyType.Manual);
             gammaWBox.Enabled = _tempolaryAppData.ConsidersWaterPressure
                                 && _tempolaryAppData.ConsidersFrontWater;
             gammaWLabel.Enabled = gammaWBox.Enabled;
@@ -138,7 +138,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             if (buoyancyZeroRadio.Checked)
             {
-                _tempolaryAppData.BuoyancyMethod = BuoyancyType.None_;
+                _tempolaryAppData.BuoyancyMethod = BuoyancyType.None;
                 gammaCWBox.Value = (decimal)(_tempolaryAppData.GammaC);
                 gammaSWBox.Value = (decimal)(_tempolaryAppData.GammaS);
                 SetCtrlBuoyancyManual(false);
@@ -160,7 +160,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             if (buoyancy9Radio.Checked)
             {
-                _tempolaryAppData.BuoyancyMethod = BuoyancyType.Weight9_;
+                _tempolaryAppData.BuoyancyMethod = BuoyancyType.Minus9;
                 var cGamma = MathUtils.RoundOff(_tempolaryAppData.GammaC - 9, 3);
                 gammaCWBox.Value = (cGamma < 0)
                     ? 0
@@ -188,7 +188,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
             if (buoyancyManualRadio.Checked)
             {
-                _tempolaryAppData.BuoyancyMethod = BuoyancyType.Manual_;
+                _tempolaryAppData.BuoyancyMethod = BuoyancyType.Manual;
                 _tempolaryAppData.GammaCW = MathUtils.RoundOff((double)gammaCWBox.Value, 1);
                 _tempolaryAppData.GammaSW = MathUtils.RoundOff((double)gammaSWBox.Value, 1);
                 SetCtrlBuoyancyManual(true);
@@ -230,10 +230,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             switch (_tempolaryAppData.RetainingWall)
             {
-                case RetainingWallType.RCFoundation_:
+                case RetainingWallType.Gravity:
                     dfBox.Maximum = (decimal)_tempolaryAppData.H1 * 1000;
                     break;
-                case RetainingWallType.CIPWall_:
+                case RetainingWallType.Free:
                     if (_tempolaryAppData.CutTopBlocks)
                         dfBox.Maximum = (decimal)_tempolaryAppData.H1 * 1000;
                     else
@@ -249,10 +249,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             switch (_tempolaryAppData.RetainingWall)
             {
-                case RetainingWallType.RCFoundation_:
+                case RetainingWallType.Gravity:
                     hdBox.Maximum = (decimal)_tempolaryAppData.H1 * 1000 - (decimal)((double)dfBox.Value).RoundOff();
                     break;
-                case RetainingWallType.CIPWall_:
+                case RetainingWallType.Free:
                     if (_tempolaryAppData.CutTopBlocks)
                         hdBox.Maximum =
                             (decimal)(_tempolaryAppData.BackBorderLine.Last().Y * 1000 - (double)dfBox.Value).RoundOff();

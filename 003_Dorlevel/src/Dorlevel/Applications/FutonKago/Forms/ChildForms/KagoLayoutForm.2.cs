@@ -116,34 +116,34 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			setWorkApplicationDataInForm();
 			modeChange();
 			jakagoModeChange();
-			if (_tempolaryAppData.RetainingWall != RetainingWallType.Expand)
+			if (_tempolaryAppData.RetainingWall != RetainingWallType.Free)
 			{
 				_tempolaryAppData.RowN = getRowNArray();
 				_tempolaryAppData.N = getRowNArray().Length;
 			}
 			_calculator.SetInputValue(_tempolaryAppData);
-			if (_tempolaryAppData.RetainingWall != RetainingWallType.Expand)
+			if (_tempolaryAppData.RetainingWall != RetainingWallType.Free)
 			{
 				_calculator.SetPoints(_tempolaryAppData, _tempolaryResultData);
 			}
 			changeFormSize();
-			if (_tempolaryAppData.RetainingWall == RetainingWallType.Expand)
+			if (_tempolaryAppData.RetainingWall == RetainingWallType.Free)
 			{
-				_tempolaryAppData.InputMode = InputMode.Free;
+				_tempolaryAppData.InputMode = InputMode.KagoPlacement;
 			}
 		}
 
 		protected override void onSavingApplicationData(FutonKagoApplicationData tempolaryAppData, FutonKagoApplicationResultData tempolaryResultData, ref bool cancelSaving)
 		{
 			_tempolaryAppData.LimitValue();
-			if (_tempolaryAppData.RetainingWall == RetainingWallType.Expand)
+			if (_tempolaryAppData.RetainingWall == RetainingWallType.Free)
 			{
 				if (_tempolaryAppData.BackBorderLine.Count == 1)
 				{
 					cancelSaving = true;
 					return;
 				}
-				_tempolaryAppData.InputMode = InputMode.Block;
+				_tempolaryAppData.InputMode = InputMode.Default;
 				makePlacementBlocks();
 				if (HaveToRecalculate)
 				{
@@ -242,7 +242,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 		{
 			GammaCReferenceForm gammaCReferenceForm = new GammaCReferenceForm();
 			gammaCReferenceForm.GetGamma(gammaCBox);
-			gammaCReferenceForm.SetData(_tempolaryAppData.ReferenceBook, enumSubstitutionFlag.BlanketPlacement);
+			gammaCReferenceForm.SetData(_tempolaryAppData.ReferenceBook, enumSubstitutionFlag.gamma);
 			gammaCReferenceForm.ShowDialog(this);
 		}
 
@@ -253,7 +253,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			if ((activeRowIndex == 0 && activeColumnIndex == 0) || (activeRowIndex == rowNSpread.ActiveSheet.RowCount - 1 && activeColumnIndex == rowNSpread.ActiveSheet.ColumnCount - 1))
 			{
 				e.Cancel = true;
-				SelectNextControl(rowNSpread, e.AdvanceNext, tabbable: true, nested: true, wrap: true);
+				SelectNextControl(rowNSpread, e.AdvanceNext, tabStopOnly: true, nested: true, wrap: true);
 			}
 		}
 
@@ -514,7 +514,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         {
             get
             {
-                if (_tempolaryAppData.KagoMethod == KagoMethodType.Free && !getCalculatableBlockPlacement(true))
+                if (_tempolaryAppData.KagoMethod == KagoMethodType.Manual && !getCalculatableBlockPlacement(true))
                 {
                     return false;
                 }
