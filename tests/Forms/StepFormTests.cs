@@ -52,5 +52,41 @@ namespace FutonKago.Tests
             Assert.Equal(18.5, app.GammaS);
             Assert.Equal(12, app.Q);
         }
+    
+
+        [Fact]
+        public void UntickedEarthPressureCheckIsLeftOutOfTheCalculation()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Jakago);
+            double withEarthPressure = Projects.Calc(app).EachRow[0].Total.TotalHorizontalForce;
+            using (var form = new CalculationConditionsForm())
+            {
+                form.LoadApplicationData(app, Projects.Calc(app), new ApplicationFileData());
+                box<CheckBox>(form, "earthPressureCheck").Checked = false;
+
+                Assert.True(form.SaveAndClose());
+            }
+
+            Assert.False(app.ConsidersEarthPressure);
+            Assert.True(withEarthPressure > 0);
+            Assert.Equal(0, Projects.Calc(app).EachRow[0].Total.TotalHorizontalForce);
+        }
+    
+
+        [Fact]
+        public void ReportHeadingOver70BytesIsRefused()
+        {
+            using (var form = new WordSettingForm())
+            {
+                form.setData(new FutonKagoApplicationData(), null);
+                var title = box<Control>(form, "reportTitleBox");
+                var ok = box<Button>(form, "okButton");
+
+                title.Text = new string('計', 36);
+                Assert.False(ok.Enabled);
+                title.Text = new string('計', 35);
+                Assert.True(ok.Enabled);
+            }
+        }
     }
 }

@@ -88,5 +88,20 @@ namespace FutonKago.Tests
             Assert.True(water.BackVerticalForce > 0);
             Assert.True(water.BackXArm < app.B2);
         }
+    
+
+        [Fact]
+        public void RubbleNetIsCheckedForCompression()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Rubblenet);
+            app.Po = 720;
+            var result = Projects.Calc(app);
+
+            // Pm = V / B2 on the bottom tier, Fp = Po / Pm cut to 0.001.
+            double pm = MathUtils.RoundOff(result.EachRow[0].Total.TotalVerticalForce / app.B2);
+            Assert.Equal(pm, result.Compressive.Pm, 3);
+            Assert.Equal(MathUtils.Floor(720 / pm, 0.001), result.Compressive.Fs, 3);
+            Assert.Equal(result.Compressive.Fs >= app.CompressiveSafetyFactor, result.Compressive.Safe);
+        }
     }
 }

@@ -459,7 +459,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 			//圧縮
 			switch (inputValue.CompressiveEvaluateMethod)
 			{
-				case ReferencesBookType.TMY:
+				case ReferencesBookType.Rubblenet:
 				case ReferencesBookType.Donou:
 					CalcCompressive(inputValue, result);
 					break;

@@ -233,12 +233,12 @@ namespace Dorlevel.Applications.FutonKago.Forms
 
         private void ISABOUButton_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["TechHomePage"]));
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["TechHomePage"])));
         }
 
         private void DORLEVELSupportButton_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["SupportHomePage"]));
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["SupportHomePage"])));
         }
 
         private void OpenManualButton_Click(object sender, EventArgs e)
@@ -386,7 +386,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
                 {
                     return;
                 }
-                var UpdateCheckerPath = System.IO.Path.Combine(path, "UpdateChecker.exe ");
+                var UpdateCheckerPath = System.IO.Path.Combine(path, "UpdateChecker.exe");
                 psInfo.FileName = UpdateCheckerPath;
                 psInfo.Arguments = " Futonkago " + sb + " FromUser " + mode;
                 psInfo.UseShellExecute = false;

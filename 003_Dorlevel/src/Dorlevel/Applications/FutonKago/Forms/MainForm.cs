@@ -21,26 +21,16 @@ using Dorlevel.Applications.FutonKago.Files;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
 using Dorlevel.Geometry;
 using Dorlevel.Applications.FutonKago.Forms.ChildForms;
-using Dorlevel.Applications.FutonKago.Forms.ResultTables.Printers;
 using System.Drawing.Printing;
 using Dorlevel.Applications.FutonKago.Forms.Billboard;
-using Dorlevel.Applications.FutonKago.UiParts;
-using Dorlevel.Applications.FutonKago.Forms.Prints;
-using Dorlevel.Applications.FutonKago.Forms.ResultTables;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Dorlevel.Applications.FutonKago.Forms.ChildForms.TankaSettingForms;
 using System.IO;
-using FutonKago.Esty;
-using KagoSimpleSolution;
 using Dorlevel.Applications.FutonKago.Esty;
-using Dorlevel.Applications.FutonKago.Prints_;
 using System.Windows.Forms.VisualStyles;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Ribbon;
 using Dorlevel.FutonCalc;
-using FutonKago.Prints;
-using Dorlevel.Applications.FutonKago.Esty.UnitV2;
 
 namespace Dorlevel.Applications.FutonKago.Forms
 {

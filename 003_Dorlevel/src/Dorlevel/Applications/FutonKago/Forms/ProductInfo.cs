@@ -23,6 +23,9 @@ namespace Dorlevel.Applications.FutonKago.Forms
         /// <summary>表の見出しセルの背景色</summary>
         public static Color Spread_HederColor => SystemColors.Control;
 
+        /// <summary>サンプルファイルのフォルダ（プログラムのフォルダからの相対）</summary>
+        public static string SampleFilesDir => "sample";
+
         /// <summary>計算結果の表（リアルタイム計算）を表示するかどうか</summary>
         public static bool RealTimeCalculateVisible { get; set; }
 

@@ -106,7 +106,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
 
                     var folder = Path.GetDirectoryName(asm.Location);
                     if (folder is null) return;
-                    string path = Path.Combine(folder, "UpdateChecker.exe ");
+                    string path = Path.Combine(folder, "UpdateChecker.exe");
                     startInfo.FileName = path;
                     startInfo.Arguments = " Futonkago " + keyCode.ToString();
                     startInfo.UseShellExecute = false;

@@ -98,6 +98,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             HasChangedInputData = false;
         }
 
+        /// <summary>作業データが計算し直されたときに、新しい計算結果を持つ</summary>
+        internal void setResultData(FutonKagoApplicationResultData result)
+        {
+            _tempolaryResultData = result;
+        }
+
         /// <summary>フォームの入力を作業データに確定する。取り消されたときは false</summary>
         public bool SaveAndClose()
         {

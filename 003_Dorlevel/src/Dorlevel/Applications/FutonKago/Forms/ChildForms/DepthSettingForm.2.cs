@@ -11,8 +11,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.FormOption;
-using Dorlevel.Applications.FutonKago.Forms.Common;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -22,6 +20,40 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
     public partial class DepthSettingForm : Form
     {
         #region イベント プロシージャ
+
+        /// <summary>マウス ボタンが押されたときに呼び出されます（立体表示の移動開始）</summary>
+        private void pic3d_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || _drawer == null)
+            {
+                return;
+            }
+            pic3dCapturePoint = e.Location;
+            _drawer.DrawOffsetOrigin = _drawer.DrawOffset;
+        }
+
+        /// <summary>マウスが動いたときに呼び出されます（押したまま動かすと立体表示を移動）</summary>
+        private void pic3d_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!pic3dCapturePoint.HasValue)
+            {
+                return;
+            }
+            var delta = new Size(e.X - pic3dCapturePoint.Value.X, e.Y - pic3dCapturePoint.Value.Y);
+            _drawer.SetDrawArea(pic3d.Width, pic3d.Height, null, 0, delta);
+            this.pic3d.Invalidate();
+        }
+
+        /// <summary>選択段の枠：標準の枠線の代わりに、選択段の色の地と細い枠を描く</summary>
+        private void gboxCurrentRow_Paint(object sender, PaintEventArgs e)
+        {
+            var box = (GroupBox)sender;
+            using (var brush = new SolidBrush(box.BackColor))
+            {
+                e.Graphics.FillRectangle(brush, box.ClientRectangle);
+            }
+            ControlPaint.DrawBorder(e.Graphics, box.ClientRectangle, Color.Gray, ButtonBorderStyle.Solid);
+        }
 
         /// <summary>マウス ボタンが離されたときに呼び出されます</summary>
         private void pic3d_MouseUp(object sender, MouseEventArgs e)
@@ -57,7 +89,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// <summary>立体表示画像のサイズが変わったときに呼び出されます</summary>
         private void pic3d_Resize(object sender, EventArgs e)
         {
-            this._drawer.SetDrawArea(this.pic3d.Width, this.pic3d.Height);
+            this._drawer?.SetDrawArea(this.pic3d.Width, this.pic3d.Height);
             this.pic3d.Invalidate();
         }
 
@@ -73,7 +105,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// <summary>断面表示画像のサイズが変わったとき</summary>
         private void picSection_Resize(Object sender, EventArgs e)
         {
-            this._csDrawer.SetDrawArea(this.picSection.Width, this.picSection.Height);
+            this._csDrawer?.SetDrawArea(this.picSection.Width, this.picSection.Height);
             this.picSection.Invalidate();
         }
 

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Util = Dorlevel.Applications.FutonKago.Core.Util;
 using System.Drawing;
 using System.Windows.Forms;
 

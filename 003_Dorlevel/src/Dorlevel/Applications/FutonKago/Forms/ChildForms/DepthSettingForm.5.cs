@@ -4,16 +4,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Utils;
 using ComponentFactory.Krypton.Toolkit;
 using Dorlevel.Applications.FutonKago.Forms.ReferenceForms;
-using Dorlevel.Applications.FutonKago.Forms.Components;
 using Dorlevel.Applications.FutonKago.Calc;
 using FarPoint.Win.Spread;
 using Dorlevel.ComponentModel;
 using Dorlevel.Geometry;
-using Dorlevel.Applications.FutonKago.Calc.ShapeMesh;
-using static Dorlevel.Applications.FutonKago.Forms.ChildForms.SettingForm;
 
 namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 {

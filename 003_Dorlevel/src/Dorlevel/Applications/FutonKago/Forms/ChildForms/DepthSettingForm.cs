@@ -7,21 +7,12 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
-using FutonKago6.Forms.Drawers;
 using Dorlevel.Applications.FutonKago.Calc;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Data.Geometry;
-using Dorlevel.Applications.FutonKago.Data.Mapping;
-using Dorlevel.Applications.FutonKago.Forms.BaseForms;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
-using Dorlevel.ComponentModel.BindingList;
-using Dorlevel.Data.Controls;
-using Dorlevel.Data.Exceptions;
 using Dorlevel.Drawing;
 using Dorlevel.Drawing.Matrix;
 using Dorlevel.Geometry;
-using Dorlevel.IO.Excel;
-using Dorlevel.Numerics;
 
 namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 {
@@ -439,7 +430,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             //物液ではない
             else
             {
-                this.rowNSpread_Sheet1.Columns.Get(COL_ROWN_CUT_L, COL_ROWN_CUT_R).Visible = false;
+                this.rowNSpread_Sheet1.Columns.Get(COL_ROWN_LENGTH, COL_ROWN_CUT_R).Visible = false;
                 int newRowNSpreadWidth = this.originalRowNSpreadWidth;
                 newRowNSpreadWidth -= (int)(this.rowNSpread_Sheet1.Columns[this.COL_ROWN_LENGTH].Width);
                 newRowNSpreadWidth -= (int)(this.rowNSpread_Sheet1.Columns[this.COL_ROWN_CUT_L].Width);

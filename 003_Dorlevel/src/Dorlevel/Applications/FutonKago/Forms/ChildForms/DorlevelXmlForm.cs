@@ -14,10 +14,7 @@ using System.Windows.Forms;
 using Dorlevel.CommonXml;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Files;
-using Dorlevel.Applications.FutonKago.Forms.DataWrappers;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
-using Dorlevel.Applications.FutonKago.Helpers;
-using Dorlevel.Applications.FutonKago.Forms.GrapeCity;
 using Dorlevel.Applications.FutonKago.Forms.XmlExport;
 
 namespace Dorlevel.Applications.FutonKago.Forms.ChildForms

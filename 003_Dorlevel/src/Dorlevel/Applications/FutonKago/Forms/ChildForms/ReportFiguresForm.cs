@@ -139,7 +139,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
       private void figureRadioButton4_Click(object sender, EventArgs e)
       {
         // 張物に作用する静水圧作用位置図の連続取得処理
-        drawFigure(new ReportWaterPressureDrawer2(_applicationData, _resultData, _fileData));
+        drawFigure(new ReportWaterPressureDrawer(_applicationData, _resultData, _fileData));
       }
 
       /// <summary>流体力作用位置図を表示</summary>

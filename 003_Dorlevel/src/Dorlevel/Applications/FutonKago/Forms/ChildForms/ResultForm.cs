@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 
 using Dorlevel.FutonCalc;
-using Dorlevel.Communication.Message;
 using Dorlevel.Applications.FutonKago.Forms.ReferenceForms;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Esty;
-using Dorlevel.Applications.FutonKago.Message;
 
 
 namespace Dorlevel.Applications.FutonKago.Forms.ChildForms

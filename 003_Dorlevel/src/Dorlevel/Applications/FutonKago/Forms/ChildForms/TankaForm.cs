@@ -16,7 +16,6 @@ using System.Drawing.Drawing2D;
 using Dorlevel.Applications.FutonKago;
 using Dorlevel.Applications.FutonKago.Esty;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Utilities;
 using Dorlevel.ComponentModel;
 using Dorlevel;
 using FarPoint.Win.Spread;

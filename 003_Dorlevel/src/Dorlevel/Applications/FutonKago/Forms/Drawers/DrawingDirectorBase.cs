@@ -58,9 +58,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Renderer.Render(g);
         }
 
+        /// <summary>図の主要な領域を viewRectangle に合わせる（各描画者のアライメントで）</summary>
         public void FitView(Rectangle viewRectangle)
         {
-            FitView(getMainViewAreaLocation(), new Vector(viewRectangle.X, viewRectangle.Y), viewRectangle.Size, getDrawingWorldAreaSize(),
+            fit(getMainViewAreaLocation(), new Vector(viewRectangle.X, viewRectangle.Y), viewRectangle.Size, getDrawingWorldAreaSize(),
                 getHorizontalAlignOnScreenArea(), getVerticalAlignOnScreenArea(), getHorizontalAlignOnMainViewArea(), getVerticalAlignOnMainViewArea());
         }
 
@@ -79,6 +80,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         /// 縮尺は両方向で収まる小さい方で、それぞれのアライメントの点（Near=左・用紙の下端・画面の上端、Far=右・用紙の上端・画面の下端）を重ねる。
         /// </summary>
         public virtual void FitView(Vector pointOnPaper, Vector pointOnScreen, Size viewSizeOnScreen, SizeD viewSizeOnPaper,
+            StringAlignment horizontalAlignOnScreen, StringAlignment verticalAlignOnScreen, StringAlignment horizontalAlignOnPaper, StringAlignment verticalAlignOnPaper)
+        {
+            fit(pointOnPaper, pointOnScreen, viewSizeOnScreen, viewSizeOnPaper, horizontalAlignOnScreen, verticalAlignOnScreen, horizontalAlignOnPaper, verticalAlignOnPaper);
+        }
+
+        private void fit(Vector pointOnPaper, Vector pointOnScreen, Size viewSizeOnScreen, SizeD viewSizeOnPaper,
             StringAlignment horizontalAlignOnScreen, StringAlignment verticalAlignOnScreen, StringAlignment horizontalAlignOnPaper, StringAlignment verticalAlignOnPaper)
         {
             double scale = Math.Min(viewSizeOnScreen.Width / viewSizeOnPaper.Width, viewSizeOnScreen.Height / viewSizeOnPaper.Height);
