@@ -232,7 +232,8 @@ namespace Dorlevel.Applications.FutonKago.Forms
                     director.FitView(director.GetDrawingScreenRectangle());
                     _needsFitView = false;
                 }
-                director.ReMake(null);
+                director.ClearEntities();
+                director.AddEntities();
                 director.UpdateEntities();
                 _mainDrawingRectangle.Value = director.GetDrawingScreenRectangle();
             }
