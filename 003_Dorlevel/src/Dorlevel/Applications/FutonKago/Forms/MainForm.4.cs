@@ -179,6 +179,10 @@ namespace Dorlevel.Applications.FutonKago.Forms
         #region 土圧チェッカー・計算書出力図
         private void showEarthPressureCheckerButton_Click(object sender, EventArgs e)
         {
+            if (!_childFormManager.HasCalculated)
+            {
+                return;
+            }
             if (_earthPressureCheckForm == null || _earthPressureCheckForm.IsDisposed)
             {
                 _earthPressureCheckForm = new EarthPressureCheckForm(_tempolaryApplicationData, _tempolaryResultData, _applicationFileData);
@@ -194,6 +198,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
             {
                 _earthPressureCheckForm.Activate();
             }
+            _earthPressureCheckForm.UpdateControls();
         }
 
         /// <summary>計算書の図を描画パネルに描く（開発者用）</summary>
