@@ -267,22 +267,6 @@ namespace Dorlevel.Applications.FutonKago.Forms
         {
             MessageBox.Show(this, "この出力はまだ使えません。", ProductInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
-
-        internal void makeWordDocument() => outputNotAvailable();
-
-        internal void makePdfDocument() => outputNotAvailable();
-
-        internal void makeCadFile() => outputNotAvailable();
-
-        internal void makeTenkaiCadFile() => outputNotAvailable();
-
-        internal void makeGd3DFile() => outputNotAvailable();
-
-        internal void exportQuantityXlsx() => outputNotAvailable();
-
-        internal void exportDorlevelXml() => outputNotAvailable();
-
-        internal void exportDorlevelXmlLink() => outputNotAvailable();
         #endregion
     }
 }
