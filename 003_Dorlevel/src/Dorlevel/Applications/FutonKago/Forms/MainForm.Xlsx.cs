@@ -1,3 +1,6 @@
+using System.Windows.Forms;
+using Dorlevel.Applications.FutonKago.XlsxExport;
+
 namespace Dorlevel.Applications.FutonKago.Forms
 {
     /// <summary>
@@ -5,6 +8,26 @@ namespace Dorlevel.Applications.FutonKago.Forms
     /// </summary>
     public partial class MainForm
     {
-        internal void exportQuantityXlsx() => outputNotAvailable();
+        internal void exportQuantityXlsx()
+        {
+            using (var dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "Excel ブック (*.xlsx)|*.xlsx";
+                dialog.FileName = "数量表.xlsx";
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                exportQuantityXlsx(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// 結果の段階が表示している作業データ（開いたときに計算し直したもの）の数量表を書き出す
+        /// </summary>
+        private void exportQuantityXlsx(string path)
+        {
+            new QuantityXlsxExport(_tempolaryApplicationData, _tempolaryResultData).Export(path);
+        }
     }
 }
