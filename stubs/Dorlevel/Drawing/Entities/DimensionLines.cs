@@ -34,7 +34,15 @@ namespace Dorlevel.Drawing.Entities
             _assistPen = assistPen;
         }
 
-        protected double LinePosition { get; }
+        /// <summary>The Y of a horizontal dimension line, the X of a vertical one.</summary>
+        public double LinePosition { get; }
+
+        public Vector P1 => _p1;
+        public Vector P2 => _p2;
+        public string Text => _text;
+        public SharedObject<Font> Font => _font;
+        public SharedObject<Pen> LinePen => _linePen;
+        public SharedObject<Pen> AssistPen => _assistPen;
 
         public double DistanceOfAssistLine { get; set; }
         public double ExtensionLength { get; set; }

@@ -36,6 +36,14 @@ namespace Dorlevel.Drawing.Entities
             _brush = brush;
         }
 
+        public Vector Center => _center;
+        public Vector P1 => _p1;
+        public Vector P2 => _p2;
+        public double Radius => _radius;
+        public string Text => _text;
+        public double FontSize => _fontSize;
+        public SharedObject<Pen> Pen => _pen;
+
         public int TextPosition { get; set; }
         public double DistanceOfText { get; set; }
         public StringAlignment TextAlignment { get; set; } = StringAlignment.Near;

@@ -26,6 +26,10 @@ namespace Dorlevel.Drawing.Entities
             _brush = brush;
         }
 
+        public string Text => _text;
+        public SharedObject<Font> Font => _font;
+        public SharedObject<Brush> Brush => _brush;
+
         public Vector Location { get; set; }
         public StringAlignment Alignment { get; set; } = StringAlignment.Near;
         public StringAlignment LineAlignment { get; set; } = StringAlignment.Near;

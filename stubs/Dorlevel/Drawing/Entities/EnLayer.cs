@@ -20,6 +20,9 @@ namespace Dorlevel.Drawing.Entities
 
         public override string ToString() => _name;
 
+        /// <summary>The entities, in the order added (read by the CAD export).</summary>
+        public IReadOnlyList<Entity> Entities => _entities;
+
         public void Add(Entity entity)
         {
             if (entity != null) _entities.Add(entity);
@@ -60,6 +63,9 @@ namespace Dorlevel.Drawing.Entities
         public string Caption { get; set; }
 
         public ViewMatrix Matrix { get; } = new ViewMatrix();
+
+        /// <summary>The layers, views and entities, in the order added (read by the CAD export).</summary>
+        public IReadOnlyList<Entity> Children => _children;
 
         public void Add(Entity entity)
         {

@@ -35,6 +35,15 @@ namespace Dorlevel.Drawing.Entities
             _brush = brush;
         }
 
+        public Vector Start => _start;
+        public Vector End => _end;
+        public string Text => _text;
+        public double Height => _height;
+        public int ArrowCount => _arrowCount;
+        public SharedObject<Pen> LinePen => _linePen;
+        public SharedObject<Pen> ArrowPen => _arrowPen;
+        public SharedObject<Font> Font => _font;
+
         /// <summary>Whether an arrow closes the load at its end (the right end); the start always has one.</summary>
         public bool CloseRightArrow { get; set; } = true;
 

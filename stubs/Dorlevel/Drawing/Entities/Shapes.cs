@@ -20,7 +20,11 @@ namespace Dorlevel.Drawing.Entities
             _pen = pen;
         }
 
+        public Vector P1 => _p1;
+
         public Vector P2 { get; }
+
+        public SharedObject<Pen> Pen => _pen;
 
         internal override void Draw(RenderContext rc)
         {
@@ -46,6 +50,12 @@ namespace Dorlevel.Drawing.Entities
             _pen = pen;
             _brush = brush;
         }
+
+        public IReadOnlyList<Vector> Points => _points;
+
+        public SharedObject<Pen> Pen => _pen;
+
+        public SharedObject<Brush> Brush => _brush;
 
         internal override void Draw(RenderContext rc)
         {
@@ -119,6 +129,15 @@ namespace Dorlevel.Drawing.Entities
             _pen = pen;
             _brush = brush;
         }
+
+        public Vector Location => _location;
+
+        /// <summary>The diameter in screen pixels.</summary>
+        public int Size => _size;
+
+        public SharedObject<Pen> Pen => _pen;
+
+        public SharedObject<Brush> Brush => _brush;
 
         internal override void Draw(RenderContext rc)
         {
