@@ -31,13 +31,13 @@ namespace FutonKago.Prints.Generators
             switch (_applicationData.BearingCapacityEvaluateMethod)
             {
                 //兵庫県コンクリート指針2019版、RC指針（下水道2016版）、RC指針（土木学会2018版）
-                case ReferencesBookType.HyogoConcrete2019Version:
-                case ReferencesBookType.RC2016Version:
-                case ReferencesBookType.RC2018:
-                    if (_applicationData.RetainingWall == RetainingWallType.RCType ||
-                        (_applicationData.RetainingWall == RetainingWallType.JakagoFree && _applicationResultData.GetJakagoFreeType() == RetainingWallType.RCType))
+                case ReferencesBookType.Dourodokou:
+                case ReferencesBookType.Jakago:
+                case ReferencesBookType.TMY:
+                    if (_applicationData.RetainingWall == RetainingWallType.Gravity ||
+                        (_applicationData.RetainingWall == RetainingWallType.Free && _applicationResultData.GetJakagoFreeType() == RetainingWallType.Gravity))
                     {
-                        if (_applicationData.ReferenceBook != ReferencesBookType.RC2018)
+                        if (_applicationData.ReferenceBook != ReferencesBookType.TMY)
                         {
                             this.copyBLOCK(docX, templateDoc, "##BLOCK_B##");
 
@@ -159,8 +159,8 @@ namespace FutonKago.Prints.Generators
                         docX.ReplaceText("#inequality#", "＞");
                     }
                     break;
-                case ReferencesBookType.DoboNecessityKatankijungouGuide2015:
-                case ReferencesBookType.DoboNecessityKatankijungouQA2015:
+                case ReferencesBookType.Donou:
+                case ReferencesBookType.Rubblenet:
                     this.copyBLOCK(docX, templateDoc, "##BLOCK_C##");
                     docX.ReplaceText("#tolerance#", customString(_applicationData.BearingSafetyFactor, "0.00"), false, System.Text.RegularExpressions.RegexOptions.None, null, null, MatchFormattingOptions.SubsetMatch);
                     docX.ReplaceText("#sigmaV#", customString(data.Total.TotalVerticalForce, "0.000"), false, System.Text.RegularExpressions.RegexOptions.None, null, null, MatchFormattingOptions.SubsetMatch);

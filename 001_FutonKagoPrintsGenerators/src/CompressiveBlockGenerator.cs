@@ -32,11 +32,11 @@ namespace FutonKago.Prints.Generators
 
             switch (_applicationData.CompressiveEvaluateMethod)
             {
-                case ReferencesBookType.耐候性大型土のう協会:
+                case ReferencesBookType.Donou:
                     copyBLOCK(docX, doc, "##BLOCK_A##");
                     docX.ReplaceText("#block#", "耐候性大型土のう積み工", false, RegexOptions.None);
                     break;
-                case ReferencesBookType.ラブルネット:
+                case ReferencesBookType.Rubblenet:
                     copyBLOCK(docX, doc, "##BLOCK_B##");
                     docX.ReplaceText("#block#", "ラブルネット積層工法", false, RegexOptions.None);
                     break;
@@ -47,7 +47,7 @@ namespace FutonKago.Prints.Generators
             switch (_applicationData.CompressiveEvaluateMethod)
             {
 
-                case ReferencesBookType.耐候性大型土のう協会:
+                case ReferencesBookType.Donou:
                     if (_applicationResultData.EachRow.Count > 1)
                     {
                         docX.ReplaceText("#sigmaV#", customString(_applicationResultData.EachRow[1].Total.TotalVerticalForce, "0.000", false), false, RegexOptions.None);
@@ -60,7 +60,7 @@ namespace FutonKago.Prints.Generators
                     docX.ReplaceText("#sigma#", customString(_applicationResultData.Compressive.sigma, "0.000", false), false, RegexOptions.None);
                     docX.ReplaceText("#po#", customString(_applicationResultData.Compressive.sigma, "0.000", false), false, RegexOptions.None);
                     break;
-                case ReferencesBookType.ラブルネット:
+                case ReferencesBookType.Rubblenet:
                     docX.ReplaceText("#sigmaV#", customString(_applicationResultData.EachRow[0].Total.TotalVerticalForce, "0.000", false), false, RegexOptions.None);
                     docX.ReplaceText("#b2#", customString((_applicationData.RowN[0] * _applicationData.B), "0.000", false), false, RegexOptions.None);
                     docX.ReplaceText("#po#", customString((_applicationData.Po), "0.0", false), false, RegexOptions.None);

@@ -4,7 +4,6 @@ using Dorlevel.Print.DocXUtils;
 using Novacode;
 using Dorlevel.Applications.FutonKago.Data;
 using System.Collections.Generic;
-using Dorlevel.Applications.FutonKago.Calculations;
 using Dorlevel.Geometry;
 using System.Linq;
 

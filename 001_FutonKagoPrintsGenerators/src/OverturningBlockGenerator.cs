@@ -1,7 +1,5 @@
-using FutonKago.Prints.Helpers;
 using Dorlevel.Applications.FutonKago;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Data.Initializer;
 using Dorlevel.Print.DocXUtils;
 using Novacode;
 using System;
@@ -51,9 +49,9 @@ namespace FutonKago.Prints.Generators
 			switch (calcMethod)
 			{
 				#region 日本建築基礎構造設計基準・同解説 付録１の１式
-				case ReferencesBookType.NAIKAKU_APPENDIX1_1:
+				case ReferencesBookType.Dourodokou:
 
-					if (_appData.RetainingWall == RetainingWallType.NoWall)
+					if (_appData.RetainingWall == RetainingWallType.Gravity)
 					{
 						copyBLOCK(docX, docx, "##BLOCK_A##");
 
@@ -102,15 +100,15 @@ namespace FutonKago.Prints.Generators
 					break;
 				#endregion
 				#region 日本建築基礎構造設計基準・付録１の２式
-				case ReferencesBookType.NAIKAKU_APPENDIX1_2:
+				case ReferencesBookType.Jakago:
 
 					RetainingWallType retainingWall = _appData.RetainingWall;
-					if (retainingWall == RetainingWallType.Jakago)
+					if (retainingWall == RetainingWallType.Free)
 					{
 						retainingWall = _resultData.GetJakagoFreeType();
 					}
 
-					if (retainingWall == RetainingWallType.NoWall)
+					if (retainingWall == RetainingWallType.Gravity)
 					{
 						// 擁壁無し
 						copyBLOCK(docX, docx, "##BLOCK_C1##");
@@ -171,7 +169,7 @@ namespace FutonKago.Prints.Generators
 						docX.ReplaceText("#deno#", customString(_appData.DOrETolerance, "0"), false, System.Text.RegularExpressions.RegexOptions.None);
 
 					}
-					else if (retainingWall == RetainingWallType.Kusabi)
+					else if (retainingWall == RetainingWallType.Leaning)
 					{
 						// 擁壁有り
 						copyBLOCK(docX, docx, "##BLOCK_F1##");
@@ -231,11 +229,11 @@ namespace FutonKago.Prints.Generators
 					break;
 				#endregion
 				#region 性能要領（Ｒ２年度） 1.3.8 外的安定（滑動、転倒、支持力）
-				case ReferencesBookType.YOURYOU_R2:
+				case ReferencesBookType.Donou:
 
 					copyBLOCK(docX, docx, "##BLOCK_D##");
 
-					if (_appData.RetainingWall == RetainingWallType.NoWall && !_appData.ConsidersEarthPressure)
+					if (_appData.RetainingWall == RetainingWallType.Gravity && !_appData.ConsidersEarthPressure)
 					{
 						docX.ReplaceText("#another#", "なお、背後地盤がない場合の偏心量eは絶対値とする。", false, System.Text.RegularExpressions.RegexOptions.None);
 					}
@@ -312,7 +310,7 @@ namespace FutonKago.Prints.Generators
 					docX.Tables.Last().RemoveRow(1);
 
 					// e 絶対値記号
-					bool isAbs = (_appData.RetainingWall == RetainingWallType.NoWall && !_appData.ConsidersEarthPressure) ? true : false;
+					bool isAbs = (_appData.RetainingWall == RetainingWallType.Gravity && !_appData.ConsidersEarthPressure) ? true : false;
 					docX.ReplaceText("#absSymbol#", isAbs ? "|" : "", false, System.Text.RegularExpressions.RegexOptions.None);
 
 					docX.ReplaceText("#deno#", customString(_appData.DOrETolerance, "0"), false, System.Text.RegularExpressions.RegexOptions.None);
@@ -321,11 +319,11 @@ namespace FutonKago.Prints.Generators
 
 				#endregion
 				#region 性能要領（Ｒ６年度） 1.3.8 外的安定（滑動、転倒、支持力）
-				case ReferencesBookType.YOURYOU_R6:
+				case ReferencesBookType.Rubblenet:
 
 					copyBLOCK(docX, docx, "##BLOCK_E##");
 
-					if (_appData.RetainingWall == RetainingWallType.NoWall && !_appData.ConsidersEarthPressure)
+					if (_appData.RetainingWall == RetainingWallType.Gravity && !_appData.ConsidersEarthPressure)
 					{
 						docX.ReplaceText("#another#", "なお、背後地盤がない場合の偏心量eは絶対値とする。", false, System.Text.RegularExpressions.RegexOptions.None);
 					}
@@ -357,7 +355,7 @@ namespace FutonKago.Prints.Generators
 					}
 
 					// e 絶対値記号
-					if (_appData.RetainingWall == RetainingWallType.NoWall && !_appData.ConsidersEarthPressure)
+					if (_appData.RetainingWall == RetainingWallType.Gravity && !_appData.ConsidersEarthPressure)
 					{
 						// 絶対値表示
 						docX.ReplaceText("#absSymbol#", "|", false, System.Text.RegularExpressions.RegexOptions.None);
@@ -373,7 +371,7 @@ namespace FutonKago.Prints.Generators
 
 				#endregion
 				#region 性能要領（Ｒ６年度） 1.4.3 外的安定（１）外的要因のうち常時作用する主な荷重
-				case ReferencesBookType.YOURYOU_R6_1_4_3:
+				case ReferencesBookType.TMY:
 
 					copyBLOCK(docX, docx, "##BLOCK_F1##");
 

@@ -28,7 +28,7 @@ namespace FutonKago.Prints.Generators
                 docX.ReplaceText("#sFs#", _applicationData.SlidingSafetyFactor.ToString("0.00"));
 
                 StringBuilder ss = new StringBuilder();
-                if (_applicationData.RetainingWall == RetainingWallType.Retaining && !_applicationData.ConsidersEarthPressure)
+                if (_applicationData.RetainingWall == RetainingWallType.Gravity && !_applicationData.ConsidersEarthPressure)
                     ss.Append(" |e| ");
                 else
                     ss.Append("e ");

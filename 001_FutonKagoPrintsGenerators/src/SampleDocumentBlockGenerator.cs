@@ -2,7 +2,6 @@ using Dorlevel.Print.DocXUtils;
 using Novacode;
 using System.Collections.Generic;
 using Dorlevel.Applications.FutonKago.Data;
-using Dorlevel.Applications.FutonKago.Calculations;
 using Dorlevel.Geometry;
 
 namespace FutonKago.Prints.Generators

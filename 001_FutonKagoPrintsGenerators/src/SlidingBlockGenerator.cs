@@ -2,7 +2,6 @@ using FutonKago.Prints.Generators;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Print.DocXUtils;
 using Novacode;
-using Novacode.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +34,7 @@ namespace FutonKago.Prints.Generators
             copyBLOCK(docX, templateDocX, "##BLOCK_A##");
 
             //  参考図書	
-            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.KurouRikuonsha || _applicationData.SlidingEvaluateMethod == ReferencesBookType.NagoyaExpressway)
+            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.Donou || _applicationData.SlidingEvaluateMethod == ReferencesBookType.Rubblenet)
             {
                 if (_applicationData.DividesKago == false)
                 {
@@ -43,7 +42,7 @@ namespace FutonKago.Prints.Generators
                     _docXHelper.RemoveBlock(docX, "##BLOCK_A1_2##");
                     _docXHelper.RemoveBlock(docX, "##BLOCK_A2_2##");
                     _docXHelper.RemoveBlockTag(docX, "##BLOCK_A1##");
-                    copyBLOCK(docX, templateDocX, "##BLOCK_A3");
+                    copyBLOCK(docX, templateDocX, "##BLOCK_A3##");
                     docX.ReplaceText("#divides#", "");
                 }
                 else
@@ -64,7 +63,7 @@ namespace FutonKago.Prints.Generators
                     _docXHelper.RemoveBlock(docX, "##BLOCK_A2_2##");
                     _docXHelper.RemoveBlock(docX, "##BLOCK_A1##");
                     _docXHelper.RemoveBlockTag(docX, "##BLOCK_A1_2##");
-                    copyBLOCK(docX, templateDocX, "##BLOCK_A3");
+                    copyBLOCK(docX, templateDocX, "##BLOCK_A3##");
                     docX.ReplaceText("#divides#", "");
                 }
                 else
@@ -78,7 +77,7 @@ namespace FutonKago.Prints.Generators
                 }
             }
 
-            var isKurouRikuonsha = _applicationData.SlidingEvaluateMethod == ReferencesBookType.KurouRikuonsha;
+            var isKurouRikuonsha = _applicationData.SlidingEvaluateMethod == ReferencesBookType.Donou;
             if (isKurouRikuonsha)
             {
 
@@ -89,9 +88,9 @@ namespace FutonKago.Prints.Generators
             copyBLOCK(docX, templateDocX, "##BLOCK_C##");
 
 
-            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.UrbanExpressway
-                || _applicationData.SlidingEvaluateMethod == ReferencesBookType.JapanTunnel
-                 || _applicationData.SlidingEvaluateMethod == ReferencesBookType.Actuarial)
+            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.Dourodokou
+                || _applicationData.SlidingEvaluateMethod == ReferencesBookType.Jakago
+                 || _applicationData.SlidingEvaluateMethod == ReferencesBookType.TMY)
             {
 
                 copyBLOCK(docX, templateDocX, "##BLOCK_C1##");
@@ -114,7 +113,7 @@ namespace FutonKago.Prints.Generators
             copyBLOCK(docX, templateDocX, "##BLOCK_E##");
 
 
-            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.KurouRikuonsha)
+            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.Donou)
             {
                 docX.InsertPageBreak();
                 page += 1;
@@ -150,9 +149,9 @@ namespace FutonKago.Prints.Generators
             docX.ReplaceText("#my#", customString(_applicationData.My3, _applicationData.DividesKago ? "0.000" : "0.00"));
             docX.ReplaceText("#c#", customString(_applicationData.Ct, "0.0"));
 
-            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.UrbanExpressway
-                || _applicationData.SlidingEvaluateMethod == ReferencesBookType.JapanTunnel
-                 || _applicationData.SlidingEvaluateMethod == ReferencesBookType.Actuarial)
+            if (_applicationData.SlidingEvaluateMethod == ReferencesBookType.Dourodokou
+                || _applicationData.SlidingEvaluateMethod == ReferencesBookType.Jakago
+                 || _applicationData.SlidingEvaluateMethod == ReferencesBookType.TMY)
                 docX.ReplaceText("#b#", customString(_applicationResultData.EachRow[0].Sliding.B_Dash, "0.000"));
             else
                 docX.ReplaceText("#b#", customString(_applicationData.B2, "0.000"));

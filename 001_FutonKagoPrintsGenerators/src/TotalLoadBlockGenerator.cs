@@ -1,7 +1,6 @@
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Print.DocXUtils;
 using Novacode;
-using Novacode.Extensions;
 using System.Collections.Generic;
 using System.Linq;
 

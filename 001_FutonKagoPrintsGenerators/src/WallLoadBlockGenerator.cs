@@ -53,8 +53,8 @@ namespace FutonKago.Prints.Generators
         {
             /// 自重の算出
             DocX templateKago = DocX.Load(_templateFolder + @"\自重の算出テンプレート.docx");
-            if(_applicationData.KagoMethod == KagoMethodType.ConsolidatedBlockPart
-                && _applicationData.ReferenceBook!= ReferencesBookType.Book_19)
+            if(_applicationData.KagoMethod == KagoMethodType.Manual
+                && _applicationData.ReferenceBook!= ReferencesBookType.TMY)
             {
                 #region 新設計指針(水位考慮位置設定による)
 
@@ -63,7 +63,7 @@ namespace FutonKago.Prints.Generators
                     /// 水位考慮(河川)
                     copyBLOCK(docX, templateKago, "##BLOCK_F##");
                     docX.InsertParagraph();
-                    bool buoyancy = _applicationData.BuoyancyMethod != BuoyancyMethodType.Nonassociated;
+                    bool buoyancy = _applicationData.BuoyancyMethod != BuoyancyType.None;
                     docX.ReplaceText("#ConsidersBuoyancy#", buoyancy ? "考慮する" : "考慮しない");
 
                 }
@@ -178,7 +178,7 @@ namespace FutonKago.Prints.Generators
                          && current.InWaterArea != 0.0)
                         {
                             /// 一般的な水位考慮
-                            copyBLOCK(docX, templateKago, "##BLOCK_K");
+                            copyBLOCK(docX, templateKago, "##BLOCK_K##");
                             docX.ReplaceText("#i#", blockNumber.ToString());
 
                             /// 水位より上
@@ -199,7 +199,7 @@ namespace FutonKago.Prints.Generators
                             && current.InWaterArea == 0.0) /// 両方0.0
                         {
                             /// 水位より上にブロックが無い
-                            copyBLOCK(docX, templateKago, "##BLOCK_L");
+                            copyBLOCK(docX, templateKago, "##BLOCK_L##");
                             docX.ReplaceText("#i#", blockNumber.ToString());
                             docX.ReplaceText("#border#", "水位より上");
                             docX.ReplaceText("#area#", "―");
@@ -210,7 +210,7 @@ namespace FutonKago.Prints.Generators
                         }
                         else
                         {
-                            copyBLOCK(docX, templateKago, "##BLOCK_L");
+                            copyBLOCK(docX, templateKago, "##BLOCK_L##");
                             string[] keys = new string[] { "#i#", "#border#", "#area#", "#gamma#", "#v#", "#arm#", "#mr#" };
                             string[] vals = new string[7];
 
@@ -679,15 +679,15 @@ namespace FutonKago.Prints.Generators
                 {
                     /// 水位考慮
                     copyBLOCK(docX, templateKago, "##BLOCK_F##");
-                    if (_applicationData.ReferenceBook != ReferencesBookType.Book_19)
+                    if (_applicationData.ReferenceBook != ReferencesBookType.TMY)
                     {
                         docX.InsertParagraph();
                     }
-                    bool buoyancy = _applicationData.BuoyancyMethod != BuoyancyMethodType.Nonassociated;
+                    bool buoyancy = _applicationData.BuoyancyMethod != BuoyancyType.None;
                     docX.ReplaceText("#ConsidersBuoyancy#", buoyancy ? "考慮する" : "考慮しない");
 
                 }
-                if (_applicationData.ReferenceBook == ReferencesBookType.Book_19)
+                if (_applicationData.ReferenceBook == ReferencesBookType.TMY)
                 {
                     bool isBg = _applicationData.ConsidersFrontWater;
                     copyBLOCK(docX, templateKago, "##BLOCK_C##");
@@ -702,7 +702,7 @@ namespace FutonKago.Prints.Generators
                 docX.ReplaceText("#sheetSide#", "");
 
                 copyBLOCK(docX, templateKago, "##BLOCK_E##");
-                docX.ReplaceText("#gammaSign#", _applicationData.ReferenceBook != ReferencesBookType.Book_19 ? "c" : "d");
+                docX.ReplaceText("#gammaSign#", _applicationData.ReferenceBook != ReferencesBookType.TMY ? "c" : "d");
 
                 Table table = docX.Tables.Last();
                 var kago = _applicationResultData.EachRow[0].KagoWeight;
@@ -734,7 +734,7 @@ namespace FutonKago.Prints.Generators
                 {
                     docX.InsertParagraph();
 
-                    if(isMoridoExist && _applicationData.ReferenceBook == ReferencesBookType.Book_19)
+                    if(isMoridoExist && _applicationData.ReferenceBook == ReferencesBookType.TMY)
                     {
                         docX.InsertPageBreak();
                         page++;

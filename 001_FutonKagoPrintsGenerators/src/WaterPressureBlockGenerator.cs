@@ -45,7 +45,7 @@ namespace FutonKago.Prints.Generators
             //後面側の壁長（鉛直力の向きで符号付け）
             var front_lower_wall_length = 0.0;
 
-            if (_applicationData.RetainingWall == RetainingWallType.矢板壁 && _applicationData.ConsidersWaterPressureVerticalForce)
+            if (_applicationData.RetainingWall == RetainingWallType.Free && _applicationData.ConsidersWaterPressureVerticalForce)
             {
                 var waterPressure = _applicationResultData.EachRow[0].WaterPressure;
 
@@ -78,14 +78,14 @@ namespace FutonKago.Prints.Generators
             docX.ReplaceText("#pNum#", ((chapterCounter[0] + 1).ToString()));
 
             String blockName = "";
-            if (_applicationData.RetainingWall != RetainingWallType.矢板壁)
+            if (_applicationData.RetainingWall != RetainingWallType.Free)
             {
                 if (totalD_water_outward <= 0)
                 {
                     //（a'→1）「前・後面地表面に地下水位がある又は地下水位が地表面以上」                                     
                     if (_applicationData.ConsidersWaterPressureVerticalForce)
                     {
-                        blockName = (_applicationData.RetainingWall == RetainingWallType.笠コンを設置した矢板壁) ? "##BLOCK_12##" : "##BLOCK_2##";
+                        blockName = (_applicationData.RetainingWall == RetainingWallType.Leaning) ? "##BLOCK_12##" : "##BLOCK_2##";
                     }
                     else
                     {
@@ -97,7 +97,7 @@ namespace FutonKago.Prints.Generators
                     //（a→3）「前面側に地下水位がある場合」                   
                     if (_applicationData.ConsidersWaterPressureVerticalForce)
                     {
-                        if (_applicationData.RetainingWall == RetainingWallType.笠コンを設置した矢板壁) blockName = _applicationData.ConsidersWaterShield ? "##BLOCK_7##" : "##BLOCK_4##";
+                        if (_applicationData.RetainingWall == RetainingWallType.Leaning) blockName = _applicationData.ConsidersWaterShield ? "##BLOCK_7##" : "##BLOCK_4##";
                         else blockName = _applicationData.ConsidersWaterShield ? "##BLOCK_6##" : "##BLOCK_3##";
                     }
                     else
@@ -152,11 +152,11 @@ namespace FutonKago.Prints.Generators
             {
                 switch (_applicationData.RetainingWall)
                 {
-                    case RetainingWallType.笠コンを設置した矢板壁:
+                    case RetainingWallType.Leaning:
                         //ブロックMの3を表示
                         copyBLOCK(docX, documentTemplate, "##BLOCK_M3##");
                         break;
-                    case RetainingWallType.通常の鉄筋コンクリート造のRC擁壁:
+                    case RetainingWallType.Gravity:
                         copyBLOCK(docX, documentTemplate, "##BLOCK_M2##");
                         
                         if (totalD_water_outward != 0)
@@ -165,7 +165,7 @@ namespace FutonKago.Prints.Generators
                             copyBLOCK(docX, documentTemplate, "##BLOCK_M3##");
                         }
                         break;
-                    case RetainingWallType.矢板壁:
+                    case RetainingWallType.Free:
                         //ブロックMの5を表示
                         copyBLOCK(docX, documentTemplate, "##BLOCK_M5##");
 
@@ -191,9 +191,9 @@ namespace FutonKago.Prints.Generators
             if (_applicationData.ConsidersWaterPressureVerticalForce)
             {
                 //RC擁壁の場合B-１を表示
-                if (_applicationData.RetainingWall != RetainingWallType.矢板壁)
+                if (_applicationData.RetainingWall != RetainingWallType.Free)
                 {
-                    if (_applicationData.RetainingWall == RetainingWallType.通常の鉄筋コンクリート造のRC擁壁)
+                    if (_applicationData.RetainingWall == RetainingWallType.Gravity)
                     {
                         copyBLOCK(docX, documentTemplate, "##BLOCK_B1##");
                     }
@@ -203,7 +203,7 @@ namespace FutonKago.Prints.Generators
                     }
                 }
                 //矢板壁の場合B-3を表示
-                else if (_applicationData.RetainingWall == RetainingWallType.矢板壁)
+                else if (_applicationData.RetainingWall == RetainingWallType.Free)
                 {
                     copyBLOCK(docX, documentTemplate, "##BLOCK_B3##");
                     docX.ReplaceText("#lw1#", customString(front_upper_wall_length, "0.000"));
@@ -229,8 +229,8 @@ namespace FutonKago.Prints.Generators
                 {
                     switch (_applicationData.RetainingWall)
                     {
-                        case RetainingWallType.通常の鉄筋コンクリート造のRC擁壁:
-                        case RetainingWallType.笠コンを設置した矢板壁:
+                        case RetainingWallType.Gravity:
+                        case RetainingWallType.Leaning:
                             if (_applicationData.ConsidersWaterShield)
                             {
                                 copyBLOCK(docX, documentTemplate, "##BLOCK_C2##");
@@ -240,7 +240,7 @@ namespace FutonKago.Prints.Generators
                                 copyBLOCK(docX, documentTemplate, "##BLOCK_C1##");
                             }
                             break;
-                        case RetainingWallType.矢板壁:
+                        case RetainingWallType.Free:
                             //遮水壁を考慮する場合、ブロックC7を表示
                             if (_applicationData.ConsidersWaterShield)
                             {

@@ -109,40 +109,40 @@ namespace FutonKago.Prints
             Replacement.Add("Kijun2", ReferencesBookClassinfication.ToStringKijun2(_appData.ReferenceBook));
             switch (_appData.ReferenceBook)
             {
-                case ReferencesBookType.支持:
+                case ReferencesBookType.Dourodokou:
                     if (_appData.DuringEarthquake)
                         Replacement.Add("SekkeiKubun", "地震時");
                     else
                         Replacement.Add("SekkeiKubun", "常時");
                     Replacement.Add("Keijou", RetainingWallTClassinfication.ToStringName(_appData.RetainingWall));
                     break;
-                case ReferencesBookType.道路土工:
+                case ReferencesBookType.Donou:
                     if (_appData.DuringEarthquake)
                         Replacement.Add("SekkeiKubun", "地震時");
                     else
                         Replacement.Add("SekkeiKubun", "仮設");
                     Replacement.Add("Keijou", RetainingWallTClassinfication.ToStringName(_appData.RetainingWall));
                     break;
-                case ReferencesBookType.道路存土:
+                case ReferencesBookType.Rubblenet:
                     if (_appData.DuringEarthquake)
                         Replacement.Add("SekkeiKubun", "地震時");
                     else
                         Replacement.Add("SekkeiKubun", "仮設");
                     Replacement.Add("Keijou", RetainingWallTClassinfication.ToStringName(_appData.RetainingWall));
                     break;
-                case ReferencesBookType.苦場:
+                case ReferencesBookType.Jakago:
                     if (_appData.DuringEarthquake)
                         Replacement.Add("SekkeiKubun", "地震時");
                     else
                         Replacement.Add("SekkeiKubun", "常時");
-                    if (_appData.RetainingWall == RetainingWallType.他工事擁壁)
+                    if (_appData.RetainingWall == RetainingWallType.Free)
                     {
                         string keijou = RetainingWallTClassinfication.ToStringName(_appData.RetainingWall);
-                        if (_resultData.GetJakagoFreeType() == RetainingWallType.重力式)
+                        if (_resultData.GetJakagoFreeType() == RetainingWallType.Gravity)
                         {
                             keijou += "（重力式）";
                         }
-                        else if (_resultData.GetJakagoFreeType() == RetainingWallType.もたれ式)
+                        else if (_resultData.GetJakagoFreeType() == RetainingWallType.Leaning)
                         {
                             keijou += "（もたれ式）";
                         }
@@ -153,7 +153,7 @@ namespace FutonKago.Prints
                         Replacement.Add("Keijou", RetainingWallTClassinfication.ToStringName(_appData.RetainingWall));
                     }
                     break;
-                case ReferencesBookType.苦場tmy:
+                case ReferencesBookType.TMY:
                     if (_appData.DuringEarthquake)
                         Replacement.Add("SekkeiKubun", "地震時");
                     else
@@ -166,9 +166,9 @@ namespace FutonKago.Prints
             Replacement.Add("H1", (_appData.H1 * 1000).ToString());
             Replacement.Add("B1", (_appData.B1 * 1000).ToString());
             Replacement.Add("B2", (_appData.B2 * 1000).ToString());
-            Replacement.Add("N1", _appData.RetainingWall != RetainingWallType.他工事擁壁 ? _appData.N1.ToString("0.00") : "―");
+            Replacement.Add("N1", _appData.RetainingWall != RetainingWallType.Free ? _appData.N1.ToString("0.00") : "―");
             Replacement.Add("gammac", _appData.GammaC.ToString("0.0"));
-            if (_appData.ReferenceBook == ReferencesBookType.苦場tmy)
+            if (_appData.ReferenceBook == ReferencesBookType.TMY)
             {
                 Replacement.Add("gammag", _appData.GammaG.ToString("0.0"));
                 Replacement.Add("gammah", _appData.GammaH.ToString("0.0"));
@@ -388,12 +388,12 @@ namespace FutonKago.Prints
                 //性能と安定評価[転倒]
                 switch (_appData.OverturningEvaluateMethod)
                 {
-                    case ReferencesBookType.道路存土:
+                    case ReferencesBookType.Rubblenet:
                         sminDorE = _resultData.EachRow[0].Overturning.SafeDorE ? "≦" : "＞";
                         break;
-                    case ReferencesBookType.支持:
-                    case ReferencesBookType.苦場tmy:
-                        if (_appData.RetainingWall == RetainingWallType.もたれ式)
+                    case ReferencesBookType.Dourodokou:
+                    case ReferencesBookType.TMY:
+                        if (_appData.RetainingWall == RetainingWallType.Leaning)
                         {
                             if (_appData.DuringEarthquake)
                                 sminDorE = _resultData.EachRow[0].Overturning.SafeDorE ? "≧" : "＜";
@@ -405,10 +405,10 @@ namespace FutonKago.Prints
                                 sminDorE = _resultData.EachRow[0].Overturning.SafeDorE ? "≦" : "＞";
                         }
                         break;
-                    case ReferencesBookType.苦場:
-                        var type = _appData.RetainingWall == RetainingWallType.他工事擁壁 ? _resultData.GetJakagoFreeType() : _appData.RetainingWall;
+                    case ReferencesBookType.Jakago:
+                        var type = _appData.RetainingWall == RetainingWallType.Free ? _resultData.GetJakagoFreeType() : _appData.RetainingWall;
                         signDorE = _resultData.GetJakagoSymbolDorE(_appData.RetainingWall);
-                        if (type == RetainingWallType.もたれ式)
+                        if (type == RetainingWallType.Leaning)
                         {
                             if (_appData.DuringEarthquake)
                                 sminDorE = _resultData.EachRow[0].Overturning.SafeDorE ? "≧" : "＜";
@@ -438,7 +438,7 @@ namespace FutonKago.Prints
                     }
                 );
                 //7要素ある
-                if (_appData.OverturningEvaluateMethod == ReferencesBookType.苦場 || _appData.OverturningEvaluateMethod == ReferencesBookType.苦場tmy) //つま先から回転
+                if (_appData.OverturningEvaluateMethod == ReferencesBookType.Jakago || _appData.OverturningEvaluateMethod == ReferencesBookType.TMY) //つま先から回転
                 {
                     string safefs = _resultData.EachRow[0].Overturning.SafeFs ? "OK" : "OUT";
                     string sminFs = _resultData.EachRow[0].Overturning.SafeFs ? "≧" : "＜";
@@ -477,9 +477,9 @@ namespace FutonKago.Prints
             string QaFb = "";
             switch (_appData.BearingCapacityEvaluateMethod)
             {
-                case ReferencesBookType.支持:
-                case ReferencesBookType.苦場:
-                case ReferencesBookType.苦場tmy:
+                case ReferencesBookType.Dourodokou:
+                case ReferencesBookType.Jakago:
+                case ReferencesBookType.TMY:
                     signQaF = "q";
                     signQaB = "max";
                     sminQF = _resultData.Bearing.Safe ? "≦" : "＞";
@@ -555,7 +555,7 @@ namespace FutonKago.Prints
 
 
             //設計条件
-            string designFileName = _appData.ReferenceBook != ReferencesBookType.苦場tmy ? "設計条件.docx" : "設計条件tmy.docx";
+            string designFileName = _appData.ReferenceBook != ReferencesBookType.TMY ? "設計条件.docx" : "設計条件tmy.docx";
             TargetDocX.InsertDocument(generateDocumentBlock(new DesignConditionBlockGenerator(_replacementTable, _appData, _resultData), designFileName, ref page), true);
             TargetDocX.InsertPageBreak();
 
