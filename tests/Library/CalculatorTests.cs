@@ -75,6 +75,23 @@ namespace FutonKago.Tests
         }
 
         [Fact]
+        public void LeaningBagWallWithoutEarthPressureIsJudgedByItsSignedEccentricity()
+        {
+            var app = Projects.New(ReferencesBookType.Rubblenet);
+            app.KagoMethod = KagoMethodType.Manual;
+            app.RetainingWall = RetainingWallType.Leaning;
+            app.RowN = new[] { 2, 2, 2 };
+            app.ConsidersEarthPressure = false;
+            app.SetDefaultDOrETolerance();
+            var result = Projects.Calc(app);
+
+            var bottom = result.EachRow[0];
+            Assert.Equal("e", app.GetSymbolDorE());
+            Assert.True(bottom.E < 0);
+            Assert.Equal(bottom.E, bottom.Overturning.DorE, 3);
+        }
+
+        [Fact]
         public void GravityVirtualWallTakesTheBackWaterOnItsSlope()
         {
             var app = Projects.New(ReferencesBookType.Dourodokou);

@@ -649,7 +649,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                     for (int i = 0; i < row; i++)
                     {
                         result.EachRow[i].Overturning.DorE = (values.RetainingWall == 
-                            RetainingWallType.Leaning && !values.ConsidersEarthPressure) ?
+                            RetainingWallType.Gravity && !values.ConsidersEarthPressure) ?
                             Math.Abs(result.EachRow[i].E) : result.EachRow[i].E;
                         result.EachRow[i].Overturning.ToleranceDorE =
                             result.EachRow[i].B / values.DOrETolerance;
