@@ -108,6 +108,40 @@ namespace FutonKago.Tests
     
 
         [Fact]
+        public void WaterShieldWallWeighsEachSideOfTheSheetUnderItsOwnWaterLevel()
+        {
+            // A gabion wall of 3, 2, 1 baskets in water; the sheet stands behind each tier's front basket.
+            var app = Projects.GravityWall(ReferencesBookType.Jakago);
+            app.N1 = app.B / 2 / app.H; // each tier half a basket back, as the structure step lays out a gravity wall
+            app.ConsidersFrontWater = app.ConsidersWaterPressure = true;
+            app.Df = 0.2;
+            app.Hd = 0.5;
+            var withoutSheet = Projects.Calc(app);
+
+            app.ConsidersWaterShield = true;
+            app.H2 = 0.7;
+            var sameLevels = Projects.Calc(app);
+            // With the same level on both sides the sheet changes nothing in the wall's weight.
+            Assert.Equal(withoutSheet.EachRow[0].Total.TotalVerticalForce, sameLevels.EachRow[0].Total.TotalVerticalForce, 2);
+            Assert.Equal(withoutSheet.EachRow[0].KagoWeight.InWaterArm, sameLevels.EachRow[0].KagoWeight.InWaterArm, 2);
+
+            app.H2 = 0.3;
+            var result = Projects.Calc(app);
+            for (int i = 0; i < app.N; i++)
+            {
+                var front = result.EachRow[i].SubTotalKagoWeight[0];
+                var back = result.EachRow[i].SubTotalKagoWeight[1];
+                Assert.Equal(app.H * app.B, front.InWaterArea + front.OnWaterArea, 3);
+                Assert.Equal(app.H * app.B * (app.RowN[i] - 1), back.InWaterArea + back.OnWaterArea, 3);
+            }
+            // The bottom tier: the front basket under the front level 0.7, the two behind it under H2 = 0.3.
+            var bottom = result.EachRow[0].SubTotalKagoWeight;
+            Assert.Equal(Math.Min(0.7, app.H) * app.B, bottom[0].InWaterArea, 3);
+            Assert.Equal(Math.Min(0.3, app.H) * app.B * 2, bottom[1].InWaterArea, 3);
+            Assert.Equal(2 * app.B, bottom[1].InWaterArm, 3);
+        }
+
+        [Fact]
         public void RubbleNetIsCheckedForCompression()
         {
             var app = Projects.GravityWall(ReferencesBookType.Rubblenet);

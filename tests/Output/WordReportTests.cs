@@ -85,6 +85,19 @@ namespace FutonKago.Tests
         }
 
         [Fact]
+        public void WaterShieldReportWeighsTheBasketsOnBothSidesOfTheSheet()
+        {
+            var app = wallInWater();
+            app.ConsidersWaterShield = true;
+            app.H2 = 0.5;
+
+            string text = reportText(app, Projects.Calc(app));
+
+            Assert.Contains("各段の自重(シート右側)", text);
+            Assert.DoesNotContain("#", text);
+        }
+
+        [Fact]
         public void PdfPreviewIsTheReport()
         {
             var app = wallInWater();

@@ -398,33 +398,36 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 
 					KagoWeight eachSubTotal = new KagoWeight();
 
-					double H2Tmp = values.H2;    //water shield added by5.5.14
+					//water shield added by5.5.14: [0] the basket in front of the sheet under the front water level, [1] the baskets behind it under H2
+					for (int side = 0; side < 2; side++) {
 
-					int LWaterLine = Math.Min((int)Math.Floor(LWaterUpper / values.H), values.N);
-					int LWaterLineTmp = Math.Min((int)Math.Floor(H2Tmp / values.H), values.N);    //water shield added by5.5.14
+						double LWaterUpperTmp = side == 0 ? LWaterUpper : values.H2;    //water shield added by5.5.14
 
-					for (int i = 0; i < LWaterLine; i++) {
+						int LWaterLineTmp = Math.Min((int)Math.Floor(LWaterUpperTmp / values.H), values.N);    //water shield added by5.5.14
 
-						//water shield added by5.5.14
-						if (i < LWaterLineTmp) {
+						double sideX = side == 0 ? 0.0d : values.B;
+
+						int[] sideRowN = values.RowN.Select(n => side == 0 ? 1 : n - 1).ToArray();
+
+						for (int i = 0; i < LWaterLineTmp; i++) {
 
 							eachSubTotal = new KagoWeight();
 
-							eachSubTotal.InWaterArea = (values.H * values.B).RoundOff(3);
+							eachSubTotal.InWaterArea = (values.H * values.B * sideRowN[i]).RoundOff(3);
 
 							eachSubTotal.InWaterForce = MathUtils.RoundOff(eachSubTotal.InWaterArea * values.GammaCW, 3);
 
 							switch (values.RetainingWall) {
 								case RetainingWallType.Leaning:
 									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0 + values.H / 2.0 * values.N1
+										values.N1 * values.H * i + sideX + sideRowN[i] * values.B / 2.0 + values.H / 2.0 * values.N1
 										, 3
 									);
 									break;
 								case RetainingWallType.Gravity:
 
 									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0
+										values.N1 * values.H * i + sideX + sideRowN[i] * values.B / 2.0
 										, 3
 									);
 									break;
@@ -439,7 +442,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 									}
 
 									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
+										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + sideX + sideRowN[i] * values.B / 2.0
 										, 3
 									);
 
@@ -464,84 +467,15 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 							//-->
 							result.EachRow[i].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
 						}
-						else {
+
+						if (LWaterLineTmp < values.N) {
 
 							eachSubTotal = new KagoWeight();
 
-							eachSubTotal.OnWaterArea = MathUtils.RoundOff(
-								values.H * values.B
-								, 3
-							);
-							eachSubTotal.OnWaterForce = MathUtils.RoundOff(
-								eachSubTotal.OnWaterArea * values.GammaC
-								, 3
-							);
-							switch (values.RetainingWall) {
-								case RetainingWallType.Leaning:
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0 + values.H / 2.0 * values.N1
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Gravity:
-
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Free:
-
-									int LRowN = 0;
-
-									for (int j = 0; j < i; j++) {
-
-										LRowN += values.RowN[j];
-									}
-
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
-										, 3
-									);
-
-									break;
-							}
-
-							eachSubTotal.OnWaterMoment = MathUtils.RoundOff(eachSubTotal.OnWaterForce * eachSubTotal.OnWaterArm, 3);
-
-							//<-- added on ver.4.6.2
-							if (values.DuringEarthquake) {
-
-								eachSubTotal.OnWaterHorizontalForce = MathUtils.RoundOff(eachSubTotal.OnWaterForce * values.Kh, 3);
-
-								eachSubTotal.OnWaterYArm = MathUtils.RoundOff(
-									(i * values.H + values.H / 2.0)
-									, 3
-								);
-
-								eachSubTotal.OnWaterOverturningMoment = MathUtils.RoundOff(eachSubTotal.OnWaterHorizontalForce * eachSubTotal.OnWaterYArm, 3);
-
-							}
-							//-->
-
-							result.EachRow[i].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
-						}
-					}
-
-					if (LWaterLine < values.N) {
-
-						eachSubTotal = new KagoWeight();
-
-						double subDowPat = LWaterUpper - values.H * LWaterLine;
-
-						double subDowPatTmp = H2Tmp - values.H * LWaterLineTmp;    //water shield added by5.5.14
-
-						if (LWaterLineTmp < LWaterLine) {
+							double subDowPatTmp = LWaterUpperTmp - values.H * LWaterLineTmp;    //water shield added by5.5.14
 
 							eachSubTotal.InWaterArea = MathUtils.RoundOff(
-								subDowPat * values.B
+								subDowPatTmp * values.B * sideRowN[LWaterLineTmp]
 								, 3
 							);
 							eachSubTotal.InWaterForce = MathUtils.RoundOff(
@@ -551,14 +485,14 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 							switch (values.RetainingWall) {
 								case RetainingWallType.Leaning:
 									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-											values.N1 * values.H * LWaterLine + values.B / 2.0 + subDowPat / 2.0 * values.N1
+											values.N1 * values.H * LWaterLineTmp + sideX + sideRowN[LWaterLineTmp] * values.B / 2.0 + subDowPatTmp / 2.0 * values.N1
 											, 3
 									);
 									break;
 								case RetainingWallType.Gravity:
 
 									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.B / 2.0
+										values.N1 * values.H * LWaterLineTmp + sideX + sideRowN[LWaterLineTmp] * values.B / 2.0
 										, 3
 									);
 									break;
@@ -567,13 +501,13 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 
 									int LRowN = 0;
 
-									for (int i = 0; i < LWaterLine; i++) {
+									for (int i = 0; i < LWaterLineTmp; i++) {
 
 										LRowN += values.RowN[i];
 									}
 
 									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
+										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + sideX + sideRowN[LWaterLineTmp] * values.B / 2.0
 										, 3
 									);
 
@@ -583,7 +517,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 							eachSubTotal.InWaterMoment = MathUtils.RoundOff(eachSubTotal.InWaterForce * eachSubTotal.InWaterArm, 3);
 
 							eachSubTotal.OnWaterArea = MathUtils.RoundOff(
-								((values.H * (LWaterLine + 1) - LWaterUpper) * values.B)
+								((values.H * (LWaterLineTmp + 1) - LWaterUpperTmp) * values.B * sideRowN[LWaterLineTmp])
 								, 3
 							);
 
@@ -596,8 +530,8 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 								case RetainingWallType.Leaning:
 
 									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.N1 * subDowPat
-										+ values.B / 2.0 + (values.H - subDowPat) / 2.0 * values.N1
+										values.N1 * values.H * LWaterLineTmp + values.N1 * subDowPatTmp
+										+ sideX + sideRowN[LWaterLineTmp] * values.B / 2.0 + (values.H - subDowPatTmp) / 2.0 * values.N1
 										, 3
 									);
 									break;
@@ -605,7 +539,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 								case RetainingWallType.Gravity:
 
 									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.B / 2.0
+										values.N1 * values.H * LWaterLineTmp + sideX + sideRowN[LWaterLineTmp] * values.B / 2.0
 										, 3
 									);
 									break;
@@ -614,13 +548,13 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 
 									int LRowN = 0;
 
-									for (int i = 0; i < LWaterLine; i++) {
+									for (int i = 0; i < LWaterLineTmp; i++) {
 
 										LRowN += values.RowN[i];
 									}
 
 									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
+										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + sideX + sideRowN[LWaterLineTmp] * values.B / 2.0
 										, 3
 									);
 
@@ -635,7 +569,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 								eachSubTotal.InWaterHorizontalForce = MathUtils.RoundOff(eachSubTotal.InWaterForce * values.Kh, 3);
 
 								eachSubTotal.InWaterYArm = MathUtils.RoundOff(
-									(LWaterLine * values.H + subDowPat / 2.0)
+									(LWaterLineTmp * values.H + subDowPatTmp / 2.0)
 									, 3
 								);
 
@@ -644,7 +578,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 								eachSubTotal.OnWaterHorizontalForce = MathUtils.RoundOff(eachSubTotal.OnWaterForce * values.Kh, 3);
 
 								eachSubTotal.OnWaterYArm = MathUtils.RoundOff(
-									(LWaterLine * values.H + subDowPat + (values.H - subDowPat) / 2.0)
+									(LWaterLineTmp * values.H + subDowPatTmp + (values.H - subDowPatTmp) / 2.0)
 								 , 3
 								);
 
@@ -652,132 +586,15 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 
 							}
 							//-->
-							result.EachRow[LWaterLine].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
-
-						}
-						else {
-							eachSubTotal.InWaterArea = MathUtils.RoundOff(
-								(subDowPat - subDowPatTmp) * values.B
-								, 3
-							);
-							eachSubTotal.InWaterForce = MathUtils.RoundOff(
-								eachSubTotal.InWaterArea * values.GammaCW
-								, 3
-							);
-							switch (values.RetainingWall) {
-								case RetainingWallType.Leaning:
-									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.B / 2.0 + subDowPatTmp / 2.0 * values.N1
-										, 3
-									);
-									break;
-								case RetainingWallType.Gravity:
-
-									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.B / 2.0
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Free:
-
-									int LRowN = 0;
-
-									for (int i = 0; i < LWaterLine; i++) {
-
-										LRowN += values.RowN[i];
-									}
-
-									eachSubTotal.InWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
-										, 3
-									);
-
-									break;
-							}
-
-							eachSubTotal.InWaterMoment = MathUtils.RoundOff(eachSubTotal.InWaterForce * eachSubTotal.InWaterArm, 3);
-
-							eachSubTotal.OnWaterArea = MathUtils.RoundOff(
-								((values.H * (LWaterLine + 1) - LWaterUpper) * values.B)
-								, 3
-							);
-
-							eachSubTotal.OnWaterForce = MathUtils.RoundOff(
-								eachSubTotal.OnWaterArea * values.GammaC
-								, 3
-							);
-
-							switch (values.RetainingWall) {
-								case RetainingWallType.Leaning:
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.N1 * subDowPatTmp
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Gravity:
-
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * LWaterLine + values.B / 2.0
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Free:
-
-									int LRowN = 0;
-
-									for (int i = 0; i < LWaterLine; i++) {
-
-										LRowN += values.RowN[i];
-									}
-
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
-										, 3
-									);
-
-									break;
-							}
-
-							eachSubTotal.OnWaterMoment = MathUtils.RoundOff(eachSubTotal.OnWaterForce * eachSubTotal.OnWaterArm, 3);
-
-							//<-- added on ver.4.6.2
-							if (values.DuringEarthquake) {
-
-								eachSubTotal.InWaterHorizontalForce = MathUtils.RoundOff(eachSubTotal.InWaterForce * values.Kh, 3);
-
-								eachSubTotal.InWaterYArm = MathUtils.RoundOff(
-									(LWaterLine * values.H + subDowPatTmp / 2.0)
-									, 3
-								);
-
-								eachSubTotal.InWaterOverturningMoment = MathUtils.RoundOff(eachSubTotal.InWaterHorizontalForce * eachSubTotal.InWaterYArm, 3);
-
-								eachSubTotal.OnWaterHorizontalForce = MathUtils.RoundOff(eachSubTotal.OnWaterForce * values.Kh, 3);
-
-								eachSubTotal.OnWaterYArm = MathUtils.RoundOff(
-									(LWaterLine * values.H + subDowPatTmp + (values.H - subDowPatTmp) / 2.0)
-								 , 3
-								);
-
-								eachSubTotal.OnWaterOverturningMoment = MathUtils.RoundOff(eachSubTotal.OnWaterHorizontalForce * eachSubTotal.OnWaterYArm, 3);
-
-							}
-							//-->
-							result.EachRow[LWaterLine].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
+							result.EachRow[LWaterLineTmp].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
 						}
 
-					}
-					//water shield added by5.5.14
-					for (int i = LWaterLine + 1; i < values.N; i++) {
-						//water shield added by5.5.14
-						if (i < LWaterLineTmp) {
+						for (int i = LWaterLineTmp + 1; i < values.N; i++) {
+
 							eachSubTotal = new KagoWeight();
 
 							eachSubTotal.OnWaterArea = MathUtils.RoundOff(
-								values.H * values.B
+								values.H * values.B * sideRowN[i]
 								, 3
 							);
 
@@ -789,7 +606,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 							switch (values.RetainingWall) {
 								case RetainingWallType.Leaning:
 									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0 + values.H / 2.0 * values.N1
+										values.N1 * values.H * i + sideX + sideRowN[i] * values.B / 2.0 + values.H / 2.0 * values.N1
 										, 3
 									);
 									break;
@@ -797,7 +614,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 								case RetainingWallType.Gravity:
 
 									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0
+										values.N1 * values.H * i + sideX + sideRowN[i] * values.B / 2.0
 										, 3
 									);
 									break;
@@ -812,72 +629,7 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 									}
 
 									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
-										, 3
-									);
-
-									break;
-							}
-
-							eachSubTotal.OnWaterMoment = MathUtils.RoundOff(eachSubTotal.OnWaterForce * eachSubTotal.OnWaterArm, 3);
-
-							//<-- added on ver.4.6.2
-							if (values.DuringEarthquake) {
-
-								eachSubTotal.OnWaterHorizontalForce = MathUtils.RoundOff(eachSubTotal.OnWaterForce * values.Kh, 3);
-
-								eachSubTotal.OnWaterYArm = MathUtils.RoundOff(
-									(i * values.H + values.H / 2.0)
-									, 3
-								);
-
-								eachSubTotal.OnWaterOverturningMoment = MathUtils.RoundOff(eachSubTotal.OnWaterHorizontalForce * eachSubTotal.OnWaterYArm, 3);
-
-							}
-							//-->
-
-							result.EachRow[i].SubTotalKagoWeight.Add((KagoWeight)DeepCopyUtils.DeepCopy(eachSubTotal));
-						}
-						else {
-							eachSubTotal = new KagoWeight();
-
-							eachSubTotal.OnWaterArea = MathUtils.RoundOff(
-								values.H * values.B
-								, 3
-							);
-
-							eachSubTotal.OnWaterForce = MathUtils.RoundOff(
-								eachSubTotal.OnWaterArea * values.GammaC
-								, 3
-							);
-
-							switch (values.RetainingWall) {
-								case RetainingWallType.Leaning:
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0 + values.H / 2.0 * values.N1
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Gravity:
-
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										values.N1 * values.H * i + values.B / 2.0
-										, 3
-									);
-									break;
-
-								case RetainingWallType.Free:
-
-									int LRowN = 0;
-
-									for (int j = 0; j < i; j++) {
-
-										LRowN += values.RowN[j];
-									}
-
-									eachSubTotal.OnWaterArm = MathUtils.RoundOff(
-										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + values.B / 2.0
+										result.KagoPlacementPolygons[LRowN][0].X - result.KagoPlacementPolygons[0][0].X + sideX + sideRowN[i] * values.B / 2.0
 										, 3
 									);
 
