@@ -58,7 +58,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
                 MessageBox.Show(this, "計算結果がありません。入力を終えてから出力してください。", ProductInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (type == OutputType.Tenkai && !hasCadTenkaiBlocks())
+            if (type == OutputType.Tenkai && !hasKagoPlacement())
             {
                 MessageBox.Show(this, "展開図にするかごの配置がありません。", ProductInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -299,7 +299,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
         /// </summary>
         private IEnumerable<Entity> cadTenkaiEntities(double scale)
         {
-            if (!hasCadTenkaiBlocks())
+            if (!hasKagoPlacement())
             {
                 return new Entity[0];
             }
@@ -399,7 +399,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
         /// <summary>
         /// かごの配置（計算結果のかごの位置と奥行設定の有無）があるか
         /// </summary>
-        private bool hasCadTenkaiBlocks()
+        private bool hasKagoPlacement()
         {
             return _tempolaryResultData.Value?.KagoPlacementPolygons != null && _tempolaryApplicationData.Value.DepthExist?.Count > 0;
         }

@@ -10,6 +10,11 @@ namespace Dorlevel.Applications.FutonKago.Forms
     {
         internal void makeGd3DFile()
         {
+            if (!hasKagoPlacement())
+            {
+                MessageBox.Show(this, "3Dファイルにするかごの配置がありません。", ProductInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             using (var dialog = new SaveFileDialog())
             {
                 dialog.Filter = "3Dファイル (*.obj)|*.obj";

@@ -10,6 +10,11 @@ namespace Dorlevel.Applications.FutonKago.Forms
     {
         internal void exportQuantityXlsx()
         {
+            if (!hasKagoPlacement())
+            {
+                MessageBox.Show(this, "数量表にするかごの配置がありません。", ProductInfo.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             using (var dialog = new SaveFileDialog())
             {
                 dialog.Filter = "Excel ブック (*.xlsx)|*.xlsx";
