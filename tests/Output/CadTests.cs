@@ -101,5 +101,27 @@ namespace FutonKago.Tests
                 }
             }
         }
+
+        [Fact]
+        public void RoadEarthworkSectionOutlinesItsBackSoilBehindTheWall()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "futonkago-road-section.dxf");
+            using (var form = new MainForm())
+            {
+                typeof(MainForm).GetMethod("openSampleFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "道路土工.kag6" });
+                typeof(MainForm).GetMethod("makeCadFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(PaperSize) }, null)
+                    .Invoke(form, new object[] { path, PaperSize.A3 });
+            }
+            var entities = readEntities(path);
+            File.Delete(path);
+
+            // The wall: toe, top's front and back corners, back foot. No back soil up to its top lies in front of its back face.
+            var wall = entities.Single(e => e.Type == "POLYLINE" && e.Layer == "かご配置").Points;
+            var (foot, top) = (wall[3], wall[2]);
+            var soil = entities.Where(e => e.Type == "POLYLINE" && e.Layer == "背面土").SelectMany(e => e.Points).ToList();
+            Assert.Contains(soil, p => p.X > top.X);
+            Assert.All(soil.Where(p => p.Y <= top.Y + 1e-6),
+                p => Assert.True((top.X - foot.X) * (p.Y - foot.Y) - (top.Y - foot.Y) * (p.X - foot.X) <= 1e-6, p + " lies in front of the wall's back face"));
+        }
     }
 }

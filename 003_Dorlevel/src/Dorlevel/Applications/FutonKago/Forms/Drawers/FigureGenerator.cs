@@ -408,6 +408,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             if (applicationData.KagoMethod == KagoMethodType.Quadrangle)
             {
+                // 擁壁の背面（右下の点から天端の右の点まで）から。擁壁の下は背面土に含めない
+                var kago = getKagoPoints();
+                _backSoilPoints = new List<Vector> { kago[3], _backSoilPoints[1], _backSoilPoints[2], _backSoilPoints[3], _backSoilPoints[4], _backSoilPoints[5], kago[3] };
                 return _backSoilPoints;
             }
 
