@@ -138,6 +138,19 @@ namespace FutonKago.Tests
         }
 
         [Fact]
+        public void ResultsStepOpensAgainAfterItsCloseButton()
+        {
+            using (var s = new Session(Gabion))
+            {
+                var results = s.Open(8);
+                typeof(ResultForm).GetMethod("closeButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(results, new object[] { null, EventArgs.Empty });
+                var again = s.Open(8);
+                Assert.IsType<ResultForm>(again);
+                Assert.NotSame(results, again);
+            }
+        }
+
+        [Fact]
         public void ConditionsStepSetsTheAllowance()
         {
             using (var s = new Session(Gabion))

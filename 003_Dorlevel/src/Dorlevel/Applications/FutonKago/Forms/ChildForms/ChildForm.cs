@@ -30,7 +30,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// <summary>作業データを確定した</summary>
         public event EventHandler SavedApplicationData;
 
-        /// <summary>OK・キャンセルで閉じることを求められた</summary>
+        /// <summary>OK・キャンセル、または自分を隠して閉じることを求められた</summary>
         public event EventHandler RequestClose;
 
         public ChildForm()
@@ -135,6 +135,16 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
         protected virtual void onShow()
         {
+        }
+
+        /// <summary>描画パネルの上のフォームが自分を隠した（結果の段階の「閉じる」）ときは、閉じることを求める</summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (!value && Parent != null)
+            {
+                RequestClose?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         protected virtual void onRequestCalculate()
