@@ -8,6 +8,7 @@ using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Forms;
 using Dorlevel.Applications.FutonKago.Forms.ChildForms;
 using Dorlevel.Applications.FutonKago.Forms.Drawers;
+using Dorlevel.Drawing.Entities;
 using Dorlevel.Drawing.Renderers;
 using Dorlevel.Geometry;
 using FarPoint.Win.Spread;
@@ -65,6 +66,19 @@ namespace FutonKago.Tests
 
                 Assert.True(with > without, $"{with} drawn with the layer, {without} without");
                 Assert.Equal(without, drawnPixels(form));
+            }
+        }
+
+        [Fact]
+        public void NewProjectTakesTheSectionOffTheCanvas()
+        {
+            using (var form = new MainForm())
+            {
+                var paper = (EnPartialView)field<IEntityRenderer>(form, "_renderer").PaperView;
+                typeof(MainForm).GetMethod("openSampleFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "じゃかご.kag6" });
+                Assert.NotEmpty(paper.Children);
+                typeof(MainForm).GetMethod("newFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                Assert.Empty(paper.Children);
             }
         }
 

@@ -219,12 +219,13 @@ namespace Dorlevel.Applications.FutonKago.Forms
 
         /// <summary>
         /// 図のエンティティを作業データから作り直して描く。倍率と位置は、合わせ直しを求められたときだけ変える。
-        /// 計算結果が無い（基準書を選ぶ前）ときは描かない
+        /// 計算結果が無い（基準書を選ぶ前・新規作成の後）ときは何も描かない
         /// </summary>
         public void ReDraw()
         {
             _drawingPanelClientRectangle.Value = _drawingPanel.ClientRectangle;
             var director = _drawingDirector.Value;
+            director?.ClearEntities();
             if (director != null && _tempolaryApplicationData.Value != null && HasCalculated)
             {
                 if (_needsFitView)
@@ -232,7 +233,6 @@ namespace Dorlevel.Applications.FutonKago.Forms
                     director.FitView(director.GetDrawingScreenRectangle());
                     _needsFitView = false;
                 }
-                director.ClearEntities();
                 director.AddEntities();
                 director.UpdateEntities();
                 _mainDrawingRectangle.Value = director.GetDrawingScreenRectangle();
