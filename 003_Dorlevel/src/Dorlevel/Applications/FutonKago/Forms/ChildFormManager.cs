@@ -186,6 +186,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
         {
             SetHaveToRecalculate(realtime);
             ShowChildForm(InputFlowType.Structure, parent, _tempolaryApplicationData.Value, _tempolaryResultData.Value, _applicationFileData.Value);
+            FitView();
         }
 
         /// <summary>フローボタン1～8の有効状態：基準書を選ぶまでは1だけ</summary>
