@@ -189,6 +189,11 @@ namespace ComponentFactory.Krypton.Ribbon
                 {
                     continue;
                 }
+                if (control.AutoSize)
+                {
+                    // An AutoSize box keeps its default size until its parent lays it out: give it the size it needs now.
+                    control.Size = control.PreferredSize;
+                }
                 control.Location = new Point(x + width, RibbonLayout.ItemTop + row * (itemHeight / 3));
                 parent.Controls.Add(control);
                 columnWidth = Math.Max(columnWidth, control.Width);
