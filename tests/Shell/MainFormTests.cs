@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Ribbon;
 using Dorlevel;
 using Dorlevel.Applications.FutonKago.Data;
 using Dorlevel.Applications.FutonKago.Forms;
@@ -41,6 +44,24 @@ namespace FutonKago.Tests
             finally
             {
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void DeveloperTabShowsItsSecondColumnOfCheckBoxesOnTheFirstVisit()
+        {
+            using (var form = new MainForm())
+            {
+                form.Show();
+                var tab = field<KryptonRibbonTab>(form, "developToolRibbonTab");
+                tab.Visible = true;
+                field<KryptonRibbon>(form, "kryptonRibbon").SelectedTab = tab;
+                Application.DoEvents();
+
+                CheckBox find(Control parent, string text) => parent.Controls.OfType<CheckBox>().FirstOrDefault(c => c.Text == text)
+                    ?? parent.Controls.Cast<Control>().Select(c => find(c, text)).FirstOrDefault(c => c != null);
+                CheckBox first = find(form, "図形描画メイン領域"), second = find(form, "サンプル社XML");
+                Assert.True(first.Right <= second.Left, $"the first column's label ends at {first.Right}, over the box at {second.Left}");
             }
         }
 
