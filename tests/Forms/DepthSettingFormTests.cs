@@ -12,6 +12,34 @@ namespace FutonKago.Tests
     {
         private static T box<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
+        private static object call(DepthSettingForm form, string method, params object[] args) =>
+            typeof(DepthSettingForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+        /// <summary>The dialog shown on its depth tab, which a whole-works quantity opens.</summary>
+        private static void showDepthTab(DepthSettingForm form, FutonKagoApplicationData app)
+        {
+            form.setData(app, Projects.Calc(app), null);
+            form.Show();
+            box<RadioButton>(form, "quantityFullRadioButton").Checked = true;
+            call(form, "DepthTabButton_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void WheelNotchOverTheLengthBoxStepsAGabionWallBy10Cm()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Jakago);
+            using (var form = new DepthSettingForm())
+            {
+                showDepthTab(form, app);
+                var length = box<KryptonNumericUpDown>(form, "depthLengthBox");
+                decimal before = length.Value;
+
+                Mouse.WheelUp(length);
+
+                Assert.Equal(before + 0.1m, length.Value);
+            }
+        }
+
         [Fact]
         public void ConstructionLengthTypedIntoTheDialogIsWrittenIntoTheProjectOnOk()
         {

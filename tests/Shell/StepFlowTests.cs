@@ -105,6 +105,22 @@ namespace FutonKago.Tests
         }
 
         [Fact]
+        public void WheelNotchOverTheBackSoilHeightStepsItBy100()
+        {
+            using (var s = new Session(Gabion))
+            {
+                s.Form.Show();
+                s.Open(4);
+                var h0 = s.Control<KryptonNumericUpDown>("h0Box");
+                decimal before = h0.Value;
+
+                Mouse.WheelUp(h0);
+
+                Assert.Equal(before + 100, h0.Value);
+            }
+        }
+
+        [Fact]
         public void WaterStepRaisesTheWater()
         {
             using (var s = new Session(Gabion))
