@@ -24,6 +24,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// <summary>マウス ボタンが押されたときに呼び出されます（立体表示の移動開始）</summary>
         private void pic3d_MouseDown(object sender, MouseEventArgs e)
         {
+            // フォーカスを持たせる（ホイールの拡大縮小を受けるため）
+            this.pic3d.Focus();
             if (e.Button != MouseButtons.Left || _drawer == null)
             {
                 return;
