@@ -47,6 +47,7 @@ namespace FarPoint.Win.Spread
         private bool layoutPosted, selectionChanging;
         private int topRow = -1, leftColumn = -1;
         private ScrollBarPolicy horizontalPolicy, verticalPolicy;
+        private HorizontalScrollMode horizontalMode;
         private TextBox editor;
         private int editRow, editColumn;
 
@@ -112,7 +113,6 @@ namespace FarPoint.Win.Spread
         public SplitBoxPolicy ColumnSplitBoxPolicy { get; set; }
         public SplitBoxPolicy RowSplitBoxPolicy { get; set; }
         public bool EditModeReplace { get; set; }
-        public HorizontalScrollMode HorizontalScrollBarMode { get; set; }
         public VerticalScrollMode VerticalScrollBarMode { get; set; }
         public bool RetainSelectionBlock { get; set; }
         public ScrollBarTrackPolicy ScrollBarTrackPolicy { get; set; }
@@ -130,6 +130,8 @@ namespace FarPoint.Win.Spread
 
         public BorderStyle BorderStyle { get => grid.BorderStyle; set => grid.BorderStyle = value; }
         public ScrollBarPolicy HorizontalScrollBarPolicy { get => horizontalPolicy; set { horizontalPolicy = value; SyncLayout(); } }
+        /// <summary>Never: no horizontal scroll bar, as with HorizontalScrollBarPolicy Never.</summary>
+        public HorizontalScrollMode HorizontalScrollBarMode { get => horizontalMode; set { horizontalMode = value; SyncLayout(); } }
         public ScrollBarPolicy VerticalScrollBarPolicy { get => verticalPolicy; set { verticalPolicy = value; SyncLayout(); } }
 
         public event CellClickEventHandler CellClick;
@@ -279,7 +281,7 @@ namespace FarPoint.Win.Spread
 
                 grid.SelectionMode = s.OperationMode == OperationMode.RowMode ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
                 grid.MultiSelect = s.SelectionPolicy != SelectionPolicy.Single && s.OperationMode != OperationMode.RowMode;
-                grid.ScrollBars = (horizontalPolicy != ScrollBarPolicy.Never ? ScrollBars.Horizontal : ScrollBars.None)
+                grid.ScrollBars = (horizontalPolicy != ScrollBarPolicy.Never && horizontalMode != HorizontalScrollMode.Never ? ScrollBars.Horizontal : ScrollBars.None)
                                 | (verticalPolicy != ScrollBarPolicy.Never ? ScrollBars.Vertical : ScrollBars.None);
                 var back = BackColor.A == 255 ? BackColor : Parent != null && Parent.BackColor.A == 255 ? Parent.BackColor : SystemColors.Control;
                 grid.BackgroundColor = back;
@@ -800,6 +802,7 @@ namespace FarPoint.Win.Spread
     internal sealed class SpreadGrid : DataGridView
     {
         private readonly FpSpread owner;
+        private bool showingFromStart;
 
         internal SpreadGrid(FpSpread owner)
         {
@@ -820,5 +823,34 @@ namespace FarPoint.Win.Spread
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             => owner.ProcessKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            ShowFromStart();
+        }
+
+        protected override void OnScroll(ScrollEventArgs e)
+        {
+            base.OnScroll(e);
+            ShowFromStart();
+        }
+
+        // Mono's grid keeps the offset of a scroll bar it has hidden, and scrolls a clicked cell into view
+        // on a side that has no bar: a side without a bar is shown from its start.
+        private void ShowFromStart()
+        {
+            bool vertical = !VerticalScrollBar.Visible && VerticalScrollingOffset != 0;
+            bool horizontal = !HorizontalScrollBar.Visible && HorizontalScrollingOffset != 0;
+            if (showingFromStart || (!vertical && !horizontal)) return;
+            showingFromStart = true;
+            try
+            {
+                if (vertical) VerticalScrollBar.Value = 0;
+                if (horizontal) HorizontalScrollBar.Value = 0;
+                base.OnResize(EventArgs.Empty);   // where the grid takes its offsets from its bars
+            }
+            finally { showingFromStart = false; }
+        }
     }
 }
