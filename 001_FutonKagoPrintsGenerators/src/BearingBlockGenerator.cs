@@ -181,6 +181,7 @@ namespace FutonKago.Prints.Generators
 
                     break;
             }
+            templateDoc.Dispose();
             docX.Paragraphs[0].Remove(false);
             this._docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
             this._docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
