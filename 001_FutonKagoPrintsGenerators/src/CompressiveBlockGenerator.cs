@@ -42,6 +42,7 @@ namespace FutonKago.Prints.Generators
                     break;
             }
             copyBLOCK(docX, doc, "##BLOCK_C##");
+            doc.Dispose();
 
             docX.ReplaceText("#tolerance#", customString(_applicationData.CompressiveSafetyFactor, "0.00", false), false, RegexOptions.None);
             switch (_applicationData.CompressiveEvaluateMethod)
