@@ -66,6 +66,7 @@ namespace FutonKago.Prints.Generators
                 _docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
                 _docXHelper.ReplaceWithPictureNumber(docX, chapterInfos);
                 _docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
+                docE.Dispose();
                 return;
             }
             _docXHelper.RemoveBlock(docX, "##BLOCK_Z##");
@@ -269,6 +270,7 @@ namespace FutonKago.Prints.Generators
                 _docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
                 _docXHelper.ReplaceWithPictureNumber(docX, chapterInfos);
                 _docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
+                docE.Dispose();
 
             }
         }
