@@ -30,7 +30,8 @@ namespace FutonKago.Prints.Generators
         {
 
             // 計算式テンプレート準備 ここから
-            DocX templateDocX = DocX.Load(_templateFolder + "\\流体力の算出テンプレート.docx");
+            using (DocX templateDocX = DocX.Load(_templateFolder + "\\流体力の算出テンプレート.docx"))
+            {
             copyBLOCK(docX, templateDocX, "##BLOCK_M##");
 
             // 流体力の算出の解説文 ここから
@@ -207,6 +208,7 @@ namespace FutonKago.Prints.Generators
             }
             // 流体力の作用位置の算出 結果表示部分 ここまで
             // 流体力の作用位置の算出 ここまで
+            }
 
             //対象箇所の現在章取得
             //replace章%_節%
