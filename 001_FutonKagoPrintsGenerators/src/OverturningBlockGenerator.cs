@@ -40,7 +40,8 @@ namespace FutonKago.Prints.Generators
 
 		protected override void generateDocument(DocX docX, List<ChapterInfo> chapterInfos, List<int> chapterCounter, ref int page)
 		{
-			var docx = DocX.Load(_templateFolder + @"\外的安定(転倒)に対する検討テンプレート.docx");
+			using (var docx = DocX.Load(_templateFolder + @"\外的安定(転倒)に対する検討テンプレート.docx"))
+			{
 
 			var row = _resultData.EachRow[0];
 
@@ -440,6 +441,7 @@ namespace FutonKago.Prints.Generators
 
 			_docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
 			_docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
+			}
 		}
 
 
