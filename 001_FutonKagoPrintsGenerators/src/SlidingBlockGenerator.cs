@@ -29,7 +29,8 @@ namespace FutonKago.Prints.Generators
 
         protected override void generateDocument(DocX docX, List<ChapterInfo> chapterInfos, List<int> chapterCounter, ref int page)
         {
-            DocX templateDocX = DocX.Load(_templateFolder + @"\外的安定(滑動)に対する検討テンプレート.docx");
+            using (DocX templateDocX = DocX.Load(_templateFolder + @"\外的安定(滑動)に対する検討テンプレート.docx"))
+            {
 
             copyBLOCK(docX, templateDocX, "##BLOCK_A##");
 
@@ -170,6 +171,7 @@ namespace FutonKago.Prints.Generators
 
             _docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
             _docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
+            }
         }
 
         private string customString(double value, string format, bool addBracket = false)
