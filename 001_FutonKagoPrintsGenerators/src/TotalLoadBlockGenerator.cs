@@ -142,6 +142,7 @@ namespace FutonKago.Prints.Generators
 
             _docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
             _docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
+            templateDocX.Dispose();
         }
 
         private void setTextCellTimesNewRoman(Cell cell, string text)
