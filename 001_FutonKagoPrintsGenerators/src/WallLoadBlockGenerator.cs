@@ -52,7 +52,7 @@ namespace FutonKago.Prints.Generators
         protected override void generateDocument(DocX docX, List<ChapterInfo> chapterInfos, List<int> chapterCounter, ref int page)
         {
             /// 自重の算出
-            DocX templateKago = DocX.Load(_templateFolder + @"\自重の算出テンプレート.docx");
+            using (DocX templateKago = DocX.Load(_templateFolder + @"\自重の算出テンプレート.docx"))
             if(_applicationData.KagoMethod == KagoMethodType.Manual
                 && _applicationData.ReferenceBook!= ReferencesBookType.TMY)
             {
