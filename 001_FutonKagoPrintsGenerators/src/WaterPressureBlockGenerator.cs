@@ -219,7 +219,7 @@ namespace FutonKago.Prints.Generators
             docX.ReplaceText("#gammaW#", customString((double)_applicationData.GammaW, "0.0"));
             docX.ReplaceText("#ph#", customString((double)_applicationResultData.EachRow[0].WaterPressure.FrontHorizontalForce, "0.000"));
 
-            if (totalD_water_outward != 0)
+            if (totalD_water_outward > 0)
             {
                 //ブロックCのコピー
                 copyBLOCK(docX, documentTemplate, "##BLOCK_C##");
@@ -498,6 +498,8 @@ namespace FutonKago.Prints.Generators
             _docXHelper.ReplaceWithChapterNumber(docX, chapterInfos, chapterCounter);
             _docXHelper.ReplaceWithPictureNumber(docX, chapterInfos);
             _docXHelper.ReplaceWithTableNumber(docX, chapterInfos);
+
+            documentTemplate.Dispose();
         }
 
         /// <summary>
