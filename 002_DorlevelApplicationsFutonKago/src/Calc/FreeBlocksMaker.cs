@@ -315,6 +315,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 
             double getXOnLine(double y, double x1, double y1, double x2, double y2)
             {
+                if (y2 == y1) return x1;
                 return ((y - y1) * (x2 - x1) / (y2 - y1)) + x1;
             }
         }
