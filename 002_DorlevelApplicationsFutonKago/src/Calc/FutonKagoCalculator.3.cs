@@ -643,6 +643,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                                     {
                                         f_KusabiDoatsu.Bq = Geometry.LTE(f_LoadP2, f_SurfaceEndX2) ? MathUtils.RoundOff(f_LoadP2 - f_LoadP1, 3, 1e-08) : MathUtils.RoundOff(f_SurfaceEndX2 - f_LoadP1, 3, 1e-08);
                                         f_KusabiDoatsu.BqP1 = new Vector(f_LoadP1, f_TopP.Y + values.H0);
+                                        f_KusabiDoatsu.BqP2 = new Vector(Geometry.LTE(f_LoadP2, f_SurfaceEndX2) ? f_LoadP2 : f_SurfaceEndX2, f_TopP.Y + values.H0);
                                     }
                                     if (values.ConsidersLiveLoadDuringEarthquake == false && values.DuringEarthquake == true)
                                     {
@@ -941,6 +942,10 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         }
                         result.EachRow[i].Doatsu.list[j].BqP1 += v_MoveP;
                         result.EachRow[i].Doatsu.list[j].BqP2 += v_MoveP;
+                        MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].OnWaterPolygon2, v_MoveP);
+                        MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].InWaterPolygon2, v_MoveP);
+                        MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].OnWaterPolygon3, v_MoveP);
+                        MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].InWaterPolygon3, v_MoveP);
                     }
                     result.EachRow[i].Doatsu.XArm += f_MoveX;
                     result.EachRow[i].Doatsu.YArm += f_MoveY;
@@ -978,6 +983,23 @@ namespace Dorlevel.Applications.FutonKago.Calc
                 outList.Add(result.EachRow[0].Doatsu.list[k_metro + ikk]);
             }
             result.EachRow[0].Doatsu.AroundMaxList = outList;
+        }
+
+        /// <summary>
+        /// 多角形の各頂点を移動する。
+        /// </summary>
+        /// <param name="polygon">多角形</param>
+        /// <param name="move">移動量</param>
+        private static void MoveKusabiPolygon(Polygon polygon, Vector move)
+        {
+            if (polygon == null)
+            {
+                return;
+            }
+            for (int k = 0; k < polygon.Count; k++)
+            {
+                polygon[k] += move;
+            }
         }
     }
 }
