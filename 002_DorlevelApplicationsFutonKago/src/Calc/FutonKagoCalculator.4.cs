@@ -134,7 +134,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         wp.FrontVerticalPolygon.Add(new Vector(zw * values.N1, zw));
                     }
                     wp.FrontVerticalForce = MathUtils.RoundOff(wp.FrontVerticalPolygon.GetArea() * values.GammaW, 3);
-                    wp.FrontXArm = MathUtils.RoundOff(zw / 3 * values.N1, 3);
+                    wp.FrontXArm = MathUtils.RoundOff(zw / 3 * (values.RetainingWall == RetainingWallType.Free ? theta : values.N1), 3);
                     wp.FrontResistingMoment = MathUtils.RoundOff(wp.FrontVerticalForce.Value * wp.FrontXArm.Value, 3);
                     //擁壁側
                     wp.BackVerticalPolygon = new Polygon();
@@ -375,7 +375,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                             double diagonalPos = 0;
                             int diagonalsum = 0;
                             {
-                                int diagonalIndex = Math.Max((int)Math.Ceiling((tmp_zw + i * values.H) / values.H) - 1, 0);
+                                int diagonalIndex = Math.Max(Math.Min((int)Math.Ceiling((tmp_zw + i * values.H) / values.H) - 1, values.RowN.Count() - 1), 0);
                                 for (int j = 0; j < diagonalIndex; j++)
                                 {
                                     diagonalsum += values.RowN[j];
