@@ -145,7 +145,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                             int leftKagoIndex = (rightKagoIndex - values.RowN[i]) + 1;
 
                             lineP1 = result.KagoPlacementPolygons[rightKagoIndex][3] - result.KagoPlacementPolygons[leftKagoIndex][0];
-                            lineP2 = (Vector)DeepCopyUtils.DeepCopy(result.KagoPlacementPolygons.Last()[3]);
+                            lineP2 = (Vector)DeepCopyUtils.DeepCopy(result.KagoPlacementPolygons.Last()[3]) - result.KagoPlacementPolygons[leftKagoIndex][0];
 
                             //P1,P2の傾きを算出して背面た点を算出
                             double intersectionY = (values.N - i) * values.H;
