@@ -166,7 +166,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
         /// <returns>true:成立する false:成立しない</returns>
         public static bool LT(double a, double b)
         {
-            return (a < b + 1e-8);
+            return (a < b - 1e-8);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
                 else
                 {
                     // 左側
-                    left = new Polygon();
+                    left.Clear();
                     for (int i = 0; i < 3; i++)
                     {
                         left.Add((Vector)DeepCopyUtils.DeepCopy(pol[0]));
@@ -404,7 +404,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
 
                     for (int i = 0; i < all.Count; i++)
                     {
-                        right.Add(new Vector(Math.Max(divideX, all[0].X), all[0].Y));
+                        right.Add(new Vector(Math.Max(divideX, all[i].X), all[i].Y));
                     }
                 }
 
