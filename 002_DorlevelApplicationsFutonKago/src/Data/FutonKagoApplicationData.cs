@@ -1249,7 +1249,7 @@ namespace Dorlevel.Applications.FutonKago.Data
             for (int i = 0, l = RowN.Count(); i < l; i++)//段ループ
             {
                 var currentRowCount = RowN[i];
-                if (i == 0 && AddBottomBlock)
+                if (i == 0 && ReferenceBook == ReferencesBookType.Donou && AddBottomBlock)
                 {
                     currentRowCount++;
                 }
