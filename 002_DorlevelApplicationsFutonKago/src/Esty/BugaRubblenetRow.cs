@@ -15,7 +15,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		{
 			string[] sProcess = { "製作・据付(一連)", "製作", "据付", "撤去" };
 			string sret = "";
-			if (this.Process <= sProcess.GetLength(0))
+			if (this.Process < sProcess.GetLength(0))
 			{
 				sret = sProcess[this.Process];
 			}
@@ -30,7 +30,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		{
 			string[] sCondition = { "-", "1t", "2t", "3t", "4t", "撤去・積込" };
 			string sret = "";
-			if (this.Condition <= sCondition.GetLength(0))
+			if (this.Condition < sCondition.GetLength(0))
 			{
 				sret = sCondition[this.Condition];
 			}
