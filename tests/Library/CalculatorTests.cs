@@ -60,6 +60,19 @@ namespace FutonKago.Tests
             Assert.Equal(estimate.GetEstyMoney(), new EstyCalc().GetEstyMoney(app, result));
             Assert.Contains("計", estimate.GetString());
         }
+
+        [Fact]
+        public void RubbleNetEstimateIsMadeWithoutBackhoePrices()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Rubblenet);
+            foreach (var price in new[] { TankaSetting.ETanka.DriverSpecial, TankaSetting.ETanka.Fuel, TankaSetting.ETanka.MachineLossPerDay })
+                app.TankaSetting.Tanka.GetAt((int)price).Tanka = 0;
+            var result = Projects.Calc(app);
+
+            var estimate = new EstyCalc().Calc(app, result);
+
+            Assert.True(estimate.GetEstyMoney() > 0);
+        }
     
 
         [Fact]

@@ -103,16 +103,22 @@ namespace Dorlevel.Applications.FutonKago.Esty
          this.AddCraneRow(bugaRow, setting, ref table1);
          this.AddZappiRow(bugaRow, WorkerRoumu, ref table1);
          EstyTable table2 = this.GetBackhoeTable(bugaRow, setting);
-         row4.Add(table2);
-         table2.TableName1 = "2号単価表";
-         row4.Tanka = table2.Money;
+         if (table2 != null)
+         {
+            row4.Add(table2);
+            table2.TableName1 = "2号単価表";
+            row4.Tanka = table2.Money;
+         }
 
          row1.Tanka = table1.MoneyTanka(10.0);
 
          EstyRow row7 = new EstyRow("計", "", "", 1.0, table1.Money);
          table1.Add(row7);
-         EstyRow row8 = new EstyRow("計", "", "", 1.0, table2.Money);
-         table2.Add(row8);
+         if (table2 != null)
+         {
+            EstyRow row8 = new EstyRow("計", "", "", 1.0, table2.Money);
+            table2.Add(row8);
+         }
 
          row1.Tanka = AddRubblenetTankaRow(row7.Money, ref table1);
       }
@@ -155,8 +161,11 @@ namespace Dorlevel.Applications.FutonKago.Esty
          this.AddCraneRow(bugaRow, setting, ref table1);
          this.AddZappiRow(bugaRow, WorkerRoumu, ref table1);
          EstyTable table2 = this.GetBackhoeTable(bugaRow, setting);
-         row4.Add(table2);
-         table2.TableName1 = "2号単価表";
+         if (table2 != null)
+         {
+            row4.Add(table2);
+            table2.TableName1 = "2号単価表";
+         }
 
          bugaRow = bugaRubble.GetRow(EstyRubblenetProcess.Setting, weight);
          EstyTable table3 = this.GetBackhoeTable(bugaRow, setting);
@@ -180,14 +189,20 @@ namespace Dorlevel.Applications.FutonKago.Esty
          this.AddZappiRow(bugaRow, WorkerRoumu, ref table4);
          row2.Tanka = table4.MoneyTanka(10.0);
 
-         row4.Tanka = table2.Money;
+         if (table2 != null)
+         {
+            row4.Tanka = table2.Money;
+         }
 
          row1.Tanka = table1.MoneyTanka(10.0);
 
          EstyRow row7 = new EstyRow("計", "", "", 1.0, table1.Money);
          table1.Add(row7);
-         EstyRow row8 = new EstyRow("計", "", "", 1.0, table2.Money);
-         table2.Add(row8);
+         if (table2 != null)
+         {
+            EstyRow row8 = new EstyRow("計", "", "", 1.0, table2.Money);
+            table2.Add(row8);
+         }
          EstyRow row94 = new EstyRow("計", "", "", 1.0, table4.Money);
          table4.Add(row94);
 
