@@ -53,6 +53,10 @@ namespace Dorlevel.Applications.FutonKago.Esty
 			{
 				Init();
 			}
+			if (FixedDonou == null) FixedDonou = new FixedSetting();
+			if (FixedRubblenet == null) FixedRubblenet = new FixedSetting();
+			if (FixedJakago == null) FixedJakago = new FixedSetting();
+			if (FixedTMY == null) FixedTMY = new FixedSetting();
 		}
 	}
 
@@ -141,7 +145,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 			string path = GetEstySettingPath();
 			try
 			{
-				using (FileStream fs = new FileStream(path, FileMode.Open))
+				using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
 				{
 					//BinaryFormatterの作成
 					BinaryFormatter f = new BinaryFormatter();
@@ -154,6 +158,18 @@ namespace Dorlevel.Applications.FutonKago.Esty
 				}
 			}
 			catch (IOException)
+			{
+				return false;
+			}
+			catch (SerializationException)
+			{
+				return false;
+			}
+			catch (InvalidCastException)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
 			{
 				return false;
 			}
@@ -465,7 +481,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 			//読み込むファイルを開く
 			try
 			{ 
-				using (FileStream fs = new FileStream(path, FileMode.Open))
+				using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
 				{
 					//BinaryFormatterの作成
 					BinaryFormatter f = new BinaryFormatter();
@@ -481,6 +497,18 @@ namespace Dorlevel.Applications.FutonKago.Esty
 				}
 			}
 			catch(System.IO.IOException e)
+			{
+				return null;
+			}
+			catch (SerializationException)
+			{
+				return null;
+			}
+			catch (InvalidCastException)
+			{
+				return null;
+			}
+			catch (UnauthorizedAccessException)
 			{
 				return null;
 			}
