@@ -193,6 +193,14 @@ namespace Dorlevel.Applications.FutonKago.Gd3DExport
                                         depth_left_cut_len = _usingL;
                                         depth_right_cut_len = 0;
                                     }
+
+                                    cube_pos.Offset(depth_left_cut_len, 0);
+                                    _usingL -= depth_left_cut_len + depth_right_cut_len;
+
+                                    if (_usingL <= 0)
+                                    {
+                                        continue;
+                                    }
                                 }
                             }
 
