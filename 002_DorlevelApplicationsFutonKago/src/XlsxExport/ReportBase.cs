@@ -56,7 +56,7 @@ namespace Dorlevel.Applications.FutonKago.XlsxExport
                             {
                                 var replacedString = ws.Cells[find.Address].RichText[i].Text.Replace("#" + searchString + "#", value);
                                 ws.Cells[find.Address].RichText[i].Text = replacedString;
-                                if (string.IsNullOrWhiteSpace(replacedString))
+                                if (string.IsNullOrWhiteSpace(ws.Cells[find.Address].RichText.Text))
                                 {
                                     ws.Cells[find.Address].Value = null;
                                 }
