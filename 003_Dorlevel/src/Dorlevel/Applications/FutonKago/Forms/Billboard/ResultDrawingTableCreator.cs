@@ -205,6 +205,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Billboard
                         tolerance = string.Format("{0:0.000}", o.ToleranceDorE);
                         judge2 = "OUT(" + f + "段目)";
                         table[RowOverturningDorE, ColJudge].FontBrushIndex = OutFontBrushIndex;
+                        if (resultData.EachRow[0].Overturning.SafeDorE)
+                            table[RowOverturningDorE, ColSign].Text = sign == "＞" ? "≦" : (sign == "≧" ? "＜" : "＞");
                         break;
                     }
                 }
