@@ -186,6 +186,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 
 			//描画要求
 			drawingDirector.Render(gr);
+			gr.Dispose();
 
 			//イメージセット
 			drawingPictureBox.Image = drawingDirector.OutputImage;
@@ -324,6 +325,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 		private void button2_Click(object sender, EventArgs e) {
 			var form = new SheetReferenceForm();
 			form.ShowDialog(this);
+			form.Dispose();
 		}
 
 		private void SoilRadio_CheckedChanged(object sender, EventArgs e) {
@@ -344,6 +346,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 		private void EarthPressureReferenceButton_Click(object sender, EventArgs e) {
 			var form = new EarthPressureReference2Form();
 			form.ShowDialog(this);
+			form.Dispose();
 		}
 
 		private void DonouBackLineCheck_CheckedChanged(object sender, EventArgs e) {
@@ -365,6 +368,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms {
 		private void backLineRefButton_Click(object sender, EventArgs e) {
 			var form = new BackLineReferenceForm();
 			form.ShowDialog(this);
+			form.Dispose();
 		}
 
 		#endregion
