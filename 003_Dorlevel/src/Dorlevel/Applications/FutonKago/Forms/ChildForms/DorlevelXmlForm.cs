@@ -87,6 +87,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
         private void SprdXml_ButtonClicked(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e)
         {
+            if (_gcs == null) return;
             var sheet = SprdXml.ActiveSheet;
             for (int i = 0; i < sheet.RowCount; i++)
             {
