@@ -192,7 +192,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 this.omegaSpread_Sheet1.Rows.Get(row).Height = 23F;
             }
             this.omegaSpread_Sheet1.SelectionBackColor = System.Drawing.Color.White;
-            this.omegaSpread_Sheet1.SelectionForeColor = System.Drawing.Color.White;
+            this.omegaSpread_Sheet1.SelectionForeColor = System.Drawing.Color.Black;
             this.omegaSpread_Sheet1.SetConditionalFormatting(new FarPoint.Win.Spread.Model.CellRange[] {
             new FarPoint.Win.Spread.Model.CellRange(0, 0, 20, 2)}, new FarPoint.Win.Spread.IConditionalFormattingRule[] {
             twoColorScaleConditionalFormattingRule2});
