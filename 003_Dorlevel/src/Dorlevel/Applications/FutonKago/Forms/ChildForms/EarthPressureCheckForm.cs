@@ -97,6 +97,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             gra.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
             this._graphDrawer.Render(gra);
+            gra.Dispose();
 
             this.drawingPictureBox.Image = this._graphDrawer.OutputImage;
 
