@@ -215,6 +215,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 		{
 			CdReferenceForm f = new CdReferenceForm();
 			f.ShowDialog(this);
+			f.Dispose();
 		}
 
 		private void button3_Click(object sender, EventArgs e)
@@ -222,12 +223,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			TaudReferenceForm f = new TaudReferenceForm();
 			f.SetData(this.tauDBox);
 			f.ShowDialog(this);
+			f.Dispose();
 		}
 
 		private void button2_Click(object sender, EventArgs e)
 		{
 			FluidSpeedReferenceForm f = new FluidSpeedReferenceForm();
 			f.ShowDialog(this);
+			f.Dispose();
 		}
 	}
 }
