@@ -187,7 +187,6 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
             backBorderTabControl.SelectedIndex = 0;
             setBorderLineSpread();
             setAddingBlocksSpread();
-            modeChange();
             jakagoModeChange();
             b1Box.Value = (decimal)_tempolaryAppData.B1 * 1000m;
 
@@ -207,6 +206,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                     break;
             }
 
+            modeChange();
             ResetSheetLock();
             setInputValueAndSetPoints();
 
@@ -293,6 +293,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         private void updateCutTopBlockCheckBox()
         {
             // 開始角がブロックの高さH(nおきの倍数)の場合はToggleをdisableに
+            if (_tempolaryAppData.BackBorderLine == null || _tempolaryAppData.BackBorderLine.Count == 0) return;
             var hasBegginningAngle = 1E-8 < _tempolaryAppData.BackBorderLine.Last().Y % _tempolaryAppData.H;
             if (hasBegginningAngle)
             {
@@ -367,7 +368,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 quadrangleStyleGroupBox.Visible = false;
                 kagoTypeGroupBox.Visible = false;
                 placementTypeGroupBox.Visible = true;
-                kagoShapeGroupBox.Visible = true;
+                kagoShapeGroupBox.Visible = _tempolaryAppData.RetainingWall != RetainingWallType.Free;
 
                 if (trapezoidTypeRadioButton.Checked)
                 {
