@@ -213,17 +213,17 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
 		private void rowNSpread_EditModeOff(object sender, EventArgs e)
 		{
-			if (HaveToRecalculate)
-			{
-				onRequestCalculate();
-			}
-			blockNumberLabel.Text = _tempolaryAppData.RowN.Sum().ToString();
 			int[] rowNArray = getRowNArray();
 			if ((rowNArray[0] == 0 && rowNArray.Length <= 2) || rowNArray.Length <= 1)
 			{
 				RowNToSpread((int[])DeepCopyUtils.DeepCopy(_tempolaryAppData.RowN));
 			}
 			adjustSpread();
+			if (HaveToRecalculate)
+			{
+				onRequestCalculate();
+			}
+			blockNumberLabel.Text = _tempolaryAppData.RowN.Sum().ToString();
 		}
 
 		private void blockSizeReferenceButton_Click(object sender, EventArgs e)
@@ -232,6 +232,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			BlockSizeReferenceForm blockSizeReferenceForm = new BlockSizeReferenceForm();
 			blockSizeReferenceForm.SetData(unitHeightBox, unitWidthBox);
 			blockSizeReferenceForm.ShowDialog(this);
+			blockSizeReferenceForm.Dispose();
 			if (_tempolaryAppData.RetainingWall == RetainingWallType.Leaning)
 			{
 				_tempolaryAppData.N1 = n;
@@ -365,7 +366,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 			{
 				activeSheet.ActiveColumnIndex = 1;
 			}
-			else if (activeSheet.ActiveRowIndex < activeSheet.RowCount - 1)
+			else if (activeSheet.ActiveRowIndex > 0 && activeSheet.ActiveRowIndex < activeSheet.RowCount - 1)
 			{
 				activeSheet.ActiveRowIndex--;
 				activeSheet.ActiveColumnIndex = 0;
@@ -526,12 +527,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 		{
 			FreePlacementReferenceForm freePlacementReferenceForm = new FreePlacementReferenceForm();
 			freePlacementReferenceForm.ShowDialog();
+			freePlacementReferenceForm.Dispose();
 		}
 
 		private void linearWallButton_Click(object sender, EventArgs e)
 		{
 			BlockLinearWallForm blockLinearWallForm = new BlockLinearWallForm();
 			blockLinearWallForm.ShowDialog();
+			blockLinearWallForm.Dispose();
 		}
 
 		private void addingBlocksSpread_ClipboardPasted(object sender, FarPoint.Win.Spread.ClipboardPastedEventArgs e)
