@@ -100,10 +100,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         drawingDirector.FitView(rectangle);
         // Drawing goes onto the director's own OutputImage. That same image becomes the picture
         // box image, which CenterImage shows unscaled.
-        var g = Graphics.FromImage(drawingDirector.OutputImage);
-        g.SmoothingMode = SmoothingMode.HighQuality;
-        g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-        drawingDirector.Render(g);
+        using (var g = Graphics.FromImage(drawingDirector.OutputImage))
+        {
+          g.SmoothingMode = SmoothingMode.HighQuality;
+          g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+          drawingDirector.Render(g);
+        }
         figurePictureBox.Image = drawingDirector.OutputImage;
       }
 
