@@ -106,12 +106,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
                 }
             }
 
-            EstyForm estyForm = new EstyForm(this._tempolaryAppData, this._tempolaryResultData);
-            if (estyForm.ShowDialog() == DialogResult.OK)
+            using (EstyForm estyForm = new EstyForm(this._tempolaryAppData, this._tempolaryResultData))
             {
-                HasChangedInputData = true;
-                save();
-                SetEstyMoney(_tempolaryAppData, _tempolaryResultData);
+                if (estyForm.ShowDialog() == DialogResult.OK)
+                {
+                    HasChangedInputData = true;
+                    save();
+                    SetEstyMoney(_tempolaryAppData, _tempolaryResultData);
+                }
             }
         }
 
