@@ -505,9 +505,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
         private void khReferenceButton_Click(object sender, EventArgs e)
         {
-            KhReferenceForm form = new KhReferenceForm();
-            form.InitializeForm(khBox);
-            form.ShowDialog(this);
+            using (KhReferenceForm form = new KhReferenceForm())
+            {
+                form.InitializeForm(khBox);
+                form.ShowDialog(this);
+            }
         }
         #endregion
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -517,8 +519,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
 
         private void EarthPressureReferenceButton_Click(object sender, EventArgs e)
         {
-            EarthPressureReference1Form form = new EarthPressureReference1Form();
-            form.ShowDialog(this);
+            using (EarthPressureReference1Form form = new EarthPressureReference1Form())
+            {
+                form.ShowDialog(this);
+            }
         }
 
         #region フィールド
