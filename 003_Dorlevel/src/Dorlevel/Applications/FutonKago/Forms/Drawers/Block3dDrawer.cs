@@ -153,6 +153,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             matrix.Scale(scale, -scale);
 
             Vector origin = matrix.TransformPoint<Vector>(0, 0);
+            decimal newScaleRatio = ScaleRatio;
 
             //マウスポイントに拡大
             if (zoomOffset.HasValue)
@@ -182,7 +183,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 matrix.Translate(worldZoomOffset.X, worldZoomOffset.Y);
                 matrix.Scale((double)dscale, (double)dscale);
                 matrix.Translate(-worldZoomOffset.X, -worldZoomOffset.Y);
-                ScaleRatio *= dscale;
+                newScaleRatio *= dscale;
 
                 Vector newOrigin = matrix.TransformPoint<Vector>(0, 0) - origin;
                 drawOffset.Offset((int)newOrigin.X, (int)newOrigin.Y);
@@ -216,6 +217,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             }
             Matrix = matrix;
             DrawOffset = drawOffset;
+            ScaleRatio = newScaleRatio;
         }
 
         /// <summary>
@@ -327,6 +329,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Vector mv = Matrix.TransformPoint<Vector>(0, 0);
             int fontSize = (int)Math.Abs((Matrix.TransformPoint<Vector>(0, _blockH * 0.4) - mv).Y);
             if (fontSize < 1) fontSize = 1;
+            TextFont?.Dispose();
             TextFont = new Font("ＭＳ ゴシック",
                 fontSize,
                 FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
@@ -463,7 +466,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Vector rb = lb + new Vector(width, 0);
             Vector rt = rb + new Vector(0, -_blockH);
 
-            Pen pen = new Pen(CutLineFrameColor, 2.0f);
+            using (Pen pen = new Pen(CutLineFrameColor, 2.0f))
             DrawLines(g, pen, ToPoints(center, lb, rb, rt, center));
         }
 
@@ -511,6 +514,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpf.AddPolygon(ToPoints(lb, lt, rt, rb, lb));
 
                 FillPath(g, sb, gpf);
+                sb.Dispose();
+                gpf.Dispose();
 
                 bc = isHighLight ?
                     Color.FromArgb((isExists ? 255 : 100), CutHighLightSideColor) :
@@ -521,6 +526,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpr.AddPolygon(ToPoints(rt, hrt, hrb, rb, rt));
 
                 FillPath(g, sb, gpr);
+                sb.Dispose();
+                gpr.Dispose();
 
                 bc = isHighLight ?
                     Color.FromArgb((isExists ? 255 : 100), CutHighLightTopColor) :
@@ -531,12 +538,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpt.AddPolygon(ToPoints(lt, ht, hrt, rt, lt));
 
                 FillPath(g, sb, gpt);
+                sb.Dispose();
+                gpt.Dispose();
 
                 DrawLines(g, pen, ToPoints(lb, lt, rt, rb, lb));
                 DrawLines(g, pen, ToPoints(lt, ht));
                 DrawLines(g, pen, ToPoints(rt, hrt));
                 DrawLines(g, pen, ToPoints(rb, hrb));
                 DrawLines(g, pen, ToPoints(ht, hrt, hrb));
+                pen.Dispose();
             }
 
             ///さね部分
@@ -565,6 +575,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpf.AddPolygon(ToPoints(lb, lt, rt, rb, lb));
 
                 FillPath(g, brush1, gpf);
+                brush1.Dispose();
+                gpf.Dispose();
                 
                 bc = isHighLight ?
                     Color.FromArgb((isExists ? 255 : 100), HighLightSideColor) :
@@ -575,6 +587,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpr.AddPolygon(ToPoints(rt, hrt, hrb, rb, rt));
 
                 FillPath(g, brush2, gpr);
+                brush2.Dispose();
+                gpr.Dispose();
                 
                 bc = isHighLight ?
                     Color.FromArgb((isExists ? 255 : 100), HighLightTopColor) :
@@ -585,12 +599,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpt.AddPolygon(ToPoints(lt, ht, hrt, rt, lt));
 
                 FillPath(g, brush3, gpt);
+                brush3.Dispose();
+                gpt.Dispose();
                 
                 DrawLines(g, pen, ToPoints(lb, lt, rt, rb, lb));
                 DrawLines(g, pen, ToPoints(lt, ht));
                 DrawLines(g, pen, ToPoints(rt, hrt));
                 DrawLines(g, pen, ToPoints(rb, hrb));
                 DrawLines(g, pen, ToPoints(ht, hrt, hrb));
+                pen.Dispose();
             }
 
             ///右側切りかけ
@@ -619,6 +636,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpf.AddPolygon(ToPoints(lb, lt, rt, rb, lb));
 
                 FillPath(g, sb, gpf);
+                sb.Dispose();
+                gpf.Dispose();
 
                 bc = isHighLight ?
                     Color.FromArgb((isExists ? 255 : 100), CutHighLightSideColor) :
@@ -629,6 +648,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpr.AddPolygon(ToPoints(rt, hrt, hrb, rb, rt));
 
                 FillPath(g, sb, gpr);
+                sb.Dispose();
+                gpr.Dispose();
 
                 bc = isHighLight ?
                     Color.FromArgb((isExists ? 255 : 100), CutHighLightTopColor) :
@@ -639,12 +660,15 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 gpt.AddPolygon(ToPoints(lt, ht, hrt, rt, lt));
 
                 FillPath(g, sb, gpt);
+                sb.Dispose();
+                gpt.Dispose();
 
                 DrawLines(g, pen, ToPoints(lb, lt, rt, rb, lb));
                 DrawLines(g, pen, ToPoints(lt, ht));
                 DrawLines(g, pen, ToPoints(rt, hrt));
                 DrawLines(g, pen, ToPoints(rb, hrb));
                 DrawLines(g, pen, ToPoints(ht, hrt, hrb));
+                pen.Dispose();
             }
 
             // ブロック名を描画
