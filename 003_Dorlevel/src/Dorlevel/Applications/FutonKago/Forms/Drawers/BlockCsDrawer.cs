@@ -234,9 +234,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             GraphicsPath p = new GraphicsPath();
             p.AddPolygon(ToPoints(topLeft, bottomLeft, bottomRight, topRight, topLeft));
             g.FillPath(brush, p);
+            brush.Dispose();
+            p.Dispose();
 
             Pen pen = new Pen(drawType == eDrawType.Transparent ? WireFrameColor : LineColor, 1);
             g.DrawLines(pen, ToPoints(topLeft, bottomLeft, bottomRight, topRight, topLeft));
+            pen.Dispose();
         }
 
         public PointF[] ToPoints(params Vector[] vectors)
