@@ -219,7 +219,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Vector q1xPoint2 = Vector.Empty;
             if (qVisible && 1.0E-5 < appResultData.EachRow[0].Doatsu.MaxDoatsu().Bq)
             {
-                var text = string.Format(string.Format(appData.ConsidersEarthPressureCutting ? "Bq1={0}" : "Bq={0}", appResultData.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000.0));
+                var text = string.Format(string.Format(appData.ConsidersEarthPressureCutting ? "Bq1={0:0}" : "Bq={0:0}", appResultData.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000.0));
 
                 //Q1
                 q1xPoint1 = originPoint + this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().BqP1 + new Vector(0.0, qVisible ? (29.0 / this.ScreenScale / PaperScreen) : 0.0);
