@@ -177,7 +177,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Vector bqRightPoint = Vector.Empty;
             if (qVisible && 1e-5 < result.EachRow[0].Doatsu.MaxDoatsu().Bq)
             {
-                string bqTesxt = string.Format(((app.ConsidersEarthPressureCutting) ? "Bq1={0}" : "Bq={0}"), result.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000);
+                string bqTesxt = string.Format(((app.ConsidersEarthPressureCutting) ? "Bq1={0:0}" : "Bq={0:0}"), result.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000);
                 bqLeftPoint = p + this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().BqP1 + new Vector(0, (qVisible) ? 29 / ScreenScale / PaperScreen : 0);
                 if (this._applicationData.Value.RetainingWall == RetainingWallType.Free)
                 {
@@ -358,7 +358,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 // 前面側水圧作用位置寸法線
                 var enhdim = arrHeadPoint - new Vector((16) / ScreenScale, 0);
                 var enhdimtop = new Vector(arrHeadPoint.X, 0);
-                var edim = makeVDimension(enhdimtop, enhdim, enhdimtop.X - ((38) / ScreenScale), $"y1={arrHeadPoint.Y * 1000}");
+                var edim = makeVDimension(enhdimtop, enhdim, enhdimtop.X - ((38) / ScreenScale), $"y1={arrHeadPoint.Y * 1000:0}");
                 edim.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                 edim.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                 layer.Add(edim);
