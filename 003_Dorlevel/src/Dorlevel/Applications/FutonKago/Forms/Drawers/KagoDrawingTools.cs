@@ -55,7 +55,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                 if(this._appData.BackLineType == 0)
                 {
-                    bl = new Vector(x0, 0.0);
+                    bl = new Vector(bl.X + x0, 0.0);
                 }
                 else
                 {
