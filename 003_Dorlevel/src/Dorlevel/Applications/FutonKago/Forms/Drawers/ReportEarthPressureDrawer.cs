@@ -144,7 +144,6 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                 if (_applicationData.Value.ConsidersEarthPressureCutting == true)
                 {
-                    partialView.Add(backSoilLayer1);
                     figureGenerator.AddBackSoilForCutting(backSoilLayer1);
                 }
             }
