@@ -256,7 +256,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         layer.Add(line3);
                     }
 
-                    var ellipse = new EnEllipse(new Vector(value.Degrees, value.EarthPressure), new SizeD(3 / _scaleX, 3 / _scaleX), new Angle(0), DrawTools2.GetPen("土圧関係図-マーカーペン"), DrawTools2.GetBrush("土圧関係図-マーカーブラシ"));
+                    var ellipse = new EnEllipse(new Vector(value.Degrees, value.EarthPressure), new SizeD(3 / _scaleX, 3 / _scaleY), new Angle(0), DrawTools2.GetPen("土圧関係図-マーカーペン"), DrawTools2.GetBrush("土圧関係図-マーカーブラシ"));
                     layer.Add(ellipse);
                 }
 
