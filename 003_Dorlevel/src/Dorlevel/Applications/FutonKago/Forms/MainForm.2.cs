@@ -476,8 +476,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
                 {
                     case DialogResult.Yes:
                         _childFormManager.CloseChildForm();
-                        onSaveFile(_currentFileName);
-                        result = DialogResult.OK;
+                        result = onSaveFile(_currentFileName) == DialogResult.Cancel ? DialogResult.Cancel : DialogResult.OK;
                         break;
                     case DialogResult.No:
                         result = DialogResult.OK;
@@ -557,9 +556,11 @@ namespace Dorlevel.Applications.FutonKago.Forms
             _applicationData.Value.FileVersion = Data.FileInfo.CurrentFileVersion;
             var file = new FutonKagoApplicationFile(this._applicationData.Value, this._resultData.Value, this._applicationFileData.Value);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter serializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            System.IO.Stream stream = new System.IO.FileStream(filePath, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
-            serializer.Serialize(stream, file);
-            stream.Close();
+            using (System.IO.Stream stream = new System.IO.FileStream(filePath, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
+            {
+                serializer.Serialize(stream, file);
+                stream.Close();
+            }
 
             //　　終了
             _currentFileName = filePath;
