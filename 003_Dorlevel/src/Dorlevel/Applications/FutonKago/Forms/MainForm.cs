@@ -582,7 +582,12 @@ namespace Dorlevel.Applications.FutonKago.Forms
                     st += "常時";
                     }
                 // 描画
-                g.DrawString(st, new Font("ＭＳ ゴシック", 10f), new SolidBrush(Color.FromArgb(255,50,50,100)), rc, sf);
+                using (Font font = new Font("ＭＳ ゴシック", 10f))
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(255,50,50,100)))
+                {
+                    g.DrawString(st, font, brush, rc, sf);
+                }
+                sf.Dispose();
             }
         }
 
