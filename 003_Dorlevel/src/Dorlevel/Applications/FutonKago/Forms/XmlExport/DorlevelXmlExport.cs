@@ -1670,7 +1670,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.XmlExport
 					return true;
 				}
 				//同じ角度
-				if (((p1 - p2).Angle - (p3 - p4).Angle) < 1.0e-6)
+				if (System.Math.Abs((p1 - p2).Angle - (p3 - p4).Angle) < 1.0e-6)
 				{
 					//交互の点が接続している場合同じ条件は探さない
 					if (p1.Equals(p4) || p2.Equals(p3))
