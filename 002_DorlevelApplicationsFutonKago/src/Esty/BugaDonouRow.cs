@@ -15,7 +15,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		{
 			string[] sProcess = { "製作・設置(一連)", "製作", "設置", "撤去" };
 			string sret = "";
-			if (this.Process <= sProcess.GetLength(0))
+			if (this.Process < sProcess.GetLength(0))
 			{
 				sret = sProcess[this.Process];
 			}
@@ -30,7 +30,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		{
 			string[] sCondition = { "半径6m以下", "半径6m超え" };
 			string sret = "";
-			if (this.Condition <= sCondition.GetLength(0))
+			if (this.Condition < sCondition.GetLength(0))
 			{
 				sret = sCondition[this.Condition];
 			}

@@ -15,7 +15,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		{
 			string[] sProcess = { "設置(階段式)"};
 			string sret = "";
-			if (this.Process <= sProcess.GetLength(0))
+			if (this.Process < sProcess.GetLength(0))
 			{
 				sret = sProcess[this.Process];
 			}
@@ -30,7 +30,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		{
 			string[] sCondition = { "40-120cm", "50-120cm", "60-120cm" };
 			string sret = "";
-			if (this.Condition <= sCondition.GetLength(0))
+			if (this.Condition < sCondition.GetLength(0))
 			{
 				sret = sCondition[this.Condition];
 			}
