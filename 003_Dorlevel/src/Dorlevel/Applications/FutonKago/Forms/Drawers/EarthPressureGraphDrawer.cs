@@ -182,7 +182,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
                 var pressureMark = new EnEllipse(
                         new Vector(graphValue.Degrees, graphValue.EarthPressure),
-                        new SizeD(3 / scaleX, 3 / scaleX),
+                        new SizeD(3 / scaleX, 3 / scaleY),
                         new Angle(0, AngleUnit.Radian),
                         DrawTools2.GetPen("土圧関係図-マーカーペン"),
                         DrawTools2.GetBrush("土圧関係図-マーカーブラシ"));
