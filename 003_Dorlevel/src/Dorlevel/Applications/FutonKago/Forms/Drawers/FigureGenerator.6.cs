@@ -390,7 +390,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         // 背面側水圧作用位置寸法線情報
                         var enhdim2 = arrHeadPoint2 + new Vector((18) / ScreenScale, 0);
                         var enhdimtop2 = new Vector(enhdim2.X, 0);
-                        var edim2 = makeVDimension(enhdimtop2, enhdim2, enhdimtop2.X + ((32) / ScreenScale), $"y2={arrHeadPoint2.Y * 1000}");
+                        var edim2 = makeVDimension(enhdimtop2, enhdim2, enhdimtop2.X + ((32) / ScreenScale), $"y2={arrHeadPoint2.Y * 1000:0}");
                         edim2.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                         edim2.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                         layer.Add(edim2);

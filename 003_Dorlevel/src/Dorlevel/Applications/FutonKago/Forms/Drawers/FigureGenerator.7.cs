@@ -115,7 +115,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 				// 左上Y寸法線
 				var p13 = new Vector(p1, p9.Y);
 				var p14 = new Vector(p1, 0);
-				var dimension = makeVDimension(p14, p13, p14.X - 60.0 / ScreenScale / PaperScreen, $"y1={p9.Y * 1e3}");
+				var dimension = makeVDimension(p14, p13, p14.X - 60.0 / ScreenScale / PaperScreen, $"y1={p9.Y * 1e3:0}");
 
 				dimension.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
 				dimension.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
@@ -153,7 +153,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 					var p21 = new Vector(p20.X + 24.0 / ScreenScale / PaperScreen, p20.Y);
 					var p22 = new Vector(p21.X, 0);
 
-					var dimension2 = makeVDimension(p22, p21, p22.X + 30.0 / ScreenScale / PaperScreen, $"y2={p20.Y * 1e3}");
+					var dimension2 = makeVDimension(p22, p21, p22.X + 30.0 / ScreenScale / PaperScreen, $"y2={p20.Y * 1e3:0}");
 
 					dimension2.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
 					dimension2.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
@@ -239,7 +239,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 				// Pwh1 Y
 				var topLeft = new Vector((-WaterLeftWidth + 18) / ScreenScale, 0) + bottomLeftOfBlock;
 				var bottomRight = new Vector(l.Location.X - 40.0 / ScreenScale, b.EachRow[0].WaterPressure.FrontYArm.Value);
-				var label = $"y1={b.EachRow[0].WaterPressure.FrontYArm * 1000}";
+				var label = $"y1={b.EachRow[0].WaterPressure.FrontYArm * 1000:0}";
 
 				var vDim = makeVDimension(topLeft, bottomRight, (-WaterLeftWidth + 18) / ScreenScale + bottomLeftOfBlock.X + backLineXOffset, string.Format(label));
 
@@ -270,7 +270,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 					var p1 = new Vector(_pwv1Points[0].X, 0) + bottomLeftOfBlock;
 					var p2 = new Vector(_pwv1Points[1].X + b.EachRow[0].WaterPressure.FrontXArm.Value, b.EachRow[0].WaterPressure.FrontYArm.Value) + bottomLeftOfBlock;
-					var label = $"x1={b.EachRow[0].WaterPressure.FrontXArm * 1000}";
+					var label = $"x1={b.EachRow[0].WaterPressure.FrontXArm * 1000:0}";
 
 					var h = makeHDimension(p1, p2, -40.0 / ScreenScale, string.Format(label));
 
@@ -315,7 +315,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
 					var p1 = new Vector(_pwv1Points[0].X, 0) + bottomLeftOfBlock;
 					var p2 = new Vector(_pwv1Points[1].X + b.EachRow[0].WaterPressure.BackXArm.Value, b.EachRow[0].WaterPressure.BackYArm.Value) - new Vector(0, a.RetainingWall == RetainingWallType.Gravity ? 0 : 35.0 / ScreenScale / PaperScreen) + bottomLeftOfBlock;
-					var label = $"x2={b.EachRow[0].WaterPressure.BackXArm * 1000}";
+					var label = $"x2={b.EachRow[0].WaterPressure.BackXArm * 1000:0}";
 
 					var h = makeHDimension(p1, p2, -70.0 / ScreenScale / PaperScreen, string.Format(label));
 
@@ -356,7 +356,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 				var p1 = new Vector(l.Location.X + 70.0 / ScreenScale, 0);
 				var p2 = new Vector(l.Location.X + 40.0 / ScreenScale, b.EachRow[0].WaterPressure.BackYArm.Value);
 
-				var v = makeVDimension(p1, p2, l.Location.X + 70.0 / ScreenScale, string.Format("y2={0}", b.EachRow[0].WaterPressure.BackYArm * 1000));
+				var v = makeVDimension(p1, p2, l.Location.X + 70.0 / ScreenScale, string.Format("y2={0:0}", b.EachRow[0].WaterPressure.BackYArm * 1000));
 
 				v.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
 				v.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;

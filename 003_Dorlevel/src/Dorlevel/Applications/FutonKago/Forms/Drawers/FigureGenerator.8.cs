@@ -46,7 +46,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                     var end = _pwh1Points[1];
                     var end2 = new Vector(end.X - (69 / ScreenScale / PaperScreen), waterResult.FrontYArm.Value) + groundLeft2;
 
-                    var dimension1 = makeVDimension(start, end2, x1 - 20 / ScreenScale / PaperScreen + groundLeft2.X, $"y1={(waterResult.FrontYArm.HasValue?(double?) (waterResult.FrontYArm.Value *1000):null)}");
+                    var dimension1 = makeVDimension(start, end2, x1 - 20 / ScreenScale / PaperScreen + groundLeft2.X, $"y1={(waterResult.FrontYArm.HasValue?(double?) (waterResult.FrontYArm.Value *1000):null):0}");
                     dimension1.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                     dimension1.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                     layer.Add(dimension1);
@@ -123,7 +123,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                     var start = new Vector(x_, 0)  + groundLeft2;
                     var end2 = new Vector(waterResult.BackHorizontalPolygon[0].X + (69 / ScreenScale / PaperScreen), waterResult.BackYArm.Value) + groundLeft2;
 
-                    var dimension1 = makeVDimension(start, end2, x2 + (40 / ScreenScale / PaperScreen) + groundLeft2.X, $"y2={(waterResult.BackYArm.HasValue?(double?) (waterResult.BackYArm.Value *1000):null)}");
+                    var dimension1 = makeVDimension(start, end2, x2 + (40 / ScreenScale / PaperScreen) + groundLeft2.X, $"y2={(waterResult.BackYArm.HasValue?(double?) (waterResult.BackYArm.Value *1000):null):0}");
                     dimension1.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                     dimension1.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                     layer.Add(dimension1);
@@ -147,7 +147,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                 {
                     // 地上高→水深に表現変更
                     var text = _applicationData.Value.Df > 0.00001 ? "Hd+Df" : "Hd";
-                    var dimension1 = makeVDimension(new Vector(-WaterLeftWidth / ScreenScale / PaperScreen, 0) + groundLeft2, new Vector(-WaterLeftWidth / ScreenScale / PaperScreen, topHd) + groundLeft2, x1 - (50 / ScreenScale / PaperScreen) + groundLeft2.X, $"{text}={(applicationData.Df + applicationData.Hd) * 1000}");
+                    var dimension1 = makeVDimension(new Vector(-WaterLeftWidth / ScreenScale / PaperScreen, 0) + groundLeft2, new Vector(-WaterLeftWidth / ScreenScale / PaperScreen, topHd) + groundLeft2, x1 - (50 / ScreenScale / PaperScreen) + groundLeft2.X, $"{text}={(applicationData.Df + applicationData.Hd) * 1000:0}");
                     dimension1.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                     dimension1.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                     layer.Add(dimension1);

@@ -66,7 +66,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         makeVDimension(
                             p1, dimP,
                             dimX - 20 / this.ScreenScale / this.PaperScreen + ls,
-                            string.Format("y1={0}", pw.FrontYArm * 1000));
+                            string.Format("y1={0:0}", pw.FrontYArm * 1000));
                     hDim.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / this.ScreenScale;
                     hDim.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / this.ScreenScale;
                     layer.Add(hDim);
@@ -193,7 +193,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                         var p1 = new Vector(x, 0);
                         var dimP = new Vector(this._pwh2Points[0].X + (69) / this.ScreenScale / this.PaperScreen, pw.BackYArm.Value);
                         var hDim = makeVDimension(p1, dimP, xMostRight + (40) / this.ScreenScale / this.PaperScreen,
-                            string.Format("y2={0}", pw.BackYArm * 1000));
+                            string.Format("y2={0:0}", pw.BackYArm * 1000));
                         hDim.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / this.ScreenScale;
                         hDim.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / this.ScreenScale;
                         layer.Add(hDim);
