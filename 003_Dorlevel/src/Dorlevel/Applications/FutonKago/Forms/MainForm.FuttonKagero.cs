@@ -1,6 +1,6 @@
 /*
  * The program's temporary folder, checked after the licence check has passed (Program.CheckProtect
- * and the update check in MainForm.2.cs): CheckTempDir makes sure the folder exists, CheckTempDir2
+ * and the update check in MainForm.RibbonHandlers.cs): CheckTempDir makes sure the folder exists, CheckTempDir2
  * (which must run after it) tells whether the program can write there. Program and MainForm create
  * an instance for each check.
  */

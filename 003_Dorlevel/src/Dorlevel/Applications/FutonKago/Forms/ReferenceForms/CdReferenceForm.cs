@@ -1,7 +1,7 @@
 /*
  * Explanation of the drag coefficient Cd (流体力・掃流力 screen) with the CdImage picture and a table of Cd by shape.
  * The table values (球 0.47, 立方体 1.05, 円柱 1.2, 平板 2.0) are sample reference values as found in textbooks,
- * not taken from a standard. The formula is the library's own (FutonKagoCalculator.5). Display only.
+ * not taken from a standard. The formula is the library's own (FutonKagoCalculator.LoadsAndOverturning.cs). Display only.
  */
 using Dorlevel.Applications.FutonKago.Forms.Properties;
 

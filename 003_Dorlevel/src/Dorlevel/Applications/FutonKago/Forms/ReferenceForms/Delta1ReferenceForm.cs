@@ -1,5 +1,5 @@
 /*
- * Explanation of δ1 (背面土 screen). The automatic rule is the library's own (FutonKagoCalculator.3: δ1 = min(β, φs)).
+ * Explanation of δ1 (背面土 screen). The automatic rule is the library's own (FutonKagoCalculator.Kusabi.cs: δ1 = min(β, φs)).
  * Display only.
  */
 namespace Dorlevel.Applications.FutonKago.Forms.ReferenceForms

@@ -1,6 +1,6 @@
 /*
  * Explanation of the design velocities Vd (front) and VD (back) of the 流体力・掃流力 screen; the formulas are the
- * library's own (FutonKagoCalculator.5 and .6). Display only.
+ * library's own (FutonKagoCalculator.LoadsAndOverturning.cs and .SlidingBearingQuantity.cs). Display only.
  */
 namespace Dorlevel.Applications.FutonKago.Forms.ReferenceForms
 {
