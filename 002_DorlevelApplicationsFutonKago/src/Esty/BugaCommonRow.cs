@@ -186,7 +186,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
             double staffSewayaku,
             double staffWorkerS,
             double staffWorkerG,
-            double constrcutPerDay,
+            double constructPerDay,
             double zappiPercent = 0,
             double backhoeStaffDriverS = 0,
             double backhoeFuel = 0,
@@ -199,7 +199,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
             StaffSewayaku = staffSewayaku;
             StaffWorkerS = staffWorkerS;
             StaffWorkerG = staffWorkerG;
-            ConstructPerDay = constrcutPerDay;
+            ConstructPerDay = constructPerDay;
             ZappiPercent = zappiPercent;
 
             BackhoeStaffDriverS = backhoeStaffDriverS;

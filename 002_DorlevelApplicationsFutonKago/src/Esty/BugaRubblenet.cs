@@ -103,11 +103,11 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		/// </summary>
 		private void AddList(EstyRubblenetProcess process, EstyRubblenetCondition condition,
 			double staffSewayaku, double staffWorkerS, double staffWorkerG,
-			double constrcutPerDay,double zappiPercent = 0.0D, 
+			double constructPerDay,double zappiPercent = 0.0D, 
 			double backhoeStaffDriverS = 0.0D, double backhoeFuel = 0.0D, double backhoeMachineCosts = 0.0D)
 		{
 			BugaRubblenetRow row = new BugaRubblenetRow();
-            row.SetStaff((int)process, (int)condition, staffSewayaku, staffWorkerS, staffWorkerG, constrcutPerDay, zappiPercent, backhoeStaffDriverS, backhoeFuel, backhoeMachineCosts,0);
+            row.SetStaff((int)process, (int)condition, staffSewayaku, staffWorkerS, staffWorkerG, constructPerDay, zappiPercent, backhoeStaffDriverS, backhoeFuel, backhoeMachineCosts,0);
 			this._list.Add(row);
 		}
 		#endregion

@@ -833,13 +833,13 @@ namespace Dorlevel.Applications.FutonKago.Forms
             points[1] = points[0] + arrowPoints[0];
             points[2] = points[1] + arrowPoints[1];
             points[3] = points[2] + arrowPoints[2];
-            Point[] pointsTrance = new Point[4];
-            pointsTrance[0] = new Point((int)points[0].X, (int)points[0].Y);
-            pointsTrance[1] = new Point((int)points[1].X, (int)points[1].Y);
-            pointsTrance[2] = new Point((int)points[2].X, (int)points[2].Y);
-            pointsTrance[3] = new Point((int)points[3].X, (int)points[3].Y);
-            g.FillPolygon(arrowBrush, pointsTrance);
-            g.DrawPolygon(arrowPen, pointsTrance);
+            Point[] screenPoints = new Point[4];
+            screenPoints[0] = new Point((int)points[0].X, (int)points[0].Y);
+            screenPoints[1] = new Point((int)points[1].X, (int)points[1].Y);
+            screenPoints[2] = new Point((int)points[2].X, (int)points[2].Y);
+            screenPoints[3] = new Point((int)points[3].X, (int)points[3].Y);
+            g.FillPolygon(arrowBrush, screenPoints);
+            g.DrawPolygon(arrowPen, screenPoints);
         }
     }
 }

@@ -511,13 +511,13 @@ namespace Dorlevel.Applications.FutonKago.Forms
             // 事後コードの追加#1
             _cancelEvent = false;
             // 料当データの場所の読み込みミスを潰す
-            TankaSetting tempTsr = this._applicationData.Value.TankaSetting;
+            TankaSetting tankaSetting = this._applicationData.Value.TankaSetting;
             // C# cannot pass a property by ref, so the setting goes through a local. LoadFixed may
             // replace or fill it, and the next line writes the result back.
-            TankaSettingFile.LoadFixed(ref tempTsr);
+            TankaSettingFile.LoadFixed(ref tankaSetting);
             // Only the committed data is updated here; the working copy is not touched at this
             // point.
-            this._applicationData.Value.TankaSetting = tempTsr;
+            this._applicationData.Value.TankaSetting = tankaSetting;
             // ファイルのフィルターを追加する
             this.openApplicationDataFileDialog.Filter = "ふとんかご Version6 ファイル|*.kag6|ふとんかご Version5 ファイル|*.kag5|ふとんかご Version4 ファイル|*.kag4|ふとんかご Version3 ファイル|*.kag3|ふとんかご Version2 ファイル|*.kag2|すべてのファイル|*.*";
             // With the default FilterIndex of 1, the open dialog starts on the kag6 filter because

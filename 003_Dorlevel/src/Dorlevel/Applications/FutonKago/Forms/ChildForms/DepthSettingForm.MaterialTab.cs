@@ -220,13 +220,13 @@ namespace Dorlevel.Applications.FutonKago.Forms.ChildForms
         /// </summary>
         private void reload()
         {
-            var kiro = new FutonKagoCalculator().GetCadMaterialTable(_workingData, _appResultData);
-            var kagoMainRow = kiro.GetRow(MaterialTableType.構造物);
-            var kagoContentRow = kiro.GetRow(MaterialTableType.中詰材);
-            var sheetRow = kiro.GetRow(MaterialTableType.遮水シート);
-            var tmyContentRow = kiro.GetRow(MaterialTableType.TMY詰め石);
-            var tmyMeshRow = kiro.GetRow(MaterialTableType.TMY網部盛土);
-            var tmyNonwovenRow = kiro.GetRow(MaterialTableType.TMY不織布);
+            var materialTable = new FutonKagoCalculator().GetCadMaterialTable(_workingData, _appResultData);
+            var kagoMainRow = materialTable.GetRow(MaterialTableType.構造物);
+            var kagoContentRow = materialTable.GetRow(MaterialTableType.中詰材);
+            var sheetRow = materialTable.GetRow(MaterialTableType.遮水シート);
+            var tmyContentRow = materialTable.GetRow(MaterialTableType.TMY詰め石);
+            var tmyMeshRow = materialTable.GetRow(MaterialTableType.TMY網部盛土);
+            var tmyNonwovenRow = materialTable.GetRow(MaterialTableType.TMY不織布);
             materialTableSpread_Sheet1.Cells[1, 1].Value = kagoMainRow.Standard;
 
             if (_workingData.KagoMethod == KagoMethodType.Manual)

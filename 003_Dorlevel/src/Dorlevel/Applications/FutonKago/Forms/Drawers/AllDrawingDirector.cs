@@ -261,11 +261,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             if (ProductInfo.DorlevelXmlLayerVisible)
             {
                 //共通XMLレイヤー
-                DorlevelXmlFigureGenerator gxfg = new DorlevelXmlFigureGenerator(_applicationData, _resultData, _fileData);
+                DorlevelXmlFigureGenerator xmlFigureGenerator = new DorlevelXmlFigureGenerator(_applicationData, _resultData, _fileData);
 
                 EnLayer layerDorlevelXml = new EnLayer("共通XML");
                 PaperGroup.Add(layerDorlevelXml);
-                gxfg.AddDorlevelXMLLayer(layerDorlevelXml);
+                xmlFigureGenerator.AddDorlevelXMLLayer(layerDorlevelXml);
             }
             if (ProductInfo.EarthMassVisible)
             {

@@ -70,9 +70,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         /// <summary>
         /// コンストラクタ.
         /// </summary>
-        public BlockCsDrawer(List<Polygon> kagoPlacementPolygonscks, int[] rowN, Matrix2D matrix, double blockB, double blockH, double blockL)
+        public BlockCsDrawer(List<Polygon> kagoPlacementPolygons, int[] rowN, Matrix2D matrix, double blockB, double blockH, double blockL)
         {
-            KagoPlacementPolygons = kagoPlacementPolygonscks;
+            KagoPlacementPolygons = kagoPlacementPolygons;
             RowN = rowN;
             Matrix = matrix;
             _blockB = blockB;

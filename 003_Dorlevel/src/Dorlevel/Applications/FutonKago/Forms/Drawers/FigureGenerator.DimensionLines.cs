@@ -177,14 +177,14 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             Vector bqRightPoint = Vector.Empty;
             if (qVisible && 1e-5 < result.EachRow[0].Doatsu.MaxDoatsu().Bq)
             {
-                string bqTesxt = string.Format(((app.ConsidersEarthPressureCutting) ? "Bq1={0:0}" : "Bq={0:0}"), result.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000);
+                string bqText = string.Format(((app.ConsidersEarthPressureCutting) ? "Bq1={0:0}" : "Bq={0:0}"), result.EachRow[0].Doatsu.MaxDoatsu().Bq * 1000);
                 bqLeftPoint = p + this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().BqP1 + new Vector(0, (qVisible) ? 29 / ScreenScale / PaperScreen : 0);
                 if (this._applicationData.Value.RetainingWall == RetainingWallType.Free)
                 {
                     bqLeftPoint += new Vector(this._applicationData.Value.ExistingBlockWidth, 0);
                 }
                 bqRightPoint = bqLeftPoint + new Vector(this._resultData.Value.EachRow[0].Doatsu.MaxDoatsu().Bq, 0);
-                EnHorizontalDimensionLine bqDimensionLine = makeHDimension(bqLeftPoint, bqRightPoint, l2LineY, bqTesxt);
+                EnHorizontalDimensionLine bqDimensionLine = makeHDimension(bqLeftPoint, bqRightPoint, l2LineY, bqText);
                 bqDimensionLine.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                 bqDimensionLine.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                 bqDimensionLine.AutoFontSize = false;
@@ -214,8 +214,8 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
                     rightPoint = leftPoint + new Vector(result.EachRow[0].Doatsu.MaxDoatsu().Bq2, 0);
                 }
 
-                string bqTesxt = string.Format(string.Format("Bq2={0:0}", (result.EachRow[0].Doatsu.MaxDoatsu().Bq2) * 1000), string.Empty);
-                EnHorizontalDimensionLine bqDimensionLine = makeHDimension(leftPoint, rightPoint, l2LineY, bqTesxt);
+                string bqText = string.Format(string.Format("Bq2={0:0}", (result.EachRow[0].Doatsu.MaxDoatsu().Bq2) * 1000), string.Empty);
+                EnHorizontalDimensionLine bqDimensionLine = makeHDimension(leftPoint, rightPoint, l2LineY, bqText);
                 bqDimensionLine.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
                 bqDimensionLine.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;
                 bqDimensionLine.AutoFontSize = false;

@@ -184,10 +184,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             //作用位置を表す寸法線
             //y
-            int yly = 150;
-            var dx = this.makeVDimension(new Vector(pxText2.Location.X + yly / ScreenScale / PaperScreen, 0.0), new Vector(
+            int yDimensionOffset = 150;
+            var dx = this.makeVDimension(new Vector(pxText2.Location.X + yDimensionOffset / ScreenScale / PaperScreen, 0.0), new Vector(
                 pxText2.Location.X + 10 / ScreenScale / PaperScreen, yValue),
-                pxText2.Location.X + yly / ScreenScale / PaperScreen,
+                pxText2.Location.X + yDimensionOffset / ScreenScale / PaperScreen,
                 string.Format("y={0}", Math.Round(appResultData.EachRow[0].Doatsu.YArm * 1000.0)));
             dx.DistanceOfAssistLine = DrawTools2.Get<double>("寸法線-補助線離れ") / ScreenScale;
             dx.ExtensionLength = DrawTools2.Get<double>("寸法線-補助線延長") / ScreenScale;

@@ -379,11 +379,11 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
             var kagoTools = new KagoDrawingTools(_applicationData.Value, _resultData.Value);
             var border = getBackSoilUpperPoints();
 
-            var ender = new EnPolygon(getBackSoilPoints(_applicationData.Value.BackBorderLine.Last().Y)
+            var backSoilPolygon = new EnPolygon(getBackSoilPoints(_applicationData.Value.BackBorderLine.Last().Y)
                                     .ToList(),
                                      DrawTools2.GetPen("透明ペン"),
                                     DrawTools2.GetBrush("背面土ブラシ"));
-            layer.Add(ender);
+            layer.Add(backSoilPolygon);
 
 
             var topY = _applicationData.Value.BackBorderLine.Last().Y;
@@ -482,10 +482,10 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
 
             // 背面Ⅱ地盤描画
             var border = getBackSoilUpperPoints();
-            var ender = new EnPolygon(getBackSoilPoints().ToList(),
+            var backSoilPolygon = new EnPolygon(getBackSoilPoints().ToList(),
                                      DrawTools2.GetPen("透明ペン"),
                                      DrawTools2.GetBrush("背面土ブラシ"));
-            layer.Add(ender);
+            layer.Add(backSoilPolygon);
 
             // Ⅰ地盤の線
             if (_applicationData.Value.Bt < 0.0)

@@ -593,12 +593,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         public void AddGroundLayer(IEnLayer layer)
         {
             var left = new Vector(0, 0);
-            var legmp = new SizeD(1000, 500);
-            var p1 = new Vector(-legmp.Width / 2, 0);
-            var p2 = new Vector(legmp.Width, 0);
-            var p3 = new Vector(0, -legmp.Height);
-            var p4 = new Vector(-legmp.Width, 0);
-            var p5 = new Vector(0, legmp.Height);
+            var groundSize = new SizeD(1000, 500);
+            var p1 = new Vector(-groundSize.Width / 2, 0);
+            var p2 = new Vector(groundSize.Width, 0);
+            var p3 = new Vector(0, -groundSize.Height);
+            var p4 = new Vector(-groundSize.Width, 0);
+            var p5 = new Vector(0, groundSize.Height);
 
             var points = new List<Vector>();
 
@@ -615,12 +615,12 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         public void AddGroundLayer2(IEnLayer layer)
         {
             var left = new Vector(-500, 0);
-            var legmp = new SizeD(100000, 5000);
-            var p1 = new Vector(-legmp.Width / 2, 0);
-            var p2 = new Vector(legmp.Width, 0);
-            var p3 = new Vector(0, -legmp.Height);
-            var p4 = new Vector(-legmp.Width, 0);
-            var p5 = new Vector(0, legmp.Height);
+            var groundSize = new SizeD(100000, 5000);
+            var p1 = new Vector(-groundSize.Width / 2, 0);
+            var p2 = new Vector(groundSize.Width, 0);
+            var p3 = new Vector(0, -groundSize.Height);
+            var p4 = new Vector(-groundSize.Width, 0);
+            var p5 = new Vector(0, groundSize.Height);
 
             var points = new List<Vector>();
 
