@@ -508,7 +508,6 @@ namespace Dorlevel.Applications.FutonKago.Forms
             }
             // ドラッグ&ドロップを可能にする
             this.drawingPanel.AllowDrop = true;
-            // 事後コードの追加#1
             _cancelEvent = false;
             // 料当データの場所の読み込みミスを潰す
             TankaSetting tankaSetting = this._applicationData.Value.TankaSetting;

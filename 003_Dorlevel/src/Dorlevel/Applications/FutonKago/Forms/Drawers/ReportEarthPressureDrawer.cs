@@ -307,7 +307,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         /// <returns></returns>
         protected override SizeD getDrawingWorldAreaSize()
         {
-            // #3100 AppData が初めて出てきた時には 0 になる.
+            // AppData が初めて出てきた時には 0 になる.
             // その際に, EarthPressure チェックボックス有りの場合に, 間違った大きさで
             // ImageRenderer を作って設定し,
             // その次に AppData が出て来た時点で Renderer を作り直すのだが,
@@ -323,7 +323,7 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers
         /// <returns></returns>
         protected override Rectangle getDrawingScreenRectangle()
         {
-            // #3100 AppData が初めて出てきた時には 0 になる.
+            // AppData が初めて出てきた時には 0 になる.
             // その際に, EarthPressure チェックボックス有りの場合に, 間違った大きさで
             // ImageRenderer を作って設定し,
             // その次に AppData が出て来た時点で Renderer を作り直すのだが,
