@@ -54,7 +54,7 @@ namespace FutonKago.Prints.Generators
                     setTextCellTimesNewRoman(row.Cells[2], considerEarthPressure ? data.SoilVerticalForce.ToString("0.000") : "―");
                     setTextCellTimesNewRoman(row.Cells[3], considerWaterPressureVertical ? data.WaterVerticalForce.Value.ToString("0.000") : "―");
                     setTextCellTimesNewRoman(row.Cells[4], data.TotalVerticalForce.ToString("0.000"));
-                    setTextCellTimesNewRoman(row.Cells[5], considerEarthPressure ? ((double)data.SoilHorizontalForce).ToString("0.000") : "―");
+                    setTextCellTimesNewRoman(row.Cells[5], considerEarthPressure ? data.SoilHorizontalForce.ToString("0.000") : "―");
                     setTextCellTimesNewRoman(row.Cells[6], considerWaterPressure ? data.WaterHorizontalForce.Value.ToString("0.000") : "―");
                     setTextCellTimesNewRoman(row.Cells[7], considerFuild ? data.FluidHorizontalForce.Value.ToString("0.000") : "―");
                     setTextCellTimesNewRoman(row.Cells[8], data.TotalHorizontalForce.ToString("0.000"));
@@ -115,10 +115,10 @@ namespace FutonKago.Prints.Generators
                 docX.ReplaceText("#kagoMo#", isDuringEarthquake ? data.KagoOverturningMoment.ToString("0.000") : "―");
 
                 var isEarthPressure = _applicationData.ConsidersEarthPressure;
-                docX.ReplaceText("#doatsuV#", isEarthPressure ? ((double)data.SoilVerticalForce).ToString("0.000") : "―");
-                docX.ReplaceText("#doatsuMr#", isEarthPressure ? ((double)data.SoilResistingMoment).ToString("0.000") : "―");
-                docX.ReplaceText("#doatsuMo#", isEarthPressure ? ((double)data.SoilOverturningMoment).ToString("0.000") : "―");
-                docX.ReplaceText("#doatsuH#", isEarthPressure ? ((double)data.SoilHorizontalForce).ToString("0.000") : "―");
+                docX.ReplaceText("#doatsuV#", isEarthPressure ? data.SoilVerticalForce.ToString("0.000") : "―");
+                docX.ReplaceText("#doatsuMr#", isEarthPressure ? data.SoilResistingMoment.ToString("0.000") : "―");
+                docX.ReplaceText("#doatsuMo#", isEarthPressure ? data.SoilOverturningMoment.ToString("0.000") : "―");
+                docX.ReplaceText("#doatsuH#", isEarthPressure ? data.SoilHorizontalForce.ToString("0.000") : "―");
 
                 var isWaterPressureVertical = _applicationData.ConsidersWaterPressure && _applicationData.ConsidersWaterPressureVerticalForce;
                 docX.ReplaceText("#waterV#", isWaterPressureVertical ? data.WaterVerticalForce.Value.ToString("0.000") : "―");

@@ -215,8 +215,8 @@ namespace FutonKago.Prints.Generators
             copyBLOCK(docX, documentTemplate, "##BLOCK_B2##");
            
             docX.ReplaceText("#h#", customString((_applicationData.Hd + _applicationData.Df), "0.000"));
-            docX.ReplaceText("#n1#", customString((double)_applicationData.N1, "0.00"));
-            docX.ReplaceText("#gammaW#", customString((double)_applicationData.GammaW, "0.0"));
+            docX.ReplaceText("#n1#", customString(_applicationData.N1, "0.00"));
+            docX.ReplaceText("#gammaW#", customString(_applicationData.GammaW, "0.0"));
             docX.ReplaceText("#ph#", customString((double)_applicationResultData.EachRow[0].WaterPressure.FrontHorizontalForce, "0.000"));
 
             if (totalD_water_outward > 0)
@@ -269,9 +269,9 @@ namespace FutonKago.Prints.Generators
                 }
             }
 
-            docX.ReplaceText("#alpha#", customString((double)_applicationResultData.EachRow[0].Alpha, "0.000"));
+            docX.ReplaceText("#alpha#", customString(_applicationResultData.EachRow[0].Alpha, "0.000"));
             docX.ReplaceText("#h#", customString((_applicationData.ConsidersWaterShield ? _applicationData.H2 : _applicationData.Hd + _applicationData.Df), "0.000"));
-            docX.ReplaceText("#gammaW#", customString((double)_applicationData.GammaW, "0.0"));
+            docX.ReplaceText("#gammaW#", customString(_applicationData.GammaW, "0.0"));
 
             if (_applicationData.ConsidersWaterPressureVerticalForce)
             {
@@ -280,7 +280,7 @@ namespace FutonKago.Prints.Generators
 
             docX.ReplaceText("#ph#", customString((double)_applicationResultData.EachRow[0].WaterPressure.BackHorizontalForce, "0.000"));
 
-            docX.ReplaceText("#n1#", customString((double)_applicationData.N1, "0.00"));
+            docX.ReplaceText("#n1#", customString(_applicationData.N1, "0.00"));
 
             docX.ReplaceText("#hd#", _applicationData.Hd.ToString("0.000"));
 

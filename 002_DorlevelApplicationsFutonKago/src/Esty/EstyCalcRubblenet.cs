@@ -80,9 +80,9 @@ namespace Dorlevel.Applications.FutonKago.Esty
          estyTable.TableName2 = "";
 
          double tnk = bugaRubble.GetTanka(BugaRubblenet.ETanka.Nakazume);
-         var row1 = new EstyRow("ラブルネット製作・据付", "", "袋", (double)num1, 0.0, "1号単価表");
+         var row1 = new EstyRow("ラブルネット製作・据付", "", "袋", num1, 0.0, "1号単価表");
          estyTable.Add(row1);
-         EstyRow row6 = new EstyRow("中詰め石", "50～200mm", "m3", (double)num2, tnk, "", 1);
+         EstyRow row6 = new EstyRow("中詰め石", "50～200mm", "m3", num2, tnk, "", 1);
          estyTable.Add(row6);
 
          if (this._applicationData.ConsidersWaterShield)
@@ -134,7 +134,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
          estyTable.TableName2 = "";
 
          double tnk = bugaRubble.GetTanka(BugaRubblenet.ETanka.Nakazume);
-         var row1 = new EstyRow("ラブルネット 製作", "", "袋", (double)num1, 0.0, "1号単価表");
+         var row1 = new EstyRow("ラブルネット 製作", "", "袋", num1, 0.0, "1号単価表");
          estyTable.Add(row1);
          EstyRow row6 = new EstyRow("中詰め石", "50～200mm", "m3", num2, tnk, "", 1);
          estyTable.Add(row6);
@@ -146,7 +146,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
             estyTable.Add(rowWater);
          }
 
-         var row2 = new EstyRow("ラブルネット 据付", "", "袋", (double)num1, 0.0, "3号単価表");
+         var row2 = new EstyRow("ラブルネット 据付", "", "袋", num1, 0.0, "3号単価表");
          estyTable.Add(row2);
 
          var bugaRow = bugaRubble.GetRow(EstyRubblenetProcess.Make, weight);
