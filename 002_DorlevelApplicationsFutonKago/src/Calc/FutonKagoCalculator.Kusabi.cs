@@ -932,14 +932,8 @@ namespace Dorlevel.Applications.FutonKago.Calc
                     Vector v_MoveP = new Vector(f_MoveX, f_MoveY);
                     for (int j = 0; j < result.EachRow[i].Doatsu.list.Count; j++)
                     {
-                        for (int k = 0; k < result.EachRow[i].Doatsu.list[j].OnWaterPolygon.Count; k++)
-                        {
-                            result.EachRow[i].Doatsu.list[j].OnWaterPolygon[k] += v_MoveP;
-                        }
-                        for (int k = 0; k < result.EachRow[i].Doatsu.list[j].InWaterPolygon.Count; k++)
-                        {
-                            result.EachRow[i].Doatsu.list[j].InWaterPolygon[k] += v_MoveP;
-                        }
+                        MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].OnWaterPolygon, v_MoveP);
+                        MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].InWaterPolygon, v_MoveP);
                         result.EachRow[i].Doatsu.list[j].BqP1 += v_MoveP;
                         result.EachRow[i].Doatsu.list[j].BqP2 += v_MoveP;
                         MoveKusabiPolygon(result.EachRow[i].Doatsu.list[j].OnWaterPolygon2, v_MoveP);
@@ -992,10 +986,6 @@ namespace Dorlevel.Applications.FutonKago.Calc
         /// <param name="move">移動量</param>
         private static void MoveKusabiPolygon(Polygon polygon, Vector move)
         {
-            if (polygon == null)
-            {
-                return;
-            }
             for (int k = 0; k < polygon.Count; k++)
             {
                 polygon[k] += move;
