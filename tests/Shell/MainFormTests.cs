@@ -87,6 +87,29 @@ namespace FutonKago.Tests
             File.Delete(path);
         }
 
+        /// <summary>An object of a type that no project file holds; it notes when it is made from a stream.</summary>
+        [Serializable]
+        public class ForeignObject : System.Runtime.Serialization.IDeserializationCallback
+        {
+            public static bool Made;
+            public void OnDeserialization(object sender) => Made = true;
+        }
+
+        [Fact]
+        public void FileOfOtherTypesIsRefusedBeforeItsObjectsAreMade()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "futonkago-other.kag6");
+            using (var stream = File.Create(path))
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new ForeignObject());
+            ForeignObject.Made = false;
+            using (var form = new MainForm())
+            {
+                Assert.False((bool)call(form, "canDesirialize", path));
+            }
+            File.Delete(path);
+            Assert.False(ForeignObject.Made);
+        }
+
         [Fact]
         public void FlowButtonOpensItsStepOnceABookIsChosen()
         {

@@ -74,7 +74,7 @@ namespace Dorlevel.Applications.FutonKago.Esty
 		/// <summary>
 		/// 読込可能な型を制限する
 		/// </summary>
-		private sealed class RestrictedBinder : SerializationBinder
+		public sealed class RestrictedBinder : SerializationBinder
 		{
 			private static readonly HashSet<string> SystemTypes = new HashSet<string>
 			{

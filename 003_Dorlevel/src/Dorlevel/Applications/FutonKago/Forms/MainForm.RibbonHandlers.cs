@@ -621,6 +621,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
             {
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter serializer =
                     new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                serializer.Binder = new TankaSettingFile.RestrictedBinder();
                 using (System.IO.Stream stream = new System.IO.FileStream(
                     filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                 {
@@ -646,6 +647,7 @@ namespace Dorlevel.Applications.FutonKago.Forms
 
             // ふとんかご貼図ファイルを開く
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter serializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            serializer.Binder = new TankaSettingFile.RestrictedBinder();
             System.IO.Stream stream = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
             FutonKagoApplicationFile file = (FutonKagoApplicationFile)serializer.Deserialize(stream);
             file.ApplicationData.OnDeserialized();
