@@ -940,12 +940,12 @@ namespace Dorlevel.Applications.FutonKago.Calc {
 								totalKagoWeight.InWaterForce += curSubTotalWeight.InWaterForce.RoundOff(3);    //water shield added by5.5.14
 								totalKagoWeight.InWaterMoment += MathUtils.RoundOff(curSubTotalWeight.InWaterForce * (curSubTotalWeight.InWaterArm - cast), 3);    //water shield added by5.5.14
 								totalKagoWeight.InWaterHorizontalForce += curSubTotalWeight.InWaterHorizontalForce.RoundOff(3);    //water shield added by5.5.14
-								totalKagoWeight.InWaterOverturningMoment += MathUtils.RoundOff(curSubTotalWeight.InWaterHorizontalForce * (curSubTotalWeight.InWaterYArm - j * values.H), 3);    //water shield added by5.5.14
+								totalKagoWeight.InWaterOverturningMoment += MathUtils.RoundOff(curSubTotalWeight.InWaterHorizontalForce * (curSubTotalWeight.InWaterYArm - i * values.H), 3);    //water shield added by5.5.14
 								totalKagoWeight.OnWaterArea += curSubTotalWeight.OnWaterArea.RoundOff(3);
 								totalKagoWeight.OnWaterForce += curSubTotalWeight.OnWaterForce.RoundOff(3);
 								totalKagoWeight.OnWaterMoment += MathUtils.RoundOff(curSubTotalWeight.OnWaterForce * (curSubTotalWeight.OnWaterArm - cast), 3);
 								totalKagoWeight.OnWaterHorizontalForce += curSubTotalWeight.OnWaterHorizontalForce.RoundOff(3);
-								totalKagoWeight.OnWaterOverturningMoment += MathUtils.RoundOff(curSubTotalWeight.OnWaterHorizontalForce * (curSubTotalWeight.OnWaterYArm - j * values.H), 3);
+								totalKagoWeight.OnWaterOverturningMoment += MathUtils.RoundOff(curSubTotalWeight.OnWaterHorizontalForce * (curSubTotalWeight.OnWaterYArm - i * values.H), 3);
 							}
 						}
 					}
