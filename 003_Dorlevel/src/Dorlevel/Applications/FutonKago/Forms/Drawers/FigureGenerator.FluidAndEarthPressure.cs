@@ -223,7 +223,9 @@ namespace Dorlevel.Applications.FutonKago.Forms.Drawers {
                 }
                 lc = resultData.KagoPlacementPolygons[n].Points[0];
                 if (applicationData.RetainingWall == RetainingWallType.Leaning) {
-                    lc += new Vector(-applicationData.N1 * applicationData.H, 0);
+                    if (applicationData.BackLineType == 0) {
+                        lc += new Vector(-applicationData.N1 * applicationData.H, 0);
+                    }
                 } else if (applicationData.RetainingWall == RetainingWallType.Free) {
                     lc += new Vector(applicationData.ExistingBlockWidth, 0);
                 }
