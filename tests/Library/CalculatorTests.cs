@@ -167,5 +167,43 @@ namespace FutonKago.Tests
             Assert.Equal(MathUtils.Floor(720 / pm, 0.001), result.Compressive.Fs, 3);
             Assert.Equal(result.Compressive.Fs >= app.CompressiveSafetyFactor, result.Compressive.Safe);
         }
+
+        [Fact]
+        public void FreeWallTakesItsTiersQuakeMomentsAboutItsBase()
+        {
+            var app = Projects.New(ReferencesBookType.Jakago);
+            app.KagoMethod = KagoMethodType.Manual;
+            app.RetainingWall = RetainingWallType.Free;
+            app.DuringEarthquake = true;
+            app.BackBorderLine = new BackBorderLine();
+            app.BackBorderLine.Add(new Vector(0, 0));
+            app.BackBorderLine.Add(new Vector(1.5, 3.0));
+
+            var result = Projects.Calc(app);
+
+            // Each tier's seismic force acts at its centroid height above the base; about the base, the moments add up.
+            double moment = 0;
+            foreach (var row in result.EachRow)
+                foreach (var tier in row.SubTotalKagoWeight)
+                    moment += tier.OnWaterOverturningMoment;
+            Assert.True(app.N > 1);
+            Assert.Equal(moment, result.EachRow[0].KagoWeight.OnWaterOverturningMoment, 3);
+        }
+
+        [Fact]
+        public void TrialWedgeEndsWhereItsPolygonEnds()
+        {
+            var app = Projects.GravityWall(ReferencesBookType.Jakago);
+            app.H0 = 1.234;
+            app.N2 = 1.8;
+            app.KusabiPitch = 0.7;
+
+            var result = Projects.Calc(app);
+
+            // The slip line meets the ground behind the slope at a point rounded to the millimetre, as the wedge polygon has it.
+            var wedge = result.EachRow[0].Doatsu.list[1];
+            Assert.True(wedge.Bq > 0);
+            Assert.Equal(wedge.OnWaterPolygon.Points[wedge.OnWaterPolygon.Points.Count - 1], wedge.BqP2);
+        }
     }
 }

@@ -151,11 +151,11 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         Vector f_BottomP2 = (Vector)DeepCopyUtils.DeepCopy(f_BottomP);
                         Vector f_TenboP = new Vector(f_BottomP2.X + Math.Cos(radOmega), Math.Sin(radOmega));
                         Vector f_BottomSlopeLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_wallback, (f_BottomSlopeP + new Vector(1, 0)));
-                        Geometry.VectorRoundOff3(f_BottomSlopeLineP);
+                        Geometry.VectorRoundOff3(ref f_BottomSlopeLineP);
                         Vector f_TopSlopeLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_BottomSlopeP_Dep, (f_TopSlopeP + new Vector(values.N2, 1)));
-                        Geometry.VectorRoundOff3(f_TopSlopeLineP);
+                        Geometry.VectorRoundOff3(ref f_TopSlopeLineP);
                         Vector f_TipLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_TopSlopeP_Dep, f_TipP);    //法肩以降は水平。
-                        Geometry.VectorRoundOff3(f_TipLineP);
+                        Geometry.VectorRoundOff3(ref f_TipLineP);
 
                         // すべり面の長さ
                         Nullable<double>[] array = new Nullable<double>[5];
@@ -488,13 +488,13 @@ namespace Dorlevel.Applications.FutonKago.Calc
                         Vector f_BottomP2 = (Vector)DeepCopyUtils.DeepCopy(f_BottomP);
                         Vector f_TenboP = new Vector(f_BottomP2.X + Math.Cos(radOmega), Math.Sin(radOmega));
                         Vector f_BottomSlopeLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_wallback, (f_BottomSlopeP + new Vector(1, 0)));
-                        Geometry.VectorRoundOff3(f_BottomSlopeLineP);
+                        Geometry.VectorRoundOff3(ref f_BottomSlopeLineP);
                         Vector f_TopSlopeLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_BottomSlopeP_Dep, (f_TopSlopeP + new Vector(values.N2, 1)));
-                        Geometry.VectorRoundOff3(f_TopSlopeLineP);
+                        Geometry.VectorRoundOff3(ref f_TopSlopeLineP);
                         Vector f_TipLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_TopSlopeP_Dep, f_TipP);
-                        Geometry.VectorRoundOff3(f_TipLineP);
+                        Geometry.VectorRoundOff3(ref f_TipLineP);
                         Vector f_CutLineP = GeoUtils.GetIntersection(f_BottomP2, f_TenboP, f_CutBottomP, f_CutTopP);
-                        Geometry.VectorRoundOff3(f_CutLineP);
+                        Geometry.VectorRoundOff3(ref f_CutLineP);
 
                         // すべり面の長さ
                         Nullable<double>[] array = new Nullable<double>[5];

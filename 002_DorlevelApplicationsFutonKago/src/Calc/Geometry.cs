@@ -121,7 +121,7 @@ namespace Dorlevel.Applications.FutonKago.Calc
         /// 座標を丸める
         /// </summary>
         /// <param name="v">座標</param>
-        public static void VectorRoundOff3(Vector v)
+        public static void VectorRoundOff3(ref Vector v)
         {
             v = new Vector(MathUtils.RoundOff(v.X, 3, 1e-8), MathUtils.RoundOff(v.Y, 3, 1e-8));
         }
